@@ -1,0 +1,623 @@
+using System;
+using System.Runtime.InteropServices;
+using Dorlania.CYTETEC.PrintCreator.Statistics;
+using FrequencyTableCheckCommandHandler = System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableObjectData>>;
+
+/// <summary>
+/// ネイティブプロキシから管理オブジェクトへの中継関数。
+/// </summary>
+internal partial class Module1
+{
+    /// <summary>
+    /// Every wrapper in this class reads the managed object from the field 4 bytes into the native
+    /// proxy and resolves it with bhp; the cast to the concrete type throws InvalidCastException if
+    /// the proxy wraps a different type.
+    /// </summary>
+    internal static unsafe void FrequencyTableDispSetCumulativeRelativeFrequencyColor(CFrequencyTableDispProxy* o, short* cumulativeRelativeFrequencyColor, int length)
+    {
+        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).CumulativeRelativeFrequencyColor = bhi(cumulativeRelativeFrequencyColor, length);
+    }
+
+    internal static unsafe int FrequencyTableDispGetDispGroup(CFrequencyTableDispProxy* o)
+    {
+        return (int)((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DispGroup;
+    }
+
+    internal static unsafe void FrequencyTableDispSetDispGroup(CFrequencyTableDispProxy* o, int dispGroup)
+    {
+        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DispGroup = (FrequencyTableDisp.DispGroupType)dispGroup;
+    }
+
+    /// <summary>
+    /// Bools cross as single bytes, matching the C++ bool on the native side rather than the 4-byte
+    /// Win32 BOOL.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool FrequencyTableDispGetFlgMergeColumns(CFrequencyTableDispProxy* o)
+    {
+        return ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgMergeColumns;
+    }
+
+    internal static unsafe void FrequencyTableDispSetFlgMergeColumns(CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgMergeColumns)
+    {
+        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgMergeColumns = flgMergeColumns;
+    }
+
+    internal static unsafe void FrequencyTableDispSetColumnOrder(CFrequencyTableDispProxy* o, int* columnOrder, int length)
+    {
+        // A null array leaves the current column order untouched, unlike the bool array setter,
+        // which replaces the value with all false.
+        if (columnOrder != null)
+        {
+            // The native ints are cast to the enum one by one with no range check, so a value
+            // outside ColumnType is stored as is; a length of zero stores an empty order.
+            FrequencyTableDisp.ColumnType[] order = new FrequencyTableDisp.ColumnType[length];
+            for (int i = 0; i < length; i++)
+            {
+                order[i] = (FrequencyTableDisp.ColumnType)columnOrder[i];
+            }
+            ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ColumnOrder = order;
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool FrequencyTableDispGetFlgFrameDisplay(CFrequencyTableDispProxy* o)
+    {
+        return ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrameDisplay;
+    }
+
+    internal static unsafe void FrequencyTableDispSetFlgFrameDisplay(CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
+    {
+        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrameDisplay = flgFrameDisplay;
+    }
+
+    internal static unsafe short FrequencyTableDispGetFrameColor(CFrequencyTableDispProxy* o)
+    {
+        return ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FrameColor;
+    }
+
+    internal static unsafe void FrequencyTableDispSetFrameColor(CFrequencyTableDispProxy* o, short frameColor)
+    {
+        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FrameColor = frameColor;
+    }
+
+    internal static unsafe int FrequencyTableDispGetDirectDiagonal(CFrequencyTableDispProxy* o)
+    {
+        return (int)((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DirectDiagonal;
+    }
+
+    internal static unsafe void FrequencyTableDispSetDirectDiagonal(CFrequencyTableDispProxy* o, int directDiagonal)
+    {
+        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DirectDiagonal = (FrequencyTableDisp.DiagonalType)directDiagonal;
+    }
+
+    /// <summary>
+    /// Assignment delegates to the shared managed object proxy routine and returns the left
+    /// operand, following C++ assignment semantics so calls can chain.
+    /// </summary>
+    internal static unsafe CFrequencyTableMainProxy* FrequencyTableMainProxyAssign(CFrequencyTableMainProxy* o, CFrequencyTableMainProxy* other)
+    {
+        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)other);
+        return o;
+    }
+
+    internal static unsafe uint FrequencyTableMainShowDialog(CFrequencyTableMainProxy* o, HWND__* hwndOwner)
+    {
+        // The native window handle is only wrapped as an IntPtr so the managed dialog can use it
+        // as its owner; no ownership of the window passes here.
+        IntPtr owner = new IntPtr((void*)hwndOwner);
+        bool? result = ((FrequencyTableMain)bhp((p*)((byte*)o + 4))).ShowDialog(owner);
+        // A nullable result of false and a null result both map to 2, so native code sees only 1
+        // for confirmed and 2 for anything else.
+        if (result == true)
+        {
+            return 1u;
+        }
+        return 2u;
+    }
+
+    internal static unsafe void FrequencyTableMainAddCheckCommand(CFrequencyTableMainProxy* o, CFrequencyTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
+    {
+        // The handler is resolved from the proxy's managed field rather than created here, so the
+        // same delegate instance reaches both add and remove and the unsubscribe can match it.
+        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)bhp((p*)((byte*)checkCommandEventHandler + 4));
+        ((FrequencyTableMain)bhp((p*)((byte*)o + 4))).CheckCommand += handler;
+    }
+
+    internal static unsafe void FrequencyTableMainRemoveCheckCommand(CFrequencyTableMainProxy* o, CFrequencyTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
+    {
+        // Removing works only if this resolves to the delegate that was added; an unmatched
+        // handler leaves the event unchanged without error.
+        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)bhp((p*)((byte*)checkCommandEventHandler + 4));
+        ((FrequencyTableMain)bhp((p*)((byte*)o + 4))).CheckCommand -= handler;
+    }
+
+    internal static unsafe void StdBufferDestroy(std.iz* o)
+    {
+        // The 32-bit value at offset 4 is the buffer handle; zero means nothing was allocated, so
+        // release is skipped.
+        uint buffer = (uint)(*(int*)((byte*)o + 4));
+        if (buffer != 0u)
+        {
+            bdj(buffer);
+        }
+    }
+
+    /// <summary>
+    /// This buffer type holds no resources, so destruction has nothing to do.
+    /// </summary>
+    internal static unsafe void StdEmptyDestroy(std.ja* o)
+    {
+    }
+
+    /// <summary>
+    /// Converts the managed bool to 1 or 0 because the native caller expects an integer truth
+    /// value; the other flag getters below follow the same rule.
+    /// </summary>
+    internal static int CheckAxFlashVersion(double version)
+    {
+        return Dorlania.CYTETEC.Common.Shockwave.Version.CheckAxFlashVersion(version) ? 1 : 0;
+    }
+
+    internal static double GetRequiredFlashVersion()
+    {
+        // The native side compares the installed Flash version against this fixed minimum.
+        return 10d;
+    }
+
+    internal static int InitSearchTargetData()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.InitSearchTargetData() ? 1 : 0;
+    }
+
+    internal static int ExistsAvailablePackage()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.ExistsAvailablePackage() ? 1 : 0;
+    }
+
+    internal static int GetExecutingModeFromNetwork()
+    {
+        // Unlike its neighbours this returns the managed int unchanged, since it is a mode value
+        // rather than a flag.
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.GetExecutingModeFromNetwork();
+    }
+
+    internal static int IsOnlyJMath()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.IsOnlyJMath() ? 1 : 0;
+    }
+
+    internal static int GetBookImageVisible()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.BookImageVisible ? 1 : 0;
+    }
+
+    internal static void SetBookImageVisible(int visible)
+    {
+        // Setters treat any nonzero int as true, so native callers may pass either 1 or -1.
+        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.BookImageVisible = visible != 0;
+    }
+
+    internal static int ResetSearchTargetData()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.ResetSearchTargetData() ? 1 : 0;
+    }
+
+    internal static int InitSearchXmlTable()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.InitSearchXmlTable() ? 1 : 0;
+    }
+
+    internal static int IsInstPackageUpdated()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.IsInstPackageUpdated ? 1 : 0;
+    }
+
+    internal static int ExistsNeedCreateCacheFile()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.ExistsNeedCreateCacheFile ? 1 : 0;
+    }
+
+    /// <summary>
+    /// A null pointer still yields an array of the requested length, all false, so the caller
+    /// always gets exactly length entries; a negative length throws OverflowException from the
+    /// array allocation.
+    /// </summary>
+    internal static unsafe bool[] ToBoolArray(int* nativeArray, int length)
+    {
+        bool[] result = new bool[length];
+        if (nativeArray == null)
+        {
+            return result;
+        }
+        for (int i = 0; i < length; i++)
+        {
+            // Any nonzero int counts as true, matching the native BOOL convention; for example {0,
+            // 1, -1} becomes {false, true, true}.
+            result[i] = nativeArray[i] != 0;
+        }
+        return result;
+    }
+
+    internal static int InstallInfoStartable()
+    {
+        return Dorlania.CYTETEC.Common.Package.InstallInfo.Startable() ? 1 : 0;
+    }
+
+    internal static int GetWithoutFlashPlayer()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.WithoutFlashPlayer ? 1 : 0;
+    }
+
+    internal static void SetWithoutFlashPlayer(int without)
+    {
+        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.WithoutFlashPlayer = without != 0;
+    }
+
+    internal static unsafe void SetCYTETECRirekiPath(ATL.k* rirekiPath)
+    {
+        // The ATL string is converted with its explicit length, so embedded characters are kept
+        // and no terminator is needed.
+        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.CYTETECRirekiPath = bdz(eun((ATL.ah*)rirekiPath), (uint)euo((ATL.ah*)rirekiPath));
+    }
+
+    internal static int GetCheckRireki()
+    {
+        return Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.CheckRireki ? 1 : 0;
+    }
+
+    internal static void SetCheckRireki(int checkRireki)
+    {
+        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.CheckRireki = checkRireki != 0;
+    }
+
+    internal static void SetIsDemo(int isDemo)
+    {
+        Dorlania.CYTETEC.Common.GlobalMethod.IsDemo = isDemo != 0;
+    }
+
+    /// <summary>
+    /// Destroying the exception link must run the MFC try cleanup so the frame's exception chain is
+    /// unwound.
+    /// </summary>
+    internal static unsafe void AfxExceptionLinkDestroy(AFX_EXCEPTION_LINK* o)
+    {
+        AfxTryCleanup();
+    }
+
+    /// <summary>
+    /// These CObject and CException members are present only to satisfy the native virtual
+    /// interface and intentionally do nothing.
+    /// </summary>
+    internal static unsafe void ExceptionDestroy(CException* o)
+    {
+    }
+
+    internal static unsafe void ObjectSerialize(CObject* o, CArchive* ar)
+    {
+    }
+
+    internal static unsafe void ObjectAssertValid(CObject* o)
+    {
+    }
+
+    internal static unsafe void ObjectDump(CObject* o, CDumpContext* dc)
+    {
+    }
+
+    internal static unsafe double HistogramDispGetClassMinVal(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMinVal;
+    }
+
+    internal static unsafe void HistogramDispSetClassMinVal(CHistogramDispProxy* o, double classMinVal)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMinVal = classMinVal;
+    }
+
+    internal static unsafe double HistogramDispGetClassMaxVal(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMaxVal;
+    }
+
+    internal static unsafe void HistogramDispSetClassMaxVal(CHistogramDispProxy* o, double classMaxVal)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMaxVal = classMaxVal;
+    }
+
+    internal static unsafe double HistogramDispGetClassRange(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassRange;
+    }
+
+    internal static unsafe void HistogramDispSetClassRange(CHistogramDispProxy* o, double classRange)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassRange = classRange;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgDiscrete(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgDiscrete;
+    }
+
+    internal static unsafe void HistogramDispSetFlgDiscrete(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgDiscrete = flgDiscrete;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgCumulative(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgCumulative;
+    }
+
+    internal static unsafe void HistogramDispSetFlgCumulative(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgCumulative = flgCumulative;
+    }
+
+    internal static unsafe short HistogramDispGetBarLineColor(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineColor;
+    }
+
+    internal static unsafe void HistogramDispSetBarLineColor(CHistogramDispProxy* o, short barLineColor)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineColor = barLineColor;
+    }
+
+    internal static unsafe short HistogramDispGetBarMeshColor(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshColor;
+    }
+
+    internal static unsafe void HistogramDispSetBarMeshColor(CHistogramDispProxy* o, short barMeshColor)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshColor = barMeshColor;
+    }
+
+    internal static unsafe int HistogramDispGetBarLineStyle(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineStyle;
+    }
+
+    internal static unsafe void HistogramDispSetBarLineStyle(CHistogramDispProxy* o, int barLineStyle)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineStyle = barLineStyle;
+    }
+
+    internal static unsafe int HistogramDispGetBarMeshStyle(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshStyle;
+    }
+
+    internal static unsafe void HistogramDispSetBarMeshStyle(CHistogramDispProxy* o, int barMeshStyle)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshStyle = barMeshStyle;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgBarDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgBarDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgBarDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBarDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgBarDisplay = flgBarDisplay;
+    }
+
+    internal static unsafe int HistogramDispGetBarUseDataNumber(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarUseDataNumber;
+    }
+
+    internal static unsafe void HistogramDispSetBarUseDataNumber(CHistogramDispProxy* o, int barUseDataNumber)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarUseDataNumber = barUseDataNumber;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgHistogramLineDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgHistogramLineDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgHistogramLineDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHistogramLineDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgHistogramLineDisplay = flgHistogramLineDisplay;
+    }
+
+    /// <summary>
+    /// The copy helper writes into a caller-supplied buffer of buffLength entries and returns an
+    /// int, so the caller sizes the buffer and reads the count from the return value.
+    /// </summary>
+    internal static unsafe int HistogramDispGetLinePlotColor(CHistogramDispProxy* o, short* linePlotColor, int buffLength)
+    {
+        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        return bhh(linePlotColor, buffLength, disp.LinePlotColor);
+    }
+
+    /// <summary>
+    /// The setter builds a new managed array from the native buffer and length, replacing the whole
+    /// list rather than editing it in place.
+    /// </summary>
+    internal static unsafe void HistogramDispSetLinePlotColor(CHistogramDispProxy* o, short* linePlotColor, int length)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).LinePlotColor = bhi(linePlotColor, length);
+    }
+
+    internal static unsafe int HistogramDispGetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int buffLength)
+    {
+        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        return bhj(linePlotStyle, buffLength, disp.LinePlotStyle);
+    }
+
+    internal static unsafe void HistogramDispSetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int length)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).LinePlotStyle = bhk(linePlotStyle, length);
+    }
+
+    internal static unsafe int HistogramDispGetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int buffLength)
+    {
+        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        return bhj(linePlotMark, buffLength, disp.LinePlotMark);
+    }
+
+    internal static unsafe void HistogramDispSetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int length)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).LinePlotMark = bhk(linePlotMark, length);
+    }
+
+    internal static unsafe int HistogramDispGetFlgLinePlotDisplay(CHistogramDispProxy* o, int* flgLinePlotDisplay, int buffLength)
+    {
+        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        // The bool flags go out through a separate helper into an int buffer, so each element
+        // crosses as a full int, not a byte.
+        return cvp(flgLinePlotDisplay, buffLength, disp.FlgLinePlotDisplay);
+    }
+
+    internal static unsafe void HistogramDispSetFlgLinePlotDisplay(CHistogramDispProxy* o, int* flgLinePlotDisplay, int length)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
+    }
+
+    internal static unsafe int HistogramDispGetGridLineStyle(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineStyle;
+    }
+
+    internal static unsafe void HistogramDispSetGridLineStyle(CHistogramDispProxy* o, int gridLineStyle)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineStyle = gridLineStyle;
+    }
+
+    internal static unsafe int HistogramDispGetGridLineColor(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineColor;
+    }
+
+    /// <summary>
+    /// The getter returns int but the stored property is short, so the value is narrowed here; for
+    /// example 70000 becomes 4464.
+    /// </summary>
+    internal static unsafe void HistogramDispSetGridLineColor(CHistogramDispProxy* o, int gridLineColor)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineColor = (short)gridLineColor;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgGridFrequencyDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridFrequencyDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgGridFrequencyDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgGridClassDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridClassDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgGridClassDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridClassDisplay = flgGridClassDisplay;
+    }
+
+    internal static unsafe short HistogramDispGetAxisColor(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisColor;
+    }
+
+    internal static unsafe void HistogramDispSetAxisColor(CHistogramDispProxy* o, short axisColor)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisColor = axisColor;
+    }
+
+    internal static unsafe int HistogramDispGetAxisTopStyle(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisTopStyle;
+    }
+
+    internal static unsafe void HistogramDispSetAxisTopStyle(CHistogramDispProxy* o, int axisTopStyle)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisTopStyle = axisTopStyle;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgAxisUnitDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgAxisUnitDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgAxisUnitDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgAxisUnitDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgFrequencyAxisDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgFrequencyAxisDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisDisplay = flgFrequencyAxisDisplay;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgFrequencyAxisScaleDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgFrequencyAxisScaleDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisScaleDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleDisplay = flgFrequencyAxisScaleDisplay;
+    }
+
+    internal static unsafe int HistogramDispGetFrequencyAxisScaleInterval(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleInterval;
+    }
+
+    internal static unsafe void HistogramDispSetFrequencyAxisScaleInterval(CHistogramDispProxy* o, int frequencyAxisScaleInterval)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleInterval = frequencyAxisScaleInterval;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgFrequencyAxisScaleValDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleValDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgFrequencyAxisScaleValDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisScaleValDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleValDisplay = flgFrequencyAxisScaleValDisplay;
+    }
+
+    internal static unsafe int HistogramDispGetFrequencyAxisScaleValInterval(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleValInterval;
+    }
+
+    internal static unsafe void HistogramDispSetFrequencyAxisScaleValInterval(CHistogramDispProxy* o, int frequencyAxisScaleValInterval)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleValInterval = frequencyAxisScaleValInterval;
+    }
+
+    internal static unsafe void HistogramDispSetFrequencyAxisUnit(CHistogramDispProxy* o, ATL.k* frequencyAxisUnit)
+    {
+        // The unit text is built with an explicit length before assignment, the same way as the
+        // history path.
+        string unit = bdz(eun((ATL.ah*)frequencyAxisUnit), (uint)euo((ATL.ah*)frequencyAxisUnit));
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisUnit = unit;
+    }
+}

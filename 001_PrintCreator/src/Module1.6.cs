@@ -1,0 +1,911 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using Dorlania.Common.PDF;
+using Dorlania.CYTETEC.Common.Proxy;
+using Dorlania.CYTETEC.PrintCreator.PrintControls;
+using Dorlania.CYTETEC.PrintCreator.Search.JPrint;
+using Dorlania.CYTETEC.PrintCreator.Statistics;
+
+internal partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgFrequencyAxisRangeAutoCalc(CHistogramDispProxy* o)
+    {
+        // The managed object is reached through the handle stored at offset 4 of the proxy. Every
+        // accessor in this file relies on that layout.
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisRangeAutoCalc;
+    }
+
+    internal static unsafe void HistogramDispSetFlgFrequencyAxisRangeAutoCalc(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisRangeAutoCalc)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisRangeAutoCalc = flgFrequencyAxisRangeAutoCalc;
+    }
+
+    internal static unsafe int HistogramDispGetFrequencyAxisUpperSpace(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisUpperSpace;
+    }
+
+    internal static unsafe void HistogramDispSetFrequencyAxisUpperSpace(CHistogramDispProxy* o, int frequencyAxisUpperSpace)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisUpperSpace = frequencyAxisUpperSpace;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgClassAxisDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgClassAxisDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisDisplay = flgClassAxisDisplay;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgClassValueDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassValueDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgClassValueDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassValueDisplay = flgClassValueDisplay;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgClassAxisScaleDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisScaleDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgClassAxisScaleDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgClassAxisScaleValDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisScaleValDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgClassAxisScaleValDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleValDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
+    }
+
+    internal static unsafe int HistogramDispGetClassAxisScaleValInterval(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassAxisScaleValInterval;
+    }
+
+    internal static unsafe void HistogramDispSetClassAxisScaleValInterval(CHistogramDispProxy* o, int classAxisScaleValInterval)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassAxisScaleValInterval = classAxisScaleValInterval;
+    }
+
+    internal static unsafe void HistogramDispSetClassAxisUnit(CHistogramDispProxy* o, ATL.k* classAxisUnit)
+    {
+        // The ATL string is turned into a managed string from its buffer and length before it is
+        // assigned.
+        string s = bdz(eun((ATL.ah*)classAxisUnit), (uint)euo((ATL.ah*)classAxisUnit));
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassAxisUnit = s;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgClassAxisRangeAutoCalc(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisRangeAutoCalc;
+    }
+
+    internal static unsafe void HistogramDispSetFlgClassAxisRangeAutoCalc(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisRangeAutoCalc)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
+    }
+
+    internal static unsafe int HistogramDispGetClassAxisLowerSpace(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassAxisLowerSpace;
+    }
+
+    internal static unsafe void HistogramDispSetClassAxisLowerSpace(CHistogramDispProxy* o, int classAxisLowerSpace)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassAxisLowerSpace = classAxisLowerSpace;
+    }
+
+    internal static unsafe int HistogramDispGetClassAxisUpperSpace(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassAxisUpperSpace;
+    }
+
+    internal static unsafe void HistogramDispSetClassAxisUpperSpace(CHistogramDispProxy* o, int classAxisUpperSpace)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassAxisUpperSpace = classAxisUpperSpace;
+    }
+
+    internal static unsafe int HistogramDispGetClassFractionalDigit(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassFractionalDigit;
+    }
+
+    internal static unsafe void HistogramDispSetClassFractionalDigit(CHistogramDispProxy* o, int classFractionalDigit)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassFractionalDigit = classFractionalDigit;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HistogramDispGetFlgFrameDisplay(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrameDisplay;
+    }
+
+    internal static unsafe void HistogramDispSetFlgFrameDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrameDisplay = flgFrameDisplay;
+    }
+
+    internal static unsafe short HistogramDispGetFrameColor(CHistogramDispProxy* o)
+    {
+        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrameColor;
+    }
+
+    internal static unsafe void HistogramDispSetFrameColor(CHistogramDispProxy* o, short frameColor)
+    {
+        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrameColor = frameColor;
+    }
+
+    internal static unsafe CHistogramMainProxy* HistogramMainAssign(CHistogramMainProxy* o, CHistogramMainProxy* obj)
+    {
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)obj);
+        return o;
+    }
+
+    internal static unsafe uint HistogramMainShowDialog(CHistogramMainProxy* o, HWND__* hwndOwner)
+    {
+        // A null result (dialog dismissed without a result) and false both map to 2. Only an
+        // explicit true maps to 1.
+        bool flag = true;
+        IntPtr num = new IntPtr((void*)hwndOwner);
+        bool? boolValue = ((HistogramMain)bhp((p*)((byte*)o + 4))).ShowDialog(num);
+        if (boolValue.HasValue && boolValue.Value == flag)
+        {
+            return 1u;
+        }
+
+        return 2u;
+    }
+
+    internal static unsafe void HistogramMainAddCheckCommand(CHistogramMainProxy* o, CHistogramCheckCommandEventHandlerProxy* checkCommandEventHandler)
+    {
+        // Removal only works if the proxy yields the same delegate instance that was added, or an
+        // equal one.
+        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)bhp((p*)((byte*)checkCommandEventHandler + 4));
+        ((HistogramMain)bhp((p*)((byte*)o + 4))).CheckCommand += value;
+    }
+
+    internal static unsafe void HistogramMainRemoveCheckCommand(CHistogramMainProxy* o, CHistogramCheckCommandEventHandlerProxy* checkCommandEventHandler)
+    {
+        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)bhp((p*)((byte*)checkCommandEventHandler + 4));
+        ((HistogramMain)bhp((p*)((byte*)o + 4))).CheckCommand -= value;
+    }
+
+    internal static unsafe void DestroySharedPtr(std.jf* o)
+    {
+        // The second word is the control block. A null block means an empty pointer, which has
+        // nothing to release.
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        if (num != 0U)
+        {
+            bdj(num);
+        }
+    }
+
+    internal static unsafe void DestroyTrivial(std.jg* o)
+    {
+    }
+
+    internal static unsafe CImageSelector* ImageSelectorAssign(CImageSelector* o, CImageSelector* obj)
+    {
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)obj);
+        return o;
+    }
+
+    internal static unsafe uint ImageSelectorShowDialog(CImageSelector* o, HWND__* hwndOwner)
+    {
+        // A null result and false both give 2. Only true gives 1.
+        bool flag = true;
+        IntPtr num = new IntPtr((void*)hwndOwner);
+        bool? boolValue = ((ImageSelectorMain)bhp((p*)((byte*)o + 4))).ShowImageSelectorDialog(num);
+        if (boolValue.HasValue && boolValue.Value == flag)
+        {
+            return 1u;
+        }
+
+        return 2u;
+    }
+
+    internal static unsafe int ImageSelectorCanCapture(CImageSelector* o)
+    {
+        // The bool result is returned to native callers as 1 or 0.
+        return ((ImageSelectorMain)bhp((p*)((byte*)o + 4))).CanCapture() ? 1 : 0;
+    }
+
+    internal static unsafe CJPrintDataProxy* JPrintDataAssign(CJPrintDataProxy* o, CJPrintDataProxy* obj)
+    {
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)obj);
+        return o;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool JPrintDataIsCommon(CJPrintDataProxy* o)
+    {
+        return ((JPrintData)bhp((p*)((byte*)o + 4))).IsCommon;
+    }
+
+    internal static unsafe void DestroySharedPtr(std.ji* o)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        if (num != 0U)
+        {
+            bdj(num);
+        }
+    }
+
+    internal static unsafe ATL.k* StringVectorEmplaceBack(std.jj* o, ATL.k* _Val)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        // Offset 4 is the end of the used slots and offset 8 is the end of storage. When they are
+        // equal the list is full and dbo has to reallocate, so the in-place path never writes past
+        // storage.
+        if ((int)num != *(int*)((byte*)o + 8))
+        {
+            return StringVectorEmplaceBackInPlace(o, _Val);
+        }
+
+        return dbo(o, num, _Val);
+    }
+
+    internal static unsafe void DestroyStringVectorHolder(std.jk* o)
+    {
+        // The list pointer sits at offset 12. The elements are destroyed first, then the 12-byte
+        // list object is deleted. A null pointer is skipped.
+        std.jj* ptr = (std.jj*)(*(int*)((byte*)o + 12));
+        if (ptr != null)
+        {
+            dbt(ptr);
+            delete((void*)ptr, 12u);
+        }
+    }
+
+    internal static unsafe void DestroyStringVectorPointer(std.jl* o)
+    {
+        std.jj* ptr = (std.jj*)(*(int*)o);
+        if (ptr != null)
+        {
+            dbt(ptr);
+            delete((void*)ptr, 12u);
+        }
+    }
+
+    internal static unsafe void DestroyTrivial(std.jk* o)
+    {
+    }
+
+    internal static unsafe ATL.k* StringVectorEmplaceBackInPlace(std.jj* o, ATL.k* _Val)
+    {
+        // The string is copied into the first free slot before the end pointer advances by one
+        // 4-byte slot. The returned pointer is the slot just filled.
+        euu((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        int num = *(int*)((byte*)o + 4);
+        ATL.k* result = (ATL.k*)num;
+        *(int*)((byte*)o + 4) = num + 4;
+        return result;
+    }
+
+    internal static unsafe uint StringVectorCalculateGrowth(std.jj* o, uint _Newsize)
+    {
+        // Growth adds half the current capacity. For example, a capacity of 10 grows to 15, and if
+        // the requested _Newsize is larger, that size is used instead. The capacity is the byte
+        // distance from the first slot to the end of storage, divided by 4 for 4-byte slots.
+        uint num = (uint)(*(int*)((byte*)o + 8) - *(int*)o >> 2);
+        uint num2 = StringVectorMaxSize(o);
+        uint num3 = num >> 1;
+        // This is checked as num > max - num/2 rather than num + num/2 > max, so the sum is never
+        // formed and cannot wrap in uint. When half again would pass the maximum, the result is
+        // clamped to the maximum.
+        if (num > num2 - num3)
+        {
+            return num2;
+        }
+
+        uint num4 = num3 + num;
+        if (num4 < _Newsize)
+        {
+            num4 = _Newsize;
+        }
+
+        return num4;
+    }
+
+    internal static unsafe uint StringVectorMaxSize(std.jj* o)
+    {
+        // 1073741823 is 0x3FFFFFFF, the largest count whose 4-byte total still fits in 32 bits.
+        // StringVectorAllocate relies on this bound before it shifts left by 2.
+        return 1073741823u;
+    }
+
+    internal static unsafe void StringVectorConstructAtEnd(std.jn* o, ATL.k* _Val)
+    {
+        euu((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        *(int*)((byte*)o + 4) += 4;
+    }
+
+    internal static unsafe void StringVectorCopyAtEnd(std.jn* o, ATL.k* _Val)
+    {
+        euu((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        *(int*)((byte*)o + 4) += 4;
+    }
+
+    /// <summary>
+    /// Each 4-byte string slot from the start up to the end pointer is destroyed. The storage
+    /// itself is not freed here.
+    /// </summary>
+    internal static unsafe void StringVectorDestroyRange(std.jn* o)
+    {
+        ATL.k* ptr = (ATL.k*)(*(int*)((byte*)o + 4));
+        for (ATL.k* ptr2 = (ATL.k*)(*(int*)o); ptr2 != ptr; ptr2 = (ATL.k*)((byte*)ptr2 + 4))
+        {
+            eum(ptr2);
+        }
+    }
+
+    internal static unsafe ATL.k* StringVectorAllocate(std.jm* o, uint _Count)
+    {
+        // The count is rejected before the shift, because _Count << 2 would otherwise wrap and
+        // request a too-small block.
+        if (_Count > 1073741823u)
+        {
+            cea();
+        }
+
+        // For example, 3 slots are 12 bytes. Blocks of 4096 bytes or more take the cdt path and
+        // smaller ones take @new, so freeing has to follow the same split. A count of zero yields
+        // null and allocates nothing.
+        uint num = _Count << 2;
+        void* result;
+        if (num == 0)
+        {
+            result = null;
+        }
+        else if (num >= 4096)
+        {
+            result = cdt(num);
+        }
+        else
+        {
+            result = @new(num);
+        }
+
+        return (ATL.k*)result;
+    }
+
+    internal static unsafe CJPrintDatasProxy* JPrintDatasAssign(CJPrintDatasProxy* o, CJPrintDatasProxy* obj)
+    {
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)obj);
+        return o;
+    }
+
+    internal static unsafe void DestroySharedPtr(std.jp* o)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        if (num != 0U)
+        {
+            bdj(num);
+        }
+    }
+
+    internal static unsafe void DestroySharedPtr(std.jr* o)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        if (num != 0U)
+        {
+            bdj(num);
+        }
+    }
+
+    internal static unsafe std.jr* SharedPtrVectorEmplaceBack(std.jq* o, std.jr* _Val)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        // When there is spare capacity, the element is built in place at the end. Otherwise dcv
+        // reallocates. Each slot is 8 bytes.
+        if ((int)num != *(int*)((byte*)o + 8))
+        {
+            dcw((std.jr*)(*(int*)((byte*)o + 4)), _Val);
+            std.jr* ptr = (std.jr*)(*(int*)((byte*)o + 4));
+            *(int*)((byte*)o + 4) = (int)ptr + 8;
+            return ptr;
+        }
+
+        return dcv(o, num, _Val);
+    }
+
+    internal static unsafe void DestroySharedPtrVectorHolder(std.ju* o)
+    {
+        // The elements are destroyed before the 12-byte list object is freed. A null pointer means
+        // there is nothing owned.
+        std.jq* ptr = (std.jq*)(*(int*)((byte*)o + 12));
+        if (ptr != null)
+        {
+            ddb(ptr);
+            delete((void*)ptr, 12u);
+        }
+    }
+
+    internal static unsafe void DestroySharedPtrVectorPointer(std.jv* o)
+    {
+        std.jq* ptr = (std.jq*)(*(int*)o);
+        if (ptr != null)
+        {
+            ddb(ptr);
+            delete((void*)ptr, 12u);
+        }
+    }
+
+    internal static unsafe void DestroyTrivial(std.js* o)
+    {
+    }
+
+    internal static unsafe void DestroyTrivial(std.ju* o)
+    {
+    }
+
+    internal static unsafe uint SharedPtrVectorCalculateGrowth(std.jq* o, uint _Newsize)
+    {
+        // The same growth rule applies to 8-byte slots. The byte span is shifted right by 3, so 80
+        // bytes of storage is a capacity of 10, which grows to 15.
+        uint num = (uint)(*(int*)((byte*)o + 8) - *(int*)o >> 3);
+        uint num2 = SharedPtrVectorMaxSize(o);
+        uint num3 = num >> 1;
+        if (num > num2 - num3)
+        {
+            return num2;
+        }
+
+        uint num4 = num3 + num;
+        if (num4 < _Newsize)
+        {
+            num4 = _Newsize;
+        }
+
+        return num4;
+    }
+
+    internal static unsafe uint SharedPtrVectorMaxSize(std.jq* o)
+    {
+        // 536870911 is 0x1FFFFFFF, the largest count of 8-byte slots whose byte total fits in 32
+        // bits.
+        return 536870911u;
+    }
+
+    internal static unsafe void SharedPtrVectorMoveToEnd(std.jx* o, std.jr* _Val)
+    {
+        // The pair of words is stolen from _Val and then _Val is zeroed. Only the moved slot owns
+        // the reference afterwards, so destroying _Val never decrements the count.
+        std.jr* ptr = (std.jr*)(*(int*)((byte*)o + 4));
+        *(int*)ptr = 0;
+        *(int*)((byte*)ptr + 4) = 0;
+        *(int*)ptr = *(int*)_Val;
+        *(int*)((byte*)ptr + 4) = *(int*)((byte*)_Val + 4);
+        *(int*)_Val = 0;
+        *(int*)((byte*)_Val + 4) = 0;
+        *(int*)((byte*)o + 4) += 8;
+    }
+
+    internal static unsafe void SharedPtrVectorDestroyRange(std.jx* o)
+    {
+        // Every 8-byte slot from the start to the end pointer releases its control block at offset
+        // 4 if it is nonzero. The storage itself is not freed here.
+        std.jr* ptr = (std.jr*)(*(int*)((byte*)o + 4));
+        for (std.jr* ptr2 = (std.jr*)(*(int*)o); ptr2 != ptr; ptr2 = (std.jr*)((byte*)ptr2 + 8))
+        {
+            uint num = (uint)(*(int*)((byte*)ptr2 + 4));
+            if (num != 0U)
+            {
+                bdj(num);
+            }
+        }
+    }
+
+    internal static unsafe std.jr* SharedPtrVectorAllocate(std.jw* o, uint _Count)
+    {
+        // The count is rejected before the shift, because _Count << 3 would otherwise wrap and
+        // request a too-small block.
+        if (_Count > 536870911u)
+        {
+            cea();
+        }
+
+        // For example, 600 slots are 4800 bytes, which is at least 4096 and so goes to cdt. Zero
+        // yields null.
+        uint num = _Count << 3;
+        void* result;
+        if (num == 0)
+        {
+            result = null;
+        }
+        else if (num >= 4096)
+        {
+            result = cdt(num);
+        }
+        else
+        {
+            result = @new(num);
+        }
+
+        return (std.jr*)result;
+    }
+
+    internal static unsafe void DestroySharedPtr(std.jz* o)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        if (num != 0U)
+        {
+            bdj(num);
+        }
+    }
+
+    internal static unsafe void DestroyTrivial(std.ka* o)
+    {
+    }
+
+    internal static unsafe CManagedObjectProxy* ManagedObjectAssign(CManagedObjectProxy* o, CManagedObjectProxy* obj)
+    {
+        // The existing handle is retargeted rather than a new one being allocated. o keeps its own
+        // handle, and both proxies then refer to the same managed object.
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)((byte*)o + 4));
+        gCHandle.Target = bhp((p*)((byte*)obj + 4));
+        return o;
+    }
+
+    internal static unsafe void ManagedObjectDispose(CManagedObjectProxy* o)
+    {
+        // Objects that are not IDisposable are left as they are, and the handle itself is not
+        // freed here.
+        IDisposable disposable = bhp((p*)((byte*)o + 4)) as IDisposable;
+        if (disposable != null)
+        {
+            disposable.Dispose();
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ManagedObjectEquals(CManagedObjectProxy* o, CManagedObjectProxy* obj)
+    {
+        object obj2 = bhp((p*)((byte*)obj + 4));
+        // This throws if the target of o is null. Equality follows the managed type's Equals.
+        return bhp((p*)((byte*)o + 4)).Equals(obj2);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ManagedObjectIsNull(CManagedObjectProxy* o)
+    {
+        object obj = bhp((p*)((byte*)o + 4));
+        return obj == null;
+    }
+
+    [SpecialName]
+    internal static unsafe p* GcRootConstruct(p* o, p* source)
+    {
+        // A new handle is allocated to the same target, so the copy owns a separate handle and
+        // freeing either one leaves the other valid.
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)source);
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(gCHandle.Target);
+        *(int*)o = intPtr.ToInt32();
+        return o;
+    }
+
+    [DebuggerStepThrough]
+    [SecuritySafeCritical]
+    internal static unsafe p* GcRootConstruct(p* o)
+    {
+        // The handle starts with a null target. ManagedObjectIsNull then reports true until a
+        // target is assigned.
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(int*)o = intPtr.ToInt32();
+        return o;
+    }
+
+    internal static unsafe void BookmarkSetTitle(CPdfBookmark* o, ATL.k* title)
+    {
+        eut((ATL.k*)o, title);
+    }
+
+    internal static unsafe int BookmarkGetPage(CPdfBookmark* o)
+    {
+        // The page is stored as a plain int at offset 4, right after the title string.
+        return *(int*)((byte*)o + 4);
+    }
+
+    internal static unsafe void BookmarkSetPage(CPdfBookmark* o, int page)
+    {
+        *(int*)((byte*)o + 4) = page;
+    }
+
+    internal static unsafe CPdfBookmark* BookmarkCopy(CPdfBookmark* o, CPdfBookmark* source)
+    {
+        // The title, the page at offset 4 and the shared pointer at offset 8 are copied in that
+        // order. The child list is shared with the source, not duplicated.
+        eut((ATL.k*)o, (ATL.k*)source);
+        *(int*)((byte*)o + 4) = *(int*)((byte*)source + 4);
+        den((std.kd*)((byte*)o + 8), (std.kd*)((byte*)source + 8));
+        return o;
+    }
+
+    internal static unsafe void DestroySharedPtr(std.kd* o)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        if (num != 0U)
+        {
+            bdj(num);
+        }
+    }
+
+    internal static unsafe void DestroySharedPtr(std.kg* o)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        if (num != 0U)
+        {
+            bdj(num);
+        }
+    }
+
+    internal static unsafe std.kg* BookmarkPtrVectorEmplaceBack(std.kf* o, std.kg* _Val)
+    {
+        uint num = (uint)(*(int*)((byte*)o + 4));
+        // When there is spare capacity, the element is built in place at the end. Otherwise dfc
+        // reallocates. Each slot is 8 bytes.
+        if ((int)num != *(int*)((byte*)o + 8))
+        {
+            dfe((std.kg*)(*(int*)((byte*)o + 4)), _Val);
+            std.kg* ptr = (std.kg*)(*(int*)((byte*)o + 4));
+            *(int*)((byte*)o + 4) = (int)ptr + 8;
+            return ptr;
+        }
+
+        return dfc(o, num, _Val);
+    }
+
+    internal static unsafe void DestroyBookmarkHolder(std.kh* o)
+    {
+        // The bookmark is destroyed and freed through dex with flag 1. A null pointer is skipped.
+        CPdfBookmark* ptr = (CPdfBookmark*)(*(int*)((byte*)o + 12));
+        if (ptr != null)
+        {
+            dex(ptr, 1u);
+        }
+    }
+
+    internal static unsafe void DestroyBookmarkPointer(std.ki* o)
+    {
+        CPdfBookmark* ptr = (CPdfBookmark*)(*(int*)o);
+        if (ptr != null)
+        {
+            dex(ptr, 1u);
+        }
+    }
+
+    internal static unsafe void DestroyBookmarkPtrVectorHolder(std.kj* o)
+    {
+        // The elements are destroyed before the 12-byte list object is freed. A null pointer is
+        // skipped.
+        std.kf* ptr = (std.kf*)(*(int*)((byte*)o + 12));
+        if (ptr != null)
+        {
+            dfj(ptr);
+            delete((void*)ptr, 12u);
+        }
+    }
+
+    internal static unsafe void DestroyBookmarkPtrVectorPointer(std.kk* o)
+    {
+        std.kf* ptr = (std.kf*)(*(int*)o);
+        if (ptr != null)
+        {
+            dfj(ptr);
+            delete((void*)ptr, 12u);
+        }
+    }
+
+    internal static unsafe void DestroyTrivial(std.kh* o)
+    {
+    }
+
+    internal static unsafe void DestroyTrivial(std.kj* o)
+    {
+    }
+
+    internal static unsafe void SharedPtrSwap(std.ke* o, std.ke* _Right)
+    {
+        // Both the object pointer and the control-block pointer are exchanged, so no reference
+        // count changes.
+        std.kf* pointer = (std.kf*)(*(int*)o);
+        *(int*)o = *(int*)_Right;
+        *(int*)_Right = (int)pointer;
+        std._Ref_count_base* refCount = (std._Ref_count_base*)(*(int*)((byte*)o + 4));
+        *(int*)((byte*)o + 4) = *(int*)((byte*)_Right + 4);
+        *(int*)((byte*)_Right + 4) = (int)refCount;
+    }
+
+    internal static unsafe uint BookmarkPtrVectorCalculateGrowth(std.kf* o, uint _Newsize)
+    {
+        // The same growth rule applies to 8-byte slots. A capacity of 10 grows to 15, or to
+        // _Newsize if that is larger, and is clamped to the maximum without overflowing.
+        uint num = (uint)(*(int*)((byte*)o + 8) - *(int*)o >> 3);
+        uint num2 = BookmarkPtrVectorMaxSize(o);
+        uint num3 = num >> 1;
+        if (num > num2 - num3)
+        {
+            return num2;
+        }
+
+        uint num4 = num3 + num;
+        if (num4 < _Newsize)
+        {
+            num4 = _Newsize;
+        }
+
+        return num4;
+    }
+
+    internal static unsafe uint BookmarkPtrVectorMaxSize(std.kf* o)
+    {
+        return 536870911u;
+    }
+
+    internal static unsafe void BookmarkPtrVectorMoveToEnd(std.km* o, std.kg* _Val)
+    {
+        // The pair of words is stolen from _Val and then _Val is zeroed. Only the new slot owns
+        // the reference afterwards.
+        std.kg* ptr = (std.kg*)(*(int*)((byte*)o + 4));
+        *(int*)ptr = 0;
+        *(int*)((byte*)ptr + 4) = 0;
+        *(int*)ptr = *(int*)_Val;
+        *(int*)((byte*)ptr + 4) = *(int*)((byte*)_Val + 4);
+        *(int*)_Val = 0;
+        *(int*)((byte*)_Val + 4) = 0;
+        *(int*)((byte*)o + 4) += 8;
+    }
+
+    internal static unsafe void BookmarkPtrVectorDestroyRange(std.km* o)
+    {
+        std.kg* ptr = (std.kg*)(*(int*)((byte*)o + 4));
+        for (std.kg* ptr2 = (std.kg*)(*(int*)o); ptr2 != ptr; ptr2 = (std.kg*)((byte*)ptr2 + 8))
+        {
+            uint num = (uint)(*(int*)((byte*)ptr2 + 4));
+            if (num != 0U)
+            {
+                bdj(num);
+            }
+        }
+    }
+
+    internal static unsafe std.kg* BookmarkPtrVectorAllocate(std.kl* o, uint _Count)
+    {
+        // The count is rejected before _Count << 3 can wrap.
+        if (_Count > 536870911u)
+        {
+            cea();
+        }
+
+        // 8 bytes per slot. Sizes of 4096 bytes or more take cdt, smaller nonzero sizes take @new,
+        // and zero yields null.
+        uint num = _Count << 3;
+        void* result;
+        if (num == 0)
+        {
+            result = null;
+        }
+        else if (num >= 4096)
+        {
+            result = cdt(num);
+        }
+        else
+        {
+            result = @new(num);
+        }
+
+        return (std.kg*)result;
+    }
+
+    internal static unsafe void PdfSettingsSetPdfFilePath(CPdfSettings* o, ATL.k* pdfFilePath)
+    {
+        // The settings are laid out as consecutive 4-byte string slots: file path at 0, then
+        // title, subject, author, keywords, creator, producer, owner password and user password at
+        // 4 through 32.
+        eut((ATL.k*)o, pdfFilePath);
+    }
+
+    internal static unsafe void PdfSettingsSetTitle(CPdfSettings* o, ATL.k* title)
+    {
+        eut((ATL.k*)((byte*)o + 4), title);
+    }
+
+    internal static unsafe void PdfSettingsSetSubject(CPdfSettings* o, ATL.k* subject)
+    {
+        eut((ATL.k*)((byte*)o + 8), subject);
+    }
+
+    internal static unsafe void PdfSettingsSetAuthor(CPdfSettings* o, ATL.k* author)
+    {
+        eut((ATL.k*)((byte*)o + 12), author);
+    }
+
+    internal static unsafe void PdfSettingsSetKeywords(CPdfSettings* o, ATL.k* keywords)
+    {
+        eut((ATL.k*)((byte*)o + 16), keywords);
+    }
+
+    internal static unsafe void PdfSettingsSetCreator(CPdfSettings* o, ATL.k* creator)
+    {
+        eut((ATL.k*)((byte*)o + 20), creator);
+    }
+
+    internal static unsafe void PdfSettingsSetProducer(CPdfSettings* o, ATL.k* producer)
+    {
+        eut((ATL.k*)((byte*)o + 24), producer);
+    }
+
+    internal static unsafe void PdfSettingsSetOwnerPassword(CPdfSettings* o, ATL.k* ownerPassword)
+    {
+        eut((ATL.k*)((byte*)o + 28), ownerPassword);
+    }
+
+    internal static unsafe void PdfSettingsSetUserPassword(CPdfSettings* o, ATL.k* userPassword)
+    {
+        eut((ATL.k*)((byte*)o + 32), userPassword);
+    }
+
+    internal static unsafe CPdfSettings.PDF_PERMISSION_FLAGS PdfSettingsGetPermissions(CPdfSettings* o)
+    {
+        // Permissions at 36, key size at 40 and the open-after-create flag at 44 are stored as raw
+        // ints. No range check is made on the enum values.
+        return (CPdfSettings.PDF_PERMISSION_FLAGS)(*(int*)((byte*)o + 36));
+    }
+
+    internal static unsafe void PdfSettingsSetPermissions(CPdfSettings* o, CPdfSettings.PDF_PERMISSION_FLAGS permissions)
+    {
+        *(int*)((byte*)o + 36) = (int)permissions;
+    }
+
+    /// <summary>
+    /// The uint overload stores the bit pattern unchanged, so flags outside the enum are kept.
+    /// </summary>
+    internal static unsafe void PdfSettingsSetPermissions(CPdfSettings* o, uint permissions)
+    {
+        *(int*)((byte*)o + 36) = (int)permissions;
+    }
+
+    internal static unsafe CPdfSettings.PDF_ENCRYPTION_KEY_SIZE PdfSettingsGetEncryptionKeySize(CPdfSettings* o)
+    {
+        return (CPdfSettings.PDF_ENCRYPTION_KEY_SIZE)(*(int*)((byte*)o + 40));
+    }
+
+    internal static unsafe void PdfSettingsSetEncryptionKeySize(CPdfSettings* o, CPdfSettings.PDF_ENCRYPTION_KEY_SIZE encryptionKeySize)
+    {
+        *(int*)((byte*)o + 40) = (int)encryptionKeySize;
+    }
+
+    internal static unsafe int PdfSettingsGetOpenAfterCreate(CPdfSettings* o)
+    {
+        return *(int*)((byte*)o + 44);
+    }
+
+    internal static unsafe void PdfSettingsSetOpenAfterCreate(CPdfSettings* o, int openAfertCreate)
+    {
+        *(int*)((byte*)o + 44) = openAfertCreate;
+    }
+}

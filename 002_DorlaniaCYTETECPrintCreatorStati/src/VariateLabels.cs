@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+namespace Dorlania.CYTETEC.PrintCreator.Statistics
+{
+	public class VariateLabels
+	{
+		/// <summary>
+		/// 欄ヘッダーのデータ（ラベル）を保存しておく
+		/// </summary>
+		public VariateLabels()
+		{
+			this.variateLabelsName = "";
+			List<VariateLabel> variateLabel = new List<VariateLabel>();
+			this.variateLabelList = variateLabel;
+		}
+		/// <summary>
+		/// The list is stored as passed, without copying, so changes the caller makes to it show up
+		/// here.
+		/// </summary>
+		public VariateLabels(string labelName, List<VariateLabel> list)
+		{
+			variateLabelsName = labelName;
+			variateLabelList = list;
+		}
+		public string VariateLabelsName
+		{
+			get { return variateLabelsName; }
+			set { variateLabelsName = value; }
+		}
+		public List<VariateLabel> VariateLabelList
+		{
+			get { return variateLabelList; }
+			set { variateLabelList = value; }
+		}
+		/// <summary>
+		/// Each label is deep-copied, and the name string is shared with the source.
+		/// </summary>
+		public VariateLabels Clone()
+		{
+			VariateLabels labels = (VariateLabels)this.MemberwiseClone();
+			List<VariateLabel> undoList = new List<VariateLabel>();
+			foreach (VariateLabel vLabel in variateLabelList)
+			{
+				undoList.Add(vLabel.Clone());
+			}
+			// An empty label list becomes null in the copy, so callers must check for null; a null
+			// source list throws in the foreach.
+			labels.variateLabelList = undoList.Count == 0 ? null : undoList;
+			return labels;
+		}
+		private string variateLabelsName;
+		private List<VariateLabel> variateLabelList;
+	}
+}
