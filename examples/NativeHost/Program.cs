@@ -1,0 +1,583 @@
+// Stand-in for the native (C++) host program that drives the glue: it lays out the native proxies, owns the native callbacks and answers the events the glue hands to it. The windows (WPF) are not shown here, so no XxxMain.ShowDialog is called.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using Dorlania.CYTETEC.Common.Proxy;
+using Dorlania.CYTETEC.PrintCreator.Search;
+using Dorlania.CYTETEC.PrintCreator.Search.DataReader;
+using Dorlania.CYTETEC.PrintCreator.SprUploader;
+using Dorlania.CYTETEC.PrintCreator.Statistics;
+using Dorlania.CYTETEC.PrintCreator.Utility.PrintXML;
+using Dorlania.Common.PDF;
+using G = global::Module1;
+using NS = Dorlania.CYTETEC.PrintCreator.Module1;
+
+namespace NativeHost
+{
+	/// <summary>
+	/// ネイティブホストの代役
+	/// 使い方: NativeHost.exe データ.csv [階級の最小 最大 幅 [discrete]] [問題.zip [問題ファイル名]]
+	/// </summary>
+	internal static unsafe class Program
+	{
+		private static int failures;
+		private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+
+		private static int Main(string[] args)
+		{
+			if (args.Length == 0)
+			{
+				Console.Error.WriteLine("usage: NativeHost.exe data.csv [classMin classMax classWidth [discrete]] [problems.zip [fileName]]");
+				return 2;
+			}
+			try
+			{
+				List<List<string>> columns = ReadCsv(args[0]);
+				int next = 1;
+				ExistingClassData classData = new ExistingClassData { ClassMinVal = double.MaxValue, ClassMaxVal = double.MaxValue, ClassRange = double.MaxValue, Discrete = false };
+				double min, max, width;
+				if (args.Length >= next + 3 && double.TryParse(args[next], NumberStyles.Float, Inv, out min) && double.TryParse(args[next + 1], NumberStyles.Float, Inv, out max) && double.TryParse(args[next + 2], NumberStyles.Float, Inv, out width))
+				{
+					// 登録画面の checkClassSetting と同じ条件: 最小 ≦ 最大、幅 > 0
+					if (min > max || width <= 0)
+					{
+						Console.Error.WriteLine("class settings are invalid (need min <= max and width > 0)");
+						return 2;
+					}
+					next += 3;
+					bool discrete = args.Length > next && args[next] == "discrete";
+					if (discrete) next++;
+					classData = new ExistingClassData { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, Discrete = discrete };
+				}
+				string zip = args.Length > next ? args[next] : null;
+				string entry = args.Length > next + 1 ? args[next + 1] : null;
+
+				string name = Path.GetFileName(args[0]);
+				Step("display", DisplaySettings);
+				foreach (List<string> column in columns)
+				{
+					Step("calc", () => CalcValue(column, classData));
+				}
+				if (columns.Count >= 2)
+				{
+					Step("calc2", () => CalcValue2Cols(columns[0], columns[1]));
+				}
+				Step("check", () => CheckCommands(columns, classData));
+				Step("problem info", () => ProblemInfo(name));
+				Step("problem reader", () => ProblemReading(zip, entry));
+				Step("print xml", () => PrintXml(columns.Count));
+				Step("pdf", () => Pdf(name));
+				Step("search", () => SearchArgs(name));
+				Step("spr", () => Spr(name, columns.Count));
+			}
+			catch (Exception ex)
+			{
+				// 入力を読めない
+				Console.Error.WriteLine(ex.Message);
+				return 2;
+			}
+			finally
+			{
+				Native.ReleaseAll();
+			}
+			Console.WriteLine(failures == 0 ? "done: all results as expected" : "done: " + failures + " failure(s)");
+			return failures == 0 ? 0 : 1;
+		}
+
+		#region 入力と出力
+
+		/// <summary>
+		/// CSV を列ごとのセル一覧にする(各列の 0 行目は見出し)
+		/// </summary>
+		private static List<List<string>> ReadCsv(string path)
+		{
+			string[] lines = File.ReadAllLines(path).Where(l => l.Trim().Length > 0).ToArray();
+			if (lines.Length == 0) throw new InvalidDataException(path + " is empty");
+			string[] head = lines[0].Split(',');
+			List<List<string>> columns = head.Select(h => new List<string> { h.Trim().Trim('"') }).ToList();
+			foreach (string line in lines.Skip(1))
+			{
+				string[] cells = line.Split(',');
+				for (int c = 0; c < columns.Count; c++)
+				{
+					columns[c].Add(c < cells.Length ? cells[c].Trim().Trim('"') : "");
+				}
+			}
+			return columns;
+		}
+
+		/// <summary>
+		/// 一つの仕事を走らせ、例外は失敗として出して次へ進む
+		/// </summary>
+		private static void Step(string name, Action step)
+		{
+			try
+			{
+				step();
+			}
+			catch (Exception ex)
+			{
+				Result(name + ": FAILED " + ex.GetType().Name + ": " + ex.Message + (ex.StackTrace ?? "").Split('\n').Select(l => " |" + l.Trim()).FirstOrDefault(), false);
+			}
+		}
+
+		/// <summary>
+		/// 結果を一行出し、期待と違えば失敗として数える
+		/// </summary>
+		private static void Result(string line, bool ok = true)
+		{
+			if (!ok) failures++;
+			Console.WriteLine((ok ? "" : "NG ") + line);
+		}
+
+		private static string Join<T>(IEnumerable<T> values)
+		{
+			return "[" + string.Join(",", values.Select(v => Convert.ToString(v, Inv))) + "]";
+		}
+
+		#endregion
+
+		#region 1. 表示設定
+
+		/// <summary>
+		/// 6 種の表示設定を、グルーの関数で設定して読み戻す(数値、配列、文字列)
+		/// </summary>
+		private static void DisplaySettings()
+		{
+			short[] colors = { 3, 5, 7 };
+			int[] digits = { 0, 1, 2 };
+
+			BoxPlotDisp box = new BoxPlotDisp();
+			CBoxPlotDispProxy* bp = Native.Proxy<CBoxPlotDispProxy>(box);
+			G.set_BoxPlotScale(bp, 25.5);
+			G.set_BoxPlotLineColor(bp, Native.Shorts(colors), colors.Length);
+			G.set_ClassAxisUnit(bp, Native.CStr("cm"));
+			Disp("BoxPlotDisp", "BoxPlotScale", G.get_BoxPlotScale(bp), 25.5, "BoxPlotLineColor", Native.ReadShorts((b, n) => G.get_BoxPlotLineColor(bp, b, n)), colors, "ClassAxisUnit", box.ClassAxisUnit, "cm");
+
+			HistogramDisp hist = new HistogramDisp();
+			CHistogramDispProxy* hp = Native.Proxy<CHistogramDispProxy>(hist);
+			G.HistogramDispSetClassRange(hp, 10);
+			G.HistogramDispSetLinePlotColor(hp, Native.Shorts(colors), colors.Length);
+			G.HistogramDispSetClassAxisUnit(hp, Native.CStr("kg"));
+			Disp("HistogramDisp", "ClassRange", G.HistogramDispGetClassRange(hp), 10.0, "LinePlotColor", Native.ReadShorts((b, n) => G.HistogramDispGetLinePlotColor(hp, b, n)), colors, "ClassAxisUnit", hist.ClassAxisUnit, "kg");
+
+			FrequencyTableDisp freq = new FrequencyTableDisp();
+			CFrequencyTableDispProxy* fp = Native.Proxy<CFrequencyTableDispProxy>(freq);
+			G.cri(fp, 5);
+			G.ctk(fp, Native.Shorts(colors), colors.Length);
+			G.cru(fp, Native.CStr("class"));
+			Disp("FrequencyTableDisp", "ClassRange", G.crh(fp), 5.0, "FrequencyColor", Native.ReadShorts((b, n) => G.ctj(fp, b, n)), colors, "ClassColName", freq.ClassColName, "class");
+
+			DataDisp data = new DataDisp();
+			CDataDispProxy* dp = Native.Proxy<CDataDispProxy>(data);
+			G.cja(dp, 2);
+			G.cjc(dp, Native.Ints(digits), digits.Length);
+			Disp("DataDisp", "DataTextAlign", G.ciz(dp), 2, "DataFractionalDigit", Native.ReadInts((b, n) => G.cjb(dp, b, n)), digits, null, null, null);
+
+			ScatterPlotDisp scatter = new ScatterPlotDisp();
+			CScatterPlotDispProxy* sp = Native.Proxy<CScatterPlotDispProxy>(scatter);
+			G.HorizontalAxisScaleInterval(sp, 2.5);
+			G.SetMarkColor(sp, 4);
+			G.VerticalAxisUnit(sp, (ATL.CString*)Native.CStr("point"));
+			Disp("ScatterPlotDisp", "HorizontalAxisScaleInterval", G.HorizontalAxisScaleInterval(sp), 2.5, "MarkColor", new[] { G.GetMarkColor(sp) }, new short[] { 4 }, "VerticalAxisUnit", scatter.VerticalAxisUnit, "point");
+
+			RelativeFrequencyLinePlotDisp rflp = new RelativeFrequencyLinePlotDisp();
+			CRelativeFrequencyLinePlotDispProxy* rp = Native.Proxy<CRelativeFrequencyLinePlotDispProxy>(rflp);
+			G.dvh(rp, 20);
+			G.dvn(rp, Native.Shorts(colors), colors.Length);
+			G.SetClassAxisUnit(rp, Native.CStr("s"));
+			Disp("RelativeFrequencyLinePlotDisp", "ClassRange", G.dvg(rp), 20.0, "LinePlotColor", Native.ReadShorts((b, n) => G.dvm(rp, b, n)), colors, "ClassAxisUnit", rflp.ClassAxisUnit, "s");
+		}
+
+		/// <summary>
+		/// 読み戻した表示設定を一行に出す(文字列はネイティブへ戻す関数が無いので、管理側の値を読む)
+		/// </summary>
+		private static void Disp<TS, TA>(string type, string scalarName, TS scalar, TS scalarSet, string arrayName, TA[] array, TA[] arraySet, string stringName, string str, string strSet)
+		{
+			bool ok = Equals(scalar, scalarSet) && array.SequenceEqual(arraySet) && str == strSet;
+			string line = "display " + type + ": " + scalarName + "=" + Convert.ToString(scalar, Inv) + " " + arrayName + "=" + Join(array);
+			if (stringName != null) line += " " + stringName + "=" + str;
+			Result(line, ok);
+		}
+
+		#endregion
+
+		#region 2. 計算要求
+
+		/// <summary>
+		/// 登録画面が一列について作るイベント引数(DataRegistrationWindow.createCalcValueEventArgs と同じ作り)
+		/// </summary>
+		private static CalcValueEventArgs CreateCalcValueEventArgs(List<string> column, ExistingClassData classData)
+		{
+			DialogCommonParam param = new DialogCommonParam();
+			param.DecimalDigit = 2;//2:固定(2桁切捨て)
+			param.CalcType = DialogCommonParam.CalcValueType.CurriculumGuidLines;//中心値(学習指導要領)
+			param.ClassData = classData;
+			VariateDatas variateDatas = new VariateDatas();
+			variateDatas.VariateDatasName = column[0];
+			variateDatas.VariateDatasUnit = "";
+			double num;
+			// 0 行目は項目名。数値にならないセル(空欄など)は数えない
+			for (int rowIndex = 1; rowIndex < column.Count; rowIndex++)
+			{
+				if (double.TryParse(column[rowIndex], NumberStyles.Float, Inv, out num))
+				{
+					variateDatas.VariateDataList.Add(new VariateData { Data = num });
+				}
+			}
+			param.VariateDatas = variateDatas;
+			param.ClassDatas = null;
+			param.Frequencies = null;
+			return new CalcValueEventArgs { Param = param };
+		}
+
+		/// <summary>
+		/// 一列の計算要求: CalcValue のブリッジ(al)へ管理イベントと同じに渡し、ネイティブのコールバックで答える
+		/// </summary>
+		private static void CalcValue(List<string> column, ExistingClassData classData)
+		{
+			CalcValueEventArgs e = CreateCalcValueEventArgs(column, classData);
+			aw* wrapper = Native.HandlerWrapper<aw, std.bg>(OnCalcValue, &NS.buk);
+			al bridge = new al(wrapper);
+			bridge.Handler("NativeHost", e);
+			bridge.Detach();
+			Native.DestroyWrapper(wrapper);
+			PrintValues(column[0], e.Values, classData);
+		}
+
+		/// <summary>
+		/// 二列の計算要求: CalcValue2Cols のブリッジ(am)へ渡す(DataOnlyRegistrationWindow.setRepresentValue2Cols と同じ作り)
+		/// </summary>
+		private static void CalcValue2Cols(List<string> column1, List<string> column2)
+		{
+			ExistingClassData noClass = new ExistingClassData { ClassMinVal = double.MaxValue, ClassMaxVal = double.MaxValue, ClassRange = double.MaxValue, Discrete = false };
+			CalcValue2ColsEventArgs e = new CalcValue2ColsEventArgs();
+			e.Args1 = CreateCalcValueEventArgs(column1, noClass);
+			e.Args2 = CreateCalcValueEventArgs(column2, noClass);
+			ax* wrapper = Native.HandlerWrapper<ax, std.bi>(OnCalcValue2Cols, &NS.buc);
+			am bridge = new am(wrapper);
+			bridge.Handler("NativeHost", e);
+			bridge.Detach();
+			Native.DestroyWrapper(wrapper);
+			string name = column1[0] + "," + column2[0];
+			if (e.Args1.Values == null || e.Args2.Values == null)
+			{
+				Result("calc2 " + name + ": no values (a column holds no numbers)");
+				return;
+			}
+			Result("calc2 " + name + ": Covariance=" + e.Values.Covariance + " CorrelationCoefficient=" + e.Values.CorrelationCoefficient);
+		}
+
+		/// <summary>
+		/// ネイティブの CalcValue ハンドラ(std::function の中身)
+		/// </summary>
+		private static void OnCalcValue(IntPtr sender, IntPtr args)
+		{
+			CalcValueEventArgs e = (CalcValueEventArgs)Native.Target(args);
+			double[] data;
+			e.Values = Answer(e, out data);
+		}
+
+		/// <summary>
+		/// ネイティブの CalcValue2Cols ハンドラ: 各列を答え、組になれば共分散と相関係数も答える
+		/// </summary>
+		private static void OnCalcValue2Cols(IntPtr sender, IntPtr args)
+		{
+			CalcValue2ColsEventArgs e = (CalcValue2ColsEventArgs)Native.Target(args);
+			double[] x, y;
+			e.Args1.Values = Answer(e.Args1, out x);
+			e.Args2.Values = Answer(e.Args2, out y);
+			if (e.Args1.Values == null || e.Args2.Values == null) return;
+			int digit = G.ckz(Native.Proxy<CDialogCommonParamProxy>(e.Args1.Param));
+			double[] result = Calculator.Calc2Cols(x, y);
+			ValueList2Cols values = new ValueList2Cols();
+			CValueList2ColsProxy* vp = Native.Proxy<CValueList2ColsProxy>(values);
+			// 組にならない(個数が違う)ときは "-"
+			G.emp(vp, Native.CStr(result == null ? "-" : Calculator.Cut(result[0], digit)));
+			G.emr(vp, Native.CStr(result == null ? "-" : Calculator.Cut(result[1], digit)));
+			e.Values = values;
+		}
+
+		/// <summary>
+		/// 計算要求に答える: パラメータをプロキシ経由で読み、代表値を計算して ValueList のプロキシ経由で書く
+		/// </summary>
+		private static ValueList Answer(CalcValueEventArgs e, out double[] data)
+		{
+			CDialogCommonParamProxy* pp = Native.Proxy<CDialogCommonParamProxy>(e.Param);
+			int digit = G.ckz(pp);
+			DialogCommonParam.CalcValueType calcType = (DialogCommonParam.CalcValueType)G.clb(pp);
+
+			CExistingClassDataProxy* cp = Native.Proxy<CExistingClassDataProxy>(e.Param.ClassData);
+			bool discrete = G.cmu(cp);
+			// 階級の全項目が double.MaxValue なら階級の指定なし
+			List<decimal[]> classes = G.cmo(cp) == double.MaxValue ? null : Calculator.CreateClasses(G.cmo(cp), G.cmq(cp), G.cms(cp), discrete);
+
+			data = e.Param.VariateDatas.VariateDataList.Select(v => G.eoo(Native.Proxy<CVariateDataProxy>(v))).ToArray();
+			Represent r = Calculator.Calc(data, calcType, classes, discrete);
+			if (r == null) return null;
+
+			ValueList values = new ValueList();
+			CValueListProxy* vp = Native.Proxy<CValueListProxy>(values);
+			G.eoa(vp, Native.CStr(r.Size.ToString(Inv)));
+			G.ens(vp, Native.CStr(Calculator.Cut(r.Sum, digit)));
+			G.ene(vp, Native.CStr(Calculator.Cut(r.Mean, digit)));
+			G.eng(vp, Native.CStr(Calculator.Cut(r.Median, digit)));
+			G.eni(vp, Native.CStr(Calculator.CutList(r.Modes, digit)));
+			G.enk(vp, Native.CStr(Calculator.Cut(r.Min, digit)));
+			G.enm(vp, Native.CStr(Calculator.Cut(r.Max, digit)));
+			G.enu(vp, Native.CStr(Calculator.Cut(r.Range, digit)));
+			G.emy(vp, Native.CStr(Calculator.Cut(r.Q1, digit)));
+			G.ena(vp, Native.CStr(Calculator.Cut(r.Median, digit)));
+			G.enc(vp, Native.CStr(Calculator.Cut(r.Q3, digit)));
+			G.eno(vp, Native.CStr(Calculator.Cut(r.InterquartileRange, digit)));
+			G.enq(vp, Native.CStr(Calculator.Cut(r.InterquartileDistance, digit)));
+			G.enw(vp, Native.CStr(Calculator.CutList(r.Outliers, digit)));
+			G.eny(vp, Native.CStr(Calculator.Cut(r.Variance, digit)));
+			G.eoc(vp, Native.CStr(Calculator.Cut(r.StandardDeviation, digit)));
+			std.gm* frequence = Native.IntVector(r.Frequence);
+			std.ks* relativeFrequence = Native.DoubleVector(r.RelativeFrequence.Select(v => double.Parse(Calculator.Cut(v, digit), Inv)));
+			G.emu(vp, frequence);
+			G.emw(vp, relativeFrequence);
+			G.cgg(frequence);
+			G.dua(relativeFrequence);
+			return values;
+		}
+
+		/// <summary>
+		/// 画面が e.Values から表示するものを出す
+		/// </summary>
+		private static void PrintValues(string name, ValueList v, ExistingClassData classData)
+		{
+			if (v == null)
+			{
+				Result("calc " + name + ": no values (the column holds no numbers)");
+				return;
+			}
+			Result("calc " + name + ": Magnitude=" + v.Magnitude + " Summation=" + v.Summation + " MeanValue=" + v.MeanValue + " MedianValue=" + v.MedianValue
+				+ " ModeValue=" + v.ModeValue + " MinimumValue=" + v.MinimumValue + " MaximumValue=" + v.MaximumValue + " Range=" + v.Range);
+			Result("calc " + name + ": Q1=" + v.Q1 + " Q2=" + v.Q2 + " Q3=" + v.Q3 + " InterquartileRange=" + v.InterquartileRange + " InterquartileDistance=" + v.InterquartileDistance
+				+ " Outliers=" + v.Outliers + " Variance=" + v.Variance + " StandardDeviation=" + v.StandardDeviation);
+			if (classData.ClassMinVal == double.MaxValue) return;
+			List<List<string>> labels = ListCreate.CreateClass(classData.ClassMinVal.ToString(Inv), classData.ClassMaxVal.ToString(Inv), classData.ClassRange.ToString(Inv), classData.Discrete);
+			// 画面と同じく、階級の数と度数の数が合うときだけ表にする
+			bool ok = labels.Count == v.Frequence.Count && labels.Count == v.RelativeFrequence.Count;
+			Result("calc " + name + ": classes " + string.Join(" ", labels.Select((l, i) => (l[0] == l[1] ? l[0] : l[0] + "-" + l[1]) + ":" + (ok ? v.Frequence[i] + "(" + v.RelativeFrequence[i].ToString(Inv) + ")" : "?"))), ok);
+		}
+
+		#endregion
+
+		#region 3. チェック要求
+
+		/// <summary>
+		/// 6 種の作成データについてチェック要求に答える(データがあれば Successed)
+		/// </summary>
+		private static void CheckCommands(List<List<string>> columns, ExistingClassData classData)
+		{
+			StatsData stats = new StatsData();
+			stats.StatsDataName = "input";
+			foreach (List<string> column in columns)
+			{
+				stats.StatsVariateDatas.Add(CreateCalcValueEventArgs(column, null).Param.VariateDatas);
+			}
+			List<StatsData> statsDatas = new List<StatsData> { stats };
+			// 作成画面が渡す作成データ: 表示設定に階級の設定(無ければ double.MaxValue のまま)
+			double min = classData.ClassMinVal, max = classData.ClassMaxVal, width = classData.ClassRange;
+			bool discrete = classData.Discrete;
+			Check<DataTableObjectData, CDataTableCheckCommandEventArgsProxy, az, std.bm>(new DataTableObjectData { StatsDatas = statsDatas, DispData = new DataDisp() }, &NS.btl, w => new ao((az*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<FrequencyTableObjectData, CFrequencyTableCheckCommandEventArgsProxy, ba, std.bo>(new FrequencyTableObjectData { StatsDatas = statsDatas, DispData = new FrequencyTableDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.btd, w => new ap((ba*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<HistogramObjectData, CHistogramCheckCommandEventArgsProxy, bb, std.bq>(new HistogramObjectData { StatsDatas = statsDatas, HistogramDispData = new HistogramDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsv, w => new aq((bb*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<RelativeFrequencyLinePlotObjectData, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy, bc, std.bs>(new RelativeFrequencyLinePlotObjectData { StatsDatas = statsDatas, RelativeFrequencyData = new RelativeFrequencyData(), DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsn, w => new at((bc*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<BoxPlotObjectData, CBoxPlotCheckCommandEventArgsProxy, bd, std.bu>(new BoxPlotObjectData { StatsDatas = statsDatas, DispData = new BoxPlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsf, w => new au((bd*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<ScatterPlotObjectData, CScatterPlotCheckCommandEventArgsProxy, be, std.bw>(new ScatterPlotObjectData { StatsDatas = statsDatas, DispData = new ScatterPlotDisp() }, &NS.brx, w => new av((be*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+		}
+
+		/// <summary>
+		/// 作成画面のチェック要求と同じ引数をブリッジへ渡し、フラグの関数で答える
+		/// </summary>
+		private static void Check<T, TProxy, TWrapper, TFunction>(T objectData, delegate*<TWrapper*, TFunction*, void> setHandler, Func<IntPtr, EventBridge<CheckCommandEventArgs<T>>> bridgeOf,
+			delegate*<TProxy*, bool> getCalledFromCreateWindow, delegate*<TProxy*, bool, void> setSuccessed)
+			where T : StatisticsObjectBaseData where TProxy : unmanaged where TWrapper : unmanaged where TFunction : unmanaged
+		{
+			CheckCommandEventArgs<T> e = new CheckCommandEventArgs<T>(objectData) { CalledFromCreateWindow = true };
+			bool called = false;
+			IntPtr getter = (IntPtr)getCalledFromCreateWindow, setter = (IntPtr)setSuccessed;
+			Action<IntPtr, IntPtr> answer = (sender, args) =>
+			{
+				T data = ((CheckCommandEventArgs<T>)Native.Target(args)).ObjectData;
+				called = ((delegate*<TProxy*, bool>)getter)((TProxy*)args.ToPointer());
+				// データがあるか: 統計データの各変量に値が一つ以上
+				bool holds = data.StatsDatas != null && data.StatsDatas.Count > 0
+					&& data.StatsDatas.All(s => s.StatsVariateDatas.Count > 0 && s.StatsVariateDatas.All(v => v.VariateDataList.Count > 0));
+				((delegate*<TProxy*, bool, void>)setter)((TProxy*)args.ToPointer(), holds);
+			};
+			TWrapper* wrapper = Native.HandlerWrapper(answer, setHandler);
+			EventBridge<CheckCommandEventArgs<T>> bridge = bridgeOf((IntPtr)wrapper);
+			bridge.Handler("NativeHost", e);
+			bridge.Detach();
+			Native.DestroyWrapper(wrapper);
+			Result("check " + typeof(T).Name + ": CalledFromCreateWindow=" + called + " DataType=" + objectData.CheckDataType() + " Successed=" + e.Successed);
+		}
+
+		#endregion
+
+		#region 4. ほかのライブラリとネイティブ構造体
+
+		/// <summary>
+		/// 問題情報(ネイティブの値構造体): 初期化、設定、コピーして読み戻す
+		/// </summary>
+		private static void ProblemInfo(string title)
+		{
+			CProblemInfoProxy* info = (CProblemInfoProxy*)Native.Zeroed(64);
+			CProblemInfoProxy* copy = (CProblemInfoProxy*)Native.Zeroed(64);
+			G.drt(info);
+			G.drx(info, Native.CStr(title));
+			G.dsr(info, Native.CStr("NativeHost"));
+			G.dsj(info, 7);
+			G.drq(copy, info);
+			string got = Native.Str(G.drw(copy));
+			string author = Native.Str(G.dsq(copy));
+			Result("problem info: Title=" + got + " Author=" + author + " OldIndex=" + G.dsi(copy) + " FileType=" + (int)G.dru(copy) + " IsEmpty=" + G.dsw(copy),
+				got == title && author == "NativeHost" && G.dsi(copy) == 7 && (int)G.dru(copy) == 3 && !G.dsw(copy));
+		}
+
+		/// <summary>
+		/// 問題の読み込み: zip の idx を展開して問題ファイルを確かめ、展開したものを消す(zip が無ければ小さな zip を作る)
+		/// </summary>
+		private static void ProblemReading(string zip, string entry)
+		{
+			string work = Path.Combine(Path.GetTempPath(), "NativeHost-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+			Directory.CreateDirectory(work);
+			try
+			{
+				if (zip == null)
+				{
+					zip = Path.Combine(work, "sample.zip");
+					using (ZipArchive archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+					using (StreamWriter writer = new StreamWriter(archive.CreateEntry("problem1.xml").Open()))
+					{
+						writer.Write("<Problem No=\"1\"/>");
+					}
+				}
+				zip = Path.GetFullPath(zip);
+				if (entry == null)
+				{
+					using (ZipArchive archive = ZipFile.OpenRead(zip))
+					{
+						entry = archive.Entries.First(x => x.Name.Length > 0).FullName;
+					}
+				}
+				CProblemReaderProxy* rp = Native.Proxy<CProblemReaderProxy>(new ProblemReader());
+				G.dtd(rp, Native.CStr(Path.GetDirectoryName(zip)));
+				G.dtf(rp, Native.CStr(Path.GetFileNameWithoutExtension(zip)));
+				G.dth(rp, Native.CStr(entry));
+				G.dtj(rp, Native.CStr(Path.Combine(work, "extract")));
+				bool isZip = G.dtm(rp);
+				G.dtn(rp);
+				bool exists = G.dto(rp);
+				G.dtp(rp);
+				bool after = G.dto(rp);
+				Result("problem reader: " + Path.GetFileName(zip) + " IsZipIdx=" + isZip + " ExistsFile(" + entry + ")=" + exists + " after DeleteExtractedFiles=" + after, isZip && exists && !after);
+			}
+			finally
+			{
+				Directory.Delete(work, true);
+			}
+		}
+
+		/// <summary>
+		/// 印刷 XML: フッター、問題、改ページを足して消す
+		/// </summary>
+		private static void PrintXml(int problems)
+		{
+			CPrintXMLControllerProxy* cp = Native.Proxy<CPrintXMLControllerProxy>(new PrintController());
+			G.dri(cp);
+			int footer = G.drj(cp);
+			List<int> added = new List<int>();
+			for (int i = 0; i < problems; i++) added.Add(G.drl(cp));
+			int pageBreak = G.drm(cp);
+			G.drk(cp);
+			G.dro(cp);
+			int again = G.drl(cp);
+			Result("print xml: AddFooter=" + footer + " AddProblem=" + Join(added) + " AddBreak=" + pageBreak + " AddProblem after ClearProblems=" + again,
+				footer == 0 && pageBreak == problems && again == 0);
+		}
+
+		/// <summary>
+		/// PDF の設定としおり(ネイティブ構造体)
+		/// </summary>
+		private static void Pdf(string title)
+		{
+			CPdfSettings* ps = (CPdfSettings*)Native.Zeroed(48);
+			G.PdfSettingsSetPdfFilePath(ps, Native.CStr(Path.ChangeExtension(title, ".pdf")));
+			G.PdfSettingsSetTitle(ps, Native.CStr(title));
+			G.PdfSettingsSetAuthor(ps, Native.CStr("NativeHost"));
+			G.PdfSettingsSetPermissions(ps, 0x0804u);
+			G.PdfSettingsSetEncryptionKeySize(ps, (CPdfSettings.PDF_ENCRYPTION_KEY_SIZE)128);
+			G.PdfSettingsSetOpenAfterCreate(ps, 1);
+			string path = Native.Str((ATL.k*)ps), got = Native.Str((ATL.k*)((byte*)ps + 4));
+			Result("pdf settings: PdfFilePath=" + path + " Title=" + got + " Permissions=0x" + ((int)G.PdfSettingsGetPermissions(ps)).ToString("X4") + " EncryptionKeySize=" + (int)G.PdfSettingsGetEncryptionKeySize(ps) + " OpenAfterCreate=" + G.PdfSettingsGetOpenAfterCreate(ps),
+				got == title && (int)G.PdfSettingsGetPermissions(ps) == 0x0804 && (int)G.PdfSettingsGetEncryptionKeySize(ps) == 128 && G.PdfSettingsGetOpenAfterCreate(ps) == 1);
+
+			CPdfBookmark* mark = (CPdfBookmark*)Native.Zeroed(16);
+			CPdfBookmark* copy = (CPdfBookmark*)Native.Zeroed(16);
+			G.BookmarkSetTitle(mark, Native.CStr("statistics"));
+			G.BookmarkSetPage(mark, 3);
+			G.BookmarkCopy(copy, mark);
+			string markTitle = Native.Str((ATL.k*)copy);
+			Result("pdf bookmark: copy Title=" + markTitle + " Page=" + G.BookmarkGetPage(copy), markTitle == "statistics" && G.BookmarkGetPage(copy) == 3);
+		}
+
+		/// <summary>
+		/// 検索の画像・テキスト作成イベント引数
+		/// </summary>
+		private static void SearchArgs(string name)
+		{
+			CreateImageEventArgs image = new CreateImageEventArgs();
+			CCreateImageEventArgsProxy* ip = Native.Proxy<CCreateImageEventArgsProxy>(image);
+			G.SetQuestionDataPath(ip, Native.CStr(name));
+			G.SetImageWidth(ip, 640);
+			G.SetQuestionVisible(ip, true);
+			G.SetAnswerVisible(ip, false);
+			Result("search image args: QuestionDataPath=" + image.QuestionDataPath + " ImageWidth=" + G.GetImageWidth(ip) + " QuestionVisible=" + G.GetQuestionVisible(ip) + " AnswerVisible=" + G.GetAnswerVisible(ip),
+				image.QuestionDataPath == name && G.GetImageWidth(ip) == 640 && G.GetQuestionVisible(ip) && !G.GetAnswerVisible(ip));
+
+			CreateTextEventArgs text = new CreateTextEventArgs();
+			CCreateTextEventArgsProxy* tp = Native.Proxy<CCreateTextEventArgsProxy>(text);
+			G.chh(tp, Native.CStr(name));
+			G.chj(tp, Native.CStr("question"));
+			G.chl(tp, Native.CStr("explanation"));
+			Result("search text args: QuestionDataPath=" + text.QuestionDataPath + " QuestionText=" + text.QuestionText + " ExplanationText=" + text.ExplanationText,
+				text.QuestionDataPath == name && text.QuestionText == "question" && text.ExplanationText == "explanation");
+		}
+
+		/// <summary>
+		/// SPR ファイルの情報とアップロードサービスの状態
+		/// </summary>
+		private static void Spr(string name, int count)
+		{
+			SprFileInfo info = new SprFileInfo();
+			CSprFileInfoProxy* ip = Native.Proxy<CSprFileInfoProxy>(info);
+			G.FileName(ip, (ATL.CString*)Native.CStr(name));
+			G.FolderName(ip, (ATL.CString*)Native.CStr("NativeHost"));
+			int[] nums = Enumerable.Range(1, count).ToArray();
+			string problemNums = "(not set: ProblemNums reads the vector's 4-byte slots through 8-byte pointers in a 64-bit process)";
+			if (IntPtr.Size == 4)
+			{
+				std.gm* vector = Native.IntVector(nums);
+				G.ProblemNums(ip, (std.IntVector*)vector);
+				G.cgg(vector);
+				problemNums = Join(info.ProblemNums);
+			}
+			Result("spr file info: FileName=" + info.FileName + " FolderName=" + info.FolderName + " ProblemNums=" + problemNums,
+				info.FileName == name && info.FolderName == "NativeHost" && (IntPtr.Size != 4 || info.ProblemNums.SequenceEqual(nums)));
+
+			CServiceStatusCheckerProxy* sp = Native.Proxy<CServiceStatusCheckerProxy>(new ServiceStatusChecker());
+			Result("spr service status: StatusCode=" + G.StatusCode(sp) + " IsRunning=" + G.IsRunning(sp) + " WebExceptionStatus=" + (System.Net.WebExceptionStatus)G.WebExceptionStatus(sp));
+		}
+
+		#endregion
+	}
+}
