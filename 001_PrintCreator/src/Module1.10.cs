@@ -25,7 +25,7 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.lt**)last;
-            ehh(*(int*)lastSlot, r);
+            ehh((std.lt*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
@@ -148,8 +148,8 @@ internal partial class Module1
         uint n = _Count << 3;
         void* p;
         // A zero count returns null without allocating. Requests of 4096 bytes or more go through
-        // cdt and smaller ones through @new, so the matching free must use the same split.
-        if (n == 0) p = (void*)0; else if (n >= 4096) p = cdt(n); else p = @new(n);
+        // AllocateAligned and smaller ones through @new, so the matching free must use the same split.
+        if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
         return (std.lt*)p;
     }
 
@@ -159,8 +159,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ehy(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
-        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)bhp((p*)((nint)calcValueEventHandler + (nint)4)));
-        ((StatisticsMainBase)bhp((p*)((nint)o + (nint)4))).CalcValue += handler;
+        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + (nint)4)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue += handler;
     }
 
     /// <summary>
@@ -169,32 +169,32 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ehz(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
-        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)bhp((p*)((nint)calcValueEventHandler + (nint)4)));
-        ((StatisticsMainBase)bhp((p*)((nint)o + (nint)4))).CalcValue -= handler;
+        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + (nint)4)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue -= handler;
     }
 
     internal static unsafe void eia(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
-        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)bhp((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
-        ((StatisticsMainBase)bhp((p*)((nint)o + (nint)4))).CalcValue2Cols += handler;
+        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue2Cols += handler;
     }
 
     internal static unsafe void eib(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
-        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)bhp((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
-        ((StatisticsMainBase)bhp((p*)((nint)o + (nint)4))).CalcValue2Cols -= handler;
+        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue2Cols -= handler;
     }
 
     internal static unsafe void eic(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
-        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)bhp((p*)((nint)loadExistingDataEventHandler + (nint)4)));
-        ((StatisticsMainBase)bhp((p*)((nint)o + (nint)4))).LoadExistingData += handler;
+        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + (nint)4)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).LoadExistingData += handler;
     }
 
     internal static unsafe void eid(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
-        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)bhp((p*)((nint)loadExistingDataEventHandler + (nint)4)));
-        ((StatisticsMainBase)bhp((p*)((nint)o + (nint)4))).LoadExistingData -= handler;
+        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + (nint)4)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).LoadExistingData -= handler;
     }
 
     /// <summary>
@@ -217,7 +217,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CStatisticsMainProxy* eim(CStatisticsMainProxy* o, CStatisticsMainProxy* r)
     {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
@@ -232,7 +232,7 @@ internal partial class Module1
         System.IntPtr owner;
         owner = new System.IntPtr((void*)hwndOwner);
         System.Nullable<bool> result;
-        result = ((StatisticsMain)bhp((p*)((nint)o + (nint)4))).ShowMainDialog(owner);
+        result = ((StatisticsMain)GetObject((p*)((nint)o + (nint)4))).ShowMainDialog(owner);
         // A null result, where the dialog closed without a decision, falls through to 2 together
         // with false.
         if (result.HasValue && result.Value == expected) return 1;
@@ -241,7 +241,7 @@ internal partial class Module1
 
     internal static unsafe int eiq(CStatisticsMainProxy* o)
     {
-        return ((StatisticsMain)bhp((p*)((nint)o + (nint)4))).Type;
+        return ((StatisticsMain)GetObject((p*)((nint)o + (nint)4))).Type;
     }
 
     /// <summary>
@@ -249,7 +249,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int eiw(CStatisticsObjectBaseDataProxy* o)
     {
-        return (((StatisticsObjectBaseData)bhp((p*)((nint)o + (nint)4))).FlgAutoValidate) ? 1 : 0;
+        return (((StatisticsObjectBaseData)GetObject((p*)((nint)o + (nint)4))).FlgAutoValidate) ? 1 : 0;
     }
 
     internal static unsafe void eix(CStatisticsObjectBaseDataProxy* o, int flgAutoValidate)
@@ -258,7 +258,7 @@ internal partial class Module1
         // Any nonzero native value counts as true, for example 5 becomes 1.
         if (flgAutoValidate == 0) flag = (byte)0; else flag = (byte)1;
         byte value = flag;
-        ((StatisticsObjectBaseData)bhp((p*)((nint)o + (nint)4))).FlgAutoValidate = value != 0;
+        ((StatisticsObjectBaseData)GetObject((p*)((nint)o + (nint)4))).FlgAutoValidate = value != 0;
     }
 
     internal static unsafe void ejb(std.mg* o)
@@ -297,7 +297,7 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.mi**)last;
-            ejw(*(int*)lastSlot, r);
+            ejw((std.mi*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
@@ -411,7 +411,7 @@ internal partial class Module1
         if (_Count > 536870911) cea();
         uint n = _Count << 3;
         void* p;
-        if (n == 0) p = (void*)0; else if (n >= 4096) p = cdt(n); else p = @new(n);
+        if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
         return (std.mi*)p;
     }
 
@@ -423,7 +423,7 @@ internal partial class Module1
     {
         string value;
         value = bdz(eun((ATL.ah*)statsDataName), (uint)euo((ATL.ah*)statsDataName));
-        ((StatsData)bhp((p*)((nint)o + (nint)4))).StatsDataName = value;
+        ((StatsData)GetObject((p*)((nint)o + (nint)4))).StatsDataName = value;
     }
 
     internal static unsafe void ekr(std.mu* o)
@@ -454,7 +454,7 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.hf**)last;
-            elg(*(int*)lastSlot, r);
+            elg((std.hf*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
@@ -563,28 +563,28 @@ internal partial class Module1
         if (_Count > 536870911) cea();
         uint n = _Count << 3;
         void* p;
-        if (n == 0) p = (void*)0; else if (n >= 4096) p = cdt(n); else p = @new(n);
+        if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
         return (std.hf*)p;
     }
 
     internal static unsafe short elt(CStatsFontProxy* o)
     {
-        return ((StatsFont)bhp((p*)((nint)o + (nint)4))).FontNumber;
+        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontNumber;
     }
 
     internal static unsafe void elu(CStatsFontProxy* o, short fontNumber)
     {
-        ((StatsFont)bhp((p*)((nint)o + (nint)4))).FontNumber = fontNumber;
+        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontNumber = fontNumber;
     }
 
     internal static unsafe float elv(CStatsFontProxy* o)
     {
-        return ((StatsFont)bhp((p*)((nint)o + (nint)4))).FontSize;
+        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontSize;
     }
 
     internal static unsafe void elw(CStatsFontProxy* o, float fontSize)
     {
-        ((StatsFont)bhp((p*)((nint)o + (nint)4))).FontSize = fontSize;
+        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontSize = fontSize;
     }
 
     /// <summary>
@@ -593,34 +593,34 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool elx(CStatsFontProxy* o)
     {
-        return ((StatsFont)bhp((p*)((nint)o + (nint)4))).FlgBold;
+        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgBold;
     }
 
     internal static unsafe void ely(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBold)
     {
-        ((StatsFont)bhp((p*)((nint)o + (nint)4))).FlgBold = flgBold;
+        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgBold = flgBold;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool elz(CStatsFontProxy* o)
     {
-        return ((StatsFont)bhp((p*)((nint)o + (nint)4))).FlgItalic;
+        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgItalic;
     }
 
     internal static unsafe void ema(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgItalic)
     {
-        ((StatsFont)bhp((p*)((nint)o + (nint)4))).FlgItalic = flgItalic;
+        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgItalic = flgItalic;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool emb(CStatsFontProxy* o)
     {
-        return ((StatsFont)bhp((p*)((nint)o + (nint)4))).FlgUnderline;
+        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgUnderline;
     }
 
     internal static unsafe void emc(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgUnderline)
     {
-        ((StatsFont)bhp((p*)((nint)o + (nint)4))).FlgUnderline = flgUnderline;
+        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgUnderline = flgUnderline;
     }
 
     /// <summary>
@@ -633,7 +633,7 @@ internal partial class Module1
 
     internal static unsafe CTemplateSelector* emg(CTemplateSelector* o, CTemplateSelector* r)
     {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
@@ -647,7 +647,7 @@ internal partial class Module1
         System.IntPtr owner;
         owner = new System.IntPtr((void*)hwndOwner);
         System.Nullable<bool> result;
-        result = ((TemplateSelectorMain)bhp((p*)((nint)o + (nint)4))).ShowTemplateSelectorDialog(owner);
+        result = ((TemplateSelectorMain)GetObject((p*)((nint)o + (nint)4))).ShowTemplateSelectorDialog(owner);
         if (result.HasValue && result.Value == expected) return 1;
         return 2;
     }
@@ -657,21 +657,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int emm(CTemplateSelector* o)
     {
-        return (((TemplateSelectorMain)bhp((p*)((nint)o + (nint)4))).PriorDefaultTile()) ? 1 : 0;
+        return (((TemplateSelectorMain)GetObject((p*)((nint)o + (nint)4))).PriorDefaultTile()) ? 1 : 0;
     }
 
     internal static unsafe void emp(CValueList2ColsProxy* o, ATL.k* covariance)
     {
         string value;
         value = bdz(eun((ATL.ah*)covariance), (uint)euo((ATL.ah*)covariance));
-        ((ValueList2Cols)bhp((p*)((nint)o + (nint)4))).Covariance = value;
+        ((ValueList2Cols)GetObject((p*)((nint)o + (nint)4))).Covariance = value;
     }
 
     internal static unsafe void emr(CValueList2ColsProxy* o, ATL.k* correlationCoefficient)
     {
         string value;
         value = bdz(eun((ATL.ah*)correlationCoefficient), (uint)euo((ATL.ah*)correlationCoefficient));
-        ((ValueList2Cols)bhp((p*)((nint)o + (nint)4))).CorrelationCoefficient = value;
+        ((ValueList2Cols)GetObject((p*)((nint)o + (nint)4))).CorrelationCoefficient = value;
     }
 
     /// <summary>
@@ -680,7 +680,7 @@ internal partial class Module1
     internal static unsafe void emt(CValueListProxy* o, std.gm* frequence)
     {
         ValueList valueList;
-        valueList = (ValueList)bhp((p*)((nint)o + (nint)4));
+        valueList = (ValueList)GetObject((p*)((nint)o + (nint)4));
         eod(frequence, valueList.Frequence);
     }
 
@@ -689,7 +689,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void emu(CValueListProxy* o, std.gm* frequence)
     {
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Frequence = eoe(frequence);
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Frequence = eoe(frequence);
     }
 
     /// <summary>
@@ -698,7 +698,7 @@ internal partial class Module1
     internal static unsafe void emv(CValueListProxy* o, std.ks* relativeFrequence)
     {
         ValueList valueList;
-        valueList = (ValueList)bhp((p*)((nint)o + (nint)4));
+        valueList = (ValueList)GetObject((p*)((nint)o + (nint)4));
         eof(relativeFrequence, valueList.RelativeFrequence);
     }
 
@@ -707,119 +707,119 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void emw(CValueListProxy* o, std.ks* relativeFrequence)
     {
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).RelativeFrequence = eog(relativeFrequence);
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).RelativeFrequence = eog(relativeFrequence);
     }
 
     internal static unsafe void emy(CValueListProxy* o, ATL.k* q1)
     {
         string value;
         value = bdz(eun((ATL.ah*)q1), (uint)euo((ATL.ah*)q1));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Q1 = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q1 = value;
     }
 
     internal static unsafe void ena(CValueListProxy* o, ATL.k* q2)
     {
         string value;
         value = bdz(eun((ATL.ah*)q2), (uint)euo((ATL.ah*)q2));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Q2 = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q2 = value;
     }
 
     internal static unsafe void enc(CValueListProxy* o, ATL.k* q3)
     {
         string value;
         value = bdz(eun((ATL.ah*)q3), (uint)euo((ATL.ah*)q3));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Q3 = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q3 = value;
     }
 
     internal static unsafe void ene(CValueListProxy* o, ATL.k* meanValue)
     {
         string value;
         value = bdz(eun((ATL.ah*)meanValue), (uint)euo((ATL.ah*)meanValue));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).MeanValue = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MeanValue = value;
     }
 
     internal static unsafe void eng(CValueListProxy* o, ATL.k* medianValue)
     {
         string value;
         value = bdz(eun((ATL.ah*)medianValue), (uint)euo((ATL.ah*)medianValue));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).MedianValue = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MedianValue = value;
     }
 
     internal static unsafe void eni(CValueListProxy* o, ATL.k* modeValue)
     {
         string value;
         value = bdz(eun((ATL.ah*)modeValue), (uint)euo((ATL.ah*)modeValue));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).ModeValue = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).ModeValue = value;
     }
 
     internal static unsafe void enk(CValueListProxy* o, ATL.k* minimumValue)
     {
         string value;
         value = bdz(eun((ATL.ah*)minimumValue), (uint)euo((ATL.ah*)minimumValue));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).MinimumValue = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MinimumValue = value;
     }
 
     internal static unsafe void enm(CValueListProxy* o, ATL.k* maximumValue)
     {
         string value;
         value = bdz(eun((ATL.ah*)maximumValue), (uint)euo((ATL.ah*)maximumValue));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).MaximumValue = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MaximumValue = value;
     }
 
     internal static unsafe void eno(CValueListProxy* o, ATL.k* interquartileRange)
     {
         string value;
         value = bdz(eun((ATL.ah*)interquartileRange), (uint)euo((ATL.ah*)interquartileRange));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).InterquartileRange = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).InterquartileRange = value;
     }
 
     internal static unsafe void enq(CValueListProxy* o, ATL.k* interquartileDistance)
     {
         string value;
         value = bdz(eun((ATL.ah*)interquartileDistance), (uint)euo((ATL.ah*)interquartileDistance));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).InterquartileDistance = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).InterquartileDistance = value;
     }
 
     internal static unsafe void ens(CValueListProxy* o, ATL.k* summation)
     {
         string value;
         value = bdz(eun((ATL.ah*)summation), (uint)euo((ATL.ah*)summation));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Summation = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Summation = value;
     }
 
     internal static unsafe void enu(CValueListProxy* o, ATL.k* range)
     {
         string value;
         value = bdz(eun((ATL.ah*)range), (uint)euo((ATL.ah*)range));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Range = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Range = value;
     }
 
     internal static unsafe void enw(CValueListProxy* o, ATL.k* outliers)
     {
         string value;
         value = bdz(eun((ATL.ah*)outliers), (uint)euo((ATL.ah*)outliers));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Outliers = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Outliers = value;
     }
 
     internal static unsafe void eny(CValueListProxy* o, ATL.k* variance)
     {
         string value;
         value = bdz(eun((ATL.ah*)variance), (uint)euo((ATL.ah*)variance));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Variance = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Variance = value;
     }
 
     internal static unsafe void eoa(CValueListProxy* o, ATL.k* magnitude)
     {
         string value;
         value = bdz(eun((ATL.ah*)magnitude), (uint)euo((ATL.ah*)magnitude));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).Magnitude = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Magnitude = value;
     }
 
     internal static unsafe void eoc(CValueListProxy* o, ATL.k* standardDeviation)
     {
         string value;
         value = bdz(eun((ATL.ah*)standardDeviation), (uint)euo((ATL.ah*)standardDeviation));
-        ((ValueList)bhp((p*)((nint)o + (nint)4))).StandardDeviation = value;
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).StandardDeviation = value;
     }
 
     /// <summary>
@@ -847,26 +847,26 @@ internal partial class Module1
 
     internal static unsafe double eoo(CVariateDataProxy* o)
     {
-        return ((VariateData)bhp((p*)((nint)o + (nint)4))).Data;
+        return ((VariateData)GetObject((p*)((nint)o + (nint)4))).Data;
     }
 
     internal static unsafe void eop(CVariateDataProxy* o, double data)
     {
-        ((VariateData)bhp((p*)((nint)o + (nint)4))).Data = data;
+        ((VariateData)GetObject((p*)((nint)o + (nint)4))).Data = data;
     }
 
     internal static unsafe void eos(CVariateDatasProxy* o, ATL.k* variateDatasName)
     {
         string value;
         value = bdz(eun((ATL.ah*)variateDatasName), (uint)euo((ATL.ah*)variateDatasName));
-        ((VariateDatas)bhp((p*)((nint)o + (nint)4))).VariateDatasName = value;
+        ((VariateDatas)GetObject((p*)((nint)o + (nint)4))).VariateDatasName = value;
     }
 
     internal static unsafe void eou(CVariateDatasProxy* o, ATL.k* variateDatasUnit)
     {
         string value;
         value = bdz(eun((ATL.ah*)variateDatasUnit), (uint)euo((ATL.ah*)variateDatasUnit));
-        ((VariateDatas)bhp((p*)((nint)o + (nint)4))).VariateDatasUnit = value;
+        ((VariateDatas)GetObject((p*)((nint)o + (nint)4))).VariateDatasUnit = value;
     }
 
     internal static unsafe void eoz(std.ne* o)
@@ -897,7 +897,7 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.ng**)last;
-            epo(*(int*)lastSlot, r);
+            epo((std.ng*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;

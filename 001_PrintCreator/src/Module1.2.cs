@@ -8,15 +8,6 @@ using System.Security;
 
 internal partial class Module1
 {
-    [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void @delete(void* p0, uint p1);
-
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void @delete(void* p0);
-
     /// <summary>
     /// Reports whether the callable object holds a target. The word at offset 36 is non-zero only
     /// when one is stored, and the other IsCallable overloads read the same slot.
@@ -29,7 +20,7 @@ internal partial class Module1
 
     internal static unsafe void DetachHandler(bf* o)
     {
-        ((al)bhp((p*)((nint)o + (nint)4))).Detach();
+        ((al)GetObject((p*)((nint)o + (nint)4))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -120,147 +111,147 @@ internal partial class Module1
     {
         // The managed object behind each proxy is reached through the handle stored at offset 4.
         // The cast must match the proxy type, or it throws an invalid cast exception.
-        return ((CheckCommandEventArgs<DataTableObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CDataTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<DataTableObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CDataTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<DataTableObjectData>)bhp((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CDataTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<DataTableObjectData>)bhp((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CFrequencyTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<FrequencyTableObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CFrequencyTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<FrequencyTableObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CFrequencyTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<FrequencyTableObjectData>)bhp((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CFrequencyTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<FrequencyTableObjectData>)bhp((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CHistogramCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<HistogramObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CHistogramCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<HistogramObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CHistogramCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<HistogramObjectData>)bhp((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CHistogramCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<HistogramObjectData>)bhp((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o,
         [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow =
+        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow =
             calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)bhp((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)bhp((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CBoxPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<BoxPlotObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CBoxPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<BoxPlotObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CBoxPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<BoxPlotObjectData>)bhp((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CBoxPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<BoxPlotObjectData>)bhp((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CScatterPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<ScatterPlotObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CScatterPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<ScatterPlotObjectData>)bhp((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CScatterPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<ScatterPlotObjectData>)bhp((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CScatterPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<ScatterPlotObjectData>)bhp((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
     }
 
     internal static unsafe void ReleaseReference(std.fg* o)
@@ -330,22 +321,22 @@ internal partial class Module1
 
     internal static unsafe double GetClassDataStart(CClassDataProxy* o)
     {
-        return ((ClassData)bhp((p*)((nint)o + (nint)4))).ClassDataStart;
+        return ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataStart;
     }
 
     internal static unsafe void SetClassDataStart(CClassDataProxy* o, double classDataStart)
     {
-        ((ClassData)bhp((p*)((nint)o + (nint)4))).ClassDataStart = classDataStart;
+        ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataStart = classDataStart;
     }
 
     internal static unsafe double GetClassDataEnd(CClassDataProxy* o)
     {
-        return ((ClassData)bhp((p*)((nint)o + (nint)4))).ClassDataEnd;
+        return ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataEnd;
     }
 
     internal static unsafe void SetClassDataEnd(CClassDataProxy* o, double classDataEnd)
     {
-        ((ClassData)bhp((p*)((nint)o + (nint)4))).ClassDataEnd = classDataEnd;
+        ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataEnd = classDataEnd;
     }
 
     internal static unsafe void ReleaseReference(std.fu* o)
@@ -547,13 +538,13 @@ internal partial class Module1
 
     internal static unsafe CConvertInformationDataProxy* Assign(CConvertInformationDataProxy* o, CConvertInformationDataProxy* r)
     {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
     internal static unsafe CCreateImageEventArgsProxy* Assign(CCreateImageEventArgsProxy* o, CCreateImageEventArgsProxy* r)
     {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
@@ -569,21 +560,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CCreateImageEventHandler* Assign(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
-        ddu((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
+        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
         cft((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
         return o;
     }
 
     internal static unsafe gj* Assign(gj* o, gj* other)
     {
-        ddu((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
+        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
         cft((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
         return o;
     }
 
     internal static unsafe CCreateImageEventHandler* CopyFrom(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
-        ddu((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
+        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
         cft((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
         return o;
     }
@@ -600,7 +591,7 @@ internal partial class Module1
 
     internal static unsafe CCreateImageEventHandlerProxy* Assign(CCreateImageEventHandlerProxy* o, CCreateImageEventHandlerProxy* r)
     {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
@@ -614,65 +605,65 @@ internal partial class Module1
         // Builds a managed string from the native string's buffer and its explicit length, so
         // embedded nulls are kept and no terminator is required.
         string text = bdz(eun((ATL.ah*)questionDataPath), (uint)euo((ATL.ah*)questionDataPath));
-        ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).QuestionDataPath = text;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionDataPath = text;
     }
 
     internal static unsafe void SetQuestionImagePath(CCreateImageEventArgsProxy* o, ATL.k* questionImagePath)
     {
         string text = bdz(eun((ATL.ah*)questionImagePath), (uint)euo((ATL.ah*)questionImagePath));
-        ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).QuestionImagePath = text;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionImagePath = text;
     }
 
     internal static unsafe void SetExplanationImagePath(CCreateImageEventArgsProxy* o, ATL.k* explanationImagePath)
     {
         string text = bdz(eun((ATL.ah*)explanationImagePath), (uint)euo((ATL.ah*)explanationImagePath));
-        ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).ExplanationImagePath = text;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ExplanationImagePath = text;
     }
 
     internal static unsafe int GetImageWidth(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).ImageWidth;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ImageWidth;
     }
 
     internal static unsafe void SetImageWidth(CCreateImageEventArgsProxy* o, int imageWidth)
     {
-        ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).ImageWidth = imageWidth;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ImageWidth = imageWidth;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetQuestionVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).QuestionVisible;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionVisible;
     }
 
     internal static unsafe void SetQuestionVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool questionVisible)
     {
-        ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).QuestionVisible = questionVisible;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionVisible = questionVisible;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetAnswerVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).AnswerVisible;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).AnswerVisible;
     }
 
     internal static unsafe void SetAnswerVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool answerVisible)
     {
-        ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).AnswerVisible = answerVisible;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).AnswerVisible = answerVisible;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetExplanationVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).ExplanationVisible;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ExplanationVisible;
     }
 
     internal static unsafe void SetExplanationVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool explanationVisible)
     {
-        ((CreateImageEventArgs)bhp((p*)((nint)o + (nint)4))).ExplanationVisible = explanationVisible;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ExplanationVisible = explanationVisible;
     }
 
     internal static unsafe void Destruct(std.gn* o)
@@ -682,7 +673,7 @@ internal partial class Module1
 
     internal static unsafe gk* Assign(gk* o, gk* r)
     {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
@@ -711,7 +702,7 @@ internal partial class Module1
 
     internal static unsafe void DetachHandler(gk* o)
     {
-        ((gi)bhp((p*)((nint)o + (nint)4))).Detach();
+        ((gi)GetObject((p*)((nint)o + (nint)4))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -729,7 +720,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)o);
         if (num != 0)
         {
-            cgg(num);
+            cgg((std.gm*)num);
         }
     }
 
@@ -786,7 +777,7 @@ internal partial class Module1
 
     internal static unsafe CCreateTextEventArgsProxy* Assign(CCreateTextEventArgsProxy* o, CCreateTextEventArgsProxy* r)
     {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 

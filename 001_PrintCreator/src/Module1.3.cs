@@ -3,25 +3,13 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    [DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern sbyte* eun(ATL.ah* p0);
-
-    [DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.ThisCall, SetLastError = true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern int euo(ATL.ah* p0);
-
-    [DllImport("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true), System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void delete(void* p0);
-
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurity]
-    internal static unsafe extern void delete(void* p0, uint p1);
-
     /// <summary>
     /// Copy-assigns a handler in member order: first the managed-object proxy at offset 8, then the
     /// callable at offset 16. The offsets must stay in step with the native layout.
     /// </summary>
     internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* cgv(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* other)
     {
-        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
+        ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
         chp((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
         return o;
     }
@@ -31,7 +19,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Dorlania.CYTETEC.Common.Proxy.gu* cgw(Dorlania.CYTETEC.Common.Proxy.gu* o, Dorlania.CYTETEC.Common.Proxy.gu* other)
     {
-        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
+        ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
         chp((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
         return o;
     }
@@ -41,7 +29,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* exq(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* other)
     {
-        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
+        ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
         chp((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
         return o;
     }
@@ -57,12 +45,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Assignment between proxies delegates wholly to the shared proxy base through ddu, which
+    /// Assignment between proxies delegates wholly to the shared proxy base through ManagedObjectAssign, which
     /// returns o so that assignments can be chained.
     /// </summary>
     internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* chc(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* r)
     {
-        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+        ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
         return o;
     }
 
@@ -79,19 +67,19 @@ internal partial class Module1
     internal static unsafe void chh(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionDataPath)
     {
         string text = bdz(eun((ATL.ah*)questionDataPath), (uint)euo((ATL.ah*)questionDataPath));
-        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)bhp((p*)((IntPtr)o + 4))).QuestionDataPath = text;
+        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).QuestionDataPath = text;
     }
 
     internal static unsafe void chj(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionText)
     {
         string text = bdz(eun((ATL.ah*)questionText), (uint)euo((ATL.ah*)questionText));
-        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)bhp((p*)((IntPtr)o + 4))).QuestionText = text;
+        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).QuestionText = text;
     }
 
     internal static unsafe void chl(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* ExplanationText)
     {
         string text = bdz(eun((ATL.ah*)ExplanationText), (uint)euo((ATL.ah*)ExplanationText));
-        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)bhp((p*)((IntPtr)o + 4))).ExplanationText = text;
+        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).ExplanationText = text;
     }
 
     internal static unsafe void chm(std.gx* o)
@@ -101,7 +89,7 @@ internal partial class Module1
 
     internal static unsafe Dorlania.CYTETEC.Common.Proxy.gv* chn(Dorlania.CYTETEC.Common.Proxy.gv* o, Dorlania.CYTETEC.Common.Proxy.gv* r)
     {
-        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+        ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
         return o;
     }
 
@@ -129,7 +117,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void chy(Dorlania.CYTETEC.Common.Proxy.gv* o)
     {
-        ((Dorlania.CYTETEC.Common.Proxy.gt)bhp((p*)((IntPtr)o + 4))).Detach();
+        ((Dorlania.CYTETEC.Common.Proxy.gt)GetObject((p*)((IntPtr)o + 4))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -157,97 +145,97 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cid(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgTitleDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTitleDisplay;
     }
 
     internal static unsafe void cie(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTitleDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgTitleDisplay = flgTitleDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTitleDisplay = flgTitleDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cif(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgVerticalDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgVerticalDisplay;
     }
 
     internal static unsafe void cig(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgVerticalDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgVerticalDisplay = flgVerticalDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgVerticalDisplay = flgVerticalDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cih(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgTableWrap;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTableWrap;
     }
 
     internal static unsafe void cii(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableWrap)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgTableWrap = flgTableWrap;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTableWrap = flgTableWrap;
     }
 
     internal static unsafe int cij(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).VariateDataNumberPerTable;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataNumberPerTable;
     }
 
     internal static unsafe void cik(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataNumberPerTable)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).VariateDataNumberPerTable = variateDataNumberPerTable;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataNumberPerTable = variateDataNumberPerTable;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cil(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgAllHeadDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgAllHeadDisplay;
     }
 
     internal static unsafe void cim(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgAllHeadDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgAllHeadDisplay = flgAllHeadDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgAllHeadDisplay = flgAllHeadDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cin(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgHeadDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgHeadDisplay;
     }
 
     internal static unsafe void cio(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHeadDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgHeadDisplay = flgHeadDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgHeadDisplay = flgHeadDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cip(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgLabelDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgLabelDisplay;
     }
 
     internal static unsafe void ciq(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgLabelDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgLabelDisplay = flgLabelDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgLabelDisplay = flgLabelDisplay;
     }
 
     internal static unsafe short cir(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).HeadLabelTextColor;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextColor;
     }
 
     internal static unsafe void cis(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short headLabelTextColor)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).HeadLabelTextColor = headLabelTextColor;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextColor = headLabelTextColor;
     }
 
     internal static unsafe int cit(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).HeadLabelTextAlign;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextAlign;
     }
 
     internal static unsafe void ciu(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headLabelTextAlign)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).HeadLabelTextAlign = headLabelTextAlign;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextAlign = headLabelTextAlign;
     }
 
     /// <summary>
@@ -256,187 +244,187 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int civ(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4));
-        int flgDataDisplay2 = dataDisp.FlgDataDisplay;
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        bool[] flgDataDisplay2 = dataDisp.FlgDataDisplay;
         return cvp(flgDataDisplay, buffLength, flgDataDisplay2);
     }
 
     /// <summary>
-    /// Array-valued setter: cvq builds the managed value from length native entries before it is
+    /// Array-valued setter: ToBoolArray builds the managed value from length native entries before it is
     /// assigned.
     /// </summary>
     internal static unsafe void ciw(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgDataDisplay = cvq(flgDataDisplay, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgDataDisplay = ToBoolArray(flgDataDisplay, length);
     }
 
     /// <summary>
-    /// Same buffer protocol as civ, through bhh and bhi for the short-typed colour values.
+    /// Same buffer protocol as civ, through bhh and CalcValuePtr for the short-typed colour values.
     /// </summary>
     internal static unsafe int cix(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4));
-        short dataTextColor2 = dataDisp.DataTextColor;
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        short[] dataTextColor2 = dataDisp.DataTextColor;
         return bhh(dataTextColor, buffLength, dataTextColor2);
     }
 
     internal static unsafe void ciy(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).DataTextColor = bhi(dataTextColor, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextColor = CalcValuePtr(dataTextColor, length);
     }
 
     internal static unsafe int ciz(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).DataTextAlign;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextAlign;
     }
 
     internal static unsafe void cja(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataTextAlign)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).DataTextAlign = dataTextAlign;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextAlign = dataTextAlign;
     }
 
     /// <summary>
-    /// Same buffer protocol, through bhj and bhk, for int arrays; cjz and cka follow it too.
+    /// Same buffer protocol, through bhj and CalcValuePtr, for int arrays; cjz and cka follow it too.
     /// </summary>
     internal static unsafe int cjb(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4));
-        int dataFractionalDigit2 = dataDisp.DataFractionalDigit;
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        int[] dataFractionalDigit2 = dataDisp.DataFractionalDigit;
         return bhj(dataFractionalDigit, buffLength, dataFractionalDigit2);
     }
 
     internal static unsafe void cjc(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).DataFractionalDigit = bhk(dataFractionalDigit, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataFractionalDigit = CalcValuePtr(dataFractionalDigit, length);
     }
 
     internal static unsafe int cjd(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4));
-        int flgPlusSymbolDisplay2 = dataDisp.FlgPlusSymbolDisplay;
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        bool[] flgPlusSymbolDisplay2 = dataDisp.FlgPlusSymbolDisplay;
         return cvp(flgPlusSymbolDisplay, buffLength, flgPlusSymbolDisplay2);
     }
 
     internal static unsafe void cje(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FlgPlusSymbolDisplay = cvq(flgPlusSymbolDisplay, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgPlusSymbolDisplay = ToBoolArray(flgPlusSymbolDisplay, length);
     }
 
     internal static unsafe int cjf(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).LabelDataLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).LabelDataLineStyle;
     }
 
     internal static unsafe void cjg(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int labelDataLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).LabelDataLineStyle = labelDataLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).LabelDataLineStyle = labelDataLineStyle;
     }
 
     internal static unsafe int cjh(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).HeadDataLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadDataLineStyle;
     }
 
     internal static unsafe void cji(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headDataLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).HeadDataLineStyle = headDataLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadDataLineStyle = headDataLineStyle;
     }
 
     internal static unsafe int cjj(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).DataSeriesLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataSeriesLineStyle;
     }
 
     internal static unsafe void cjk(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataSeriesLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).DataSeriesLineStyle = dataSeriesLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataSeriesLineStyle = dataSeriesLineStyle;
     }
 
     internal static unsafe int cjl(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).VariateDataLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataLineStyle;
     }
 
     internal static unsafe void cjm(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).VariateDataLineStyle = variateDataLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataLineStyle = variateDataLineStyle;
     }
 
     internal static unsafe int cjn(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).OutLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OutLineStyle;
     }
 
     internal static unsafe void cjo(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int outLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).OutLineStyle = outLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OutLineStyle = outLineStyle;
     }
 
     internal static unsafe int cjp(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).OverOutLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OverOutLineStyle;
     }
 
     internal static unsafe void cjq(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int overOutLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).OverOutLineStyle = overOutLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OverOutLineStyle = overOutLineStyle;
     }
 
     internal static unsafe short cjr(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).RuleLineColor;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleLineColor;
     }
 
     internal static unsafe void cjs(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short ruleLineColor)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).RuleLineColor = ruleLineColor;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleLineColor = ruleLineColor;
     }
 
     internal static unsafe int cjt(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FrameLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameLineStyle;
     }
 
     internal static unsafe void cju(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int frameLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FrameLineStyle = frameLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameLineStyle = frameLineStyle;
     }
 
     internal static unsafe short cjv(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FrameColor;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameColor;
     }
 
     internal static unsafe void cjw(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short frameColor)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).FrameColor = frameColor;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameColor = frameColor;
     }
 
     internal static unsafe int cjx(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).RuleFrameLineMode;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleFrameLineMode;
     }
 
     internal static unsafe void cjy(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int ruleFrameLineMode)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).RuleFrameLineMode = ruleFrameLineMode;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleFrameLineMode = ruleFrameLineMode;
     }
 
     internal static unsafe int cjz(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4));
-        int addCellInfo2 = dataDisp.AddCellInfo;
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        int[] addCellInfo2 = dataDisp.AddCellInfo;
         return bhj(addCellInfo, buffLength, addCellInfo2);
     }
 
     internal static unsafe void cka(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)bhp((p*)((IntPtr)o + 4))).AddCellInfo = bhk(addCellInfo, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).AddCellInfo = CalcValuePtr(addCellInfo, length);
     }
 
     internal static unsafe Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* ckg(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* r)
     {
-        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+        ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
         return o;
     }
 
@@ -450,7 +438,7 @@ internal partial class Module1
         // The native HWND is wrapped as an IntPtr so that the managed ShowDialog overload can
         // parent the window to it.
         IntPtr owner = new IntPtr((void*)hwndOwner);
-        bool? dialogResult = ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)bhp((p*)((IntPtr)o + 4))).ShowDialog(owner);
+        bool? dialogResult = ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).ShowDialog(owner);
         uint result;
         if (dialogResult.HasValue && dialogResult.Value == expected)
         {
@@ -469,14 +457,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ckm(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
-        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)bhp((p*)((IntPtr)checkCommandEventHandler + 4));
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)bhp((p*)((IntPtr)o + 4))).CheckCommand += value;
+        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + 4));
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).CheckCommand += value;
     }
 
     internal static unsafe void ckn(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
-        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)bhp((p*)((IntPtr)checkCommandEventHandler + 4));
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)bhp((p*)((IntPtr)o + 4))).CheckCommand -= value;
+        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + 4));
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).CheckCommand -= value;
     }
 
     /// <summary>
@@ -498,24 +486,24 @@ internal partial class Module1
 
     internal static unsafe int ckz(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)bhp((p*)((IntPtr)o + 4))).DecimalDigit;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).DecimalDigit;
     }
 
     internal static unsafe void cla(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int decimalDigit)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)bhp((p*)((IntPtr)o + 4))).DecimalDigit = decimalDigit;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).DecimalDigit = decimalDigit;
     }
 
     internal static unsafe int clb(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
     {
         // The enum crosses the boundary as its int value; clc casts back without range checking,
         // so values outside the enum are stored as they are.
-        return (int)((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)bhp((p*)((IntPtr)o + 4))).CalcType;
+        return (int)((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).CalcType;
     }
 
     internal static unsafe void clc(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int calcType)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)bhp((p*)((IntPtr)o + 4))).CalcType = (Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam.CalcValueType)calcType;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).CalcType = (Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam.CalcValueType)calcType;
     }
 
     internal static unsafe void clp(std.hh* o)
@@ -576,43 +564,43 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double cmo(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).ClassMinVal;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMinVal;
     }
 
     internal static unsafe void cmp(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMinVal)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).ClassMinVal = classMinVal;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMinVal = classMinVal;
     }
 
     internal static unsafe double cmq(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).ClassMaxVal;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMaxVal;
     }
 
     internal static unsafe void cmr(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMaxVal)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).ClassMaxVal = classMaxVal;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMaxVal = classMaxVal;
     }
 
     internal static unsafe double cms(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).ClassRange;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassRange;
     }
 
     internal static unsafe void cmt(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classRange)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).ClassRange = classRange;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool cmu(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).Discrete;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).Discrete;
     }
 
     internal static unsafe void cmv(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, [MarshalAs(UnmanagedType.U1)] bool discrete)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)bhp((p*)((IntPtr)o + 4))).Discrete = discrete;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).Discrete = discrete;
     }
 
     internal static unsafe void cnb(std.hq* o)
@@ -647,7 +635,7 @@ internal partial class Module1
             int* ptr = (int*)((IntPtr)o + 4);
             // The element is built in place at the current last pointer before that pointer
             // advances, so a fault during construction leaves the count unchanged.
-            cnq(*(int*)ptr, r);
+            cnq((std.hs*)*(int*)ptr, r);
             int num2 = *(int*)ptr;
             *(int*)ptr = num2 + 8;
             // Returns the slot that was just filled, which is the old last pointer, not the new

@@ -20,9 +20,9 @@ internal partial class Module1
 		}
 		else if (num >= 4096u)
 		{
-			// Blocks of 4096 bytes or more come from cdt and smaller ones from new, so whatever
+			// Blocks of 4096 bytes or more come from AllocateAligned and smaller ones from new, so whatever
 			// frees this block must use the matching path for its size.
-			pointer = cdt(num);
+			pointer = AllocateAligned(num);
 		}
 		else
 		{
@@ -32,18 +32,18 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The proxies in this file keep the managed object's handle at offset 4. bhp resolves that
+	/// The proxies in this file keep the managed object's handle at offset 4. GetObject resolves that
 	/// handle and the cast picks the settings type. A proxy wrapping some other type makes the cast
 	/// throw InvalidCastException.
 	/// </summary>
 	internal unsafe static int cod(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)bhp((p*)((byte*)o + 4))).DataType;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).DataType;
 	}
 
 	internal unsafe static void coe(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, int dataType)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)bhp((p*)((byte*)o + 4))).DataType = dataType;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).DataType = dataType;
 	}
 
 	internal unsafe static void cog(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, ATL.k* objectName)
@@ -51,29 +51,29 @@ internal partial class Module1
 		// The managed string is built from the native string's pointer (eun) and its length (euo),
 		// so embedded content is copied as is and not cut at the first zero.
 		string value = bdz(eun((ATL.ah*)objectName), (uint)euo((ATL.ah*)objectName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)bhp((p*)((byte*)o + 4))).ObjectName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).ObjectName = value;
 	}
 
 	internal unsafe static void col(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, ATL.k* dispSize)
 	{
 		string value = bdz(eun((ATL.ah*)dispSize), (uint)euo((ATL.ah*)dispSize));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)bhp((p*)((byte*)o + 4))).DispSize = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).DispSize = value;
 	}
 
 	internal unsafe static float com(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)bhp((p*)((byte*)o + 4))).Value;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).Value;
 	}
 
 	internal unsafe static void con(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, float value)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)bhp((p*)((byte*)o + 4))).Value = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).Value = value;
 	}
 
 	internal unsafe static void coq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequenciesProxy* o, ATL.k* frequenciesName)
 	{
 		string value = bdz(eun((ATL.ah*)frequenciesName), (uint)euo((ATL.ah*)frequenciesName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequencies)bhp((p*)((byte*)o + 4))).FrequenciesName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequencies)GetObject((p*)((byte*)o + 4))).FrequenciesName = value;
 	}
 
 	/// <summary>
@@ -235,7 +235,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// This is the same sizing rule as cob: at most 536870911 elements of 8 bytes, null for zero,
-	/// and cdt from 4096 bytes up.
+	/// and AllocateAligned from 4096 bytes up.
 	/// </summary>
 	internal unsafe static std.ie* cpv(std.im* o, uint _Count)
 	{
@@ -251,7 +251,7 @@ internal partial class Module1
 		}
 		else if (num >= 4096u)
 		{
-			pointer = cdt(num);
+			pointer = AllocateAligned(num);
 		}
 		else
 		{
@@ -263,7 +263,7 @@ internal partial class Module1
 	internal unsafe static void cpy(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyDataProxy* o, ATL.k* frequencyDataName)
 	{
 		string value = bdz(eun((ATL.ah*)frequencyDataName), (uint)euo((ATL.ah*)frequencyDataName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyData)bhp((p*)((byte*)o + 4))).FrequencyDataName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyData)GetObject((p*)((byte*)o + 4))).FrequencyDataName = value;
 	}
 
 	/// <summary>
@@ -400,7 +400,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// This has the same limits as cob: the count is checked against 536870911, a zero count gives
-	/// null, and blocks of 4096 bytes or more come from cdt.
+	/// null, and blocks of 4096 bytes or more come from AllocateAligned.
 	/// </summary>
 	internal unsafe static std.hh* cqy(std.iw* o, uint _Count)
 	{
@@ -416,7 +416,7 @@ internal partial class Module1
 		}
 		else if (num >= 4096u)
 		{
-			pointer = cdt(num);
+			pointer = AllocateAligned(num);
 		}
 		else
 		{
@@ -427,12 +427,12 @@ internal partial class Module1
 
 	internal unsafe static int cra(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)bhp((p*)((byte*)o + 4))).FrequenciesData;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + 4))).FrequenciesData;
 	}
 
 	internal unsafe static void crb(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o, int frequenciesData)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)bhp((p*)((byte*)o + 4))).FrequenciesData = frequenciesData;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + 4))).FrequenciesData = frequenciesData;
 	}
 
 	/// <summary>
@@ -441,32 +441,32 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static double crd(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassMinVal;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal;
 	}
 
 	internal unsafe static void cre(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMinVal)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassMinVal = classMinVal;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal = classMinVal;
 	}
 
 	internal unsafe static double crf(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassMaxVal;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal;
 	}
 
 	internal unsafe static void crg(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMaxVal)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassMaxVal = classMaxVal;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal = classMaxVal;
 	}
 
 	internal unsafe static double crh(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassRange;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassRange;
 	}
 
 	internal unsafe static void cri(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classRange)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassRange = classRange;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassRange = classRange;
 	}
 
 	/// <summary>
@@ -476,54 +476,54 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool crj(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgDiscrete;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete;
 	}
 
 	internal unsafe static void crk(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgDiscrete = flgDiscrete;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete = flgDiscrete;
 	}
 
 	internal unsafe static int crl(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).MajorLineStyle;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MajorLineStyle;
 	}
 
 	internal unsafe static void crm(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int majorLineStyle)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).MajorLineStyle = majorLineStyle;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MajorLineStyle = majorLineStyle;
 	}
 
 	internal unsafe static int crn(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).MidLineStyle;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MidLineStyle;
 	}
 
 	internal unsafe static void cro(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int midLineStyle)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).MidLineStyle = midLineStyle;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MidLineStyle = midLineStyle;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool crp(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgTableTitleDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgTableTitleDisplay;
 	}
 
 	internal unsafe static void crq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableTitleDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgTableTitleDisplay = flgTableTitleDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgTableTitleDisplay = flgTableTitleDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool crr(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgClassUnitDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassUnitDisplay;
 	}
 
 	internal unsafe static void crs(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassUnitDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgClassUnitDisplay = flgClassUnitDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassUnitDisplay = flgClassUnitDisplay;
 	}
 
 	/// <summary>
@@ -533,113 +533,113 @@ internal partial class Module1
 	internal unsafe static void cru(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColName)
 	{
 		string value = bdz(eun((ATL.ah*)classColName), (uint)euo((ATL.ah*)classColName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassColName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColName = value;
 	}
 
 	internal unsafe static void crw(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColUnit)
 	{
 		string value = bdz(eun((ATL.ah*)classColUnit), (uint)euo((ATL.ah*)classColUnit));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassColUnit = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColUnit = value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool crx(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgClassValueDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay;
 	}
 
 	internal unsafe static void cry(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgClassValueDisplay = flgClassValueDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay = flgClassValueDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool crz(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyDisplay;
 	}
 
 	internal unsafe static void csa(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyDisplay = flgFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyDisplay = flgFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool csb(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay;
 	}
 
 	internal unsafe static void csc(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyUnitDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay = flgFrequencyUnitDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay = flgFrequencyUnitDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool csd(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyNameDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyNameDisplay;
 	}
 
 	internal unsafe static void cse(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyNameDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyNameDisplay = flgFrequencyNameDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyNameDisplay = flgFrequencyNameDisplay;
 	}
 
 	internal unsafe static void csg(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColName)
 	{
 		string value = bdz(eun((ATL.ah*)frequencyColName), (uint)euo((ATL.ah*)frequencyColName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FrequencyColName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColName = value;
 	}
 
 	internal unsafe static void csi(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColUnit)
 	{
 		string value = bdz(eun((ATL.ah*)frequencyColUnit), (uint)euo((ATL.ah*)frequencyColUnit));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FrequencyColUnit = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColUnit = value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool csj(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay;
 	}
 
 	internal unsafe static void csk(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgRelativeFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay = flgRelativeFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay = flgRelativeFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool csl(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgClassValXFrequency;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValXFrequency;
 	}
 
 	internal unsafe static void csm(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValXFrequency)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgClassValXFrequency = flgClassValXFrequency;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValXFrequency = flgClassValXFrequency;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool csn(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay;
 	}
 
 	internal unsafe static void cso(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay = flgCumulativeFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay = flgCumulativeFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool csp(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay;
 	}
 
 	internal unsafe static void csq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeRelativeFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay = flgCumulativeRelativeFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay = flgCumulativeRelativeFrequencyDisplay;
 	}
 
 	/// <summary>
@@ -648,32 +648,32 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int csv(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassFractionalDigit;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit;
 	}
 
 	internal unsafe static void csw(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classFractionalDigit)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassFractionalDigit = classFractionalDigit;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit = classFractionalDigit;
 	}
 
 	internal unsafe static int csx(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassValueFractionalDigit;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValueFractionalDigit;
 	}
 
 	internal unsafe static void csy(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classValueFractionalDigit)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassValueFractionalDigit = classValueFractionalDigit;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValueFractionalDigit = classValueFractionalDigit;
 	}
 
 	internal unsafe static int csz(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit;
 	}
 
 	internal unsafe static void cta(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int relativeFrequencyFractionalDigit)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit = relativeFrequencyFractionalDigit;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit = relativeFrequencyFractionalDigit;
 	}
 
 	/// <summary>
@@ -681,42 +681,42 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static short ctb(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).RuleLineColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RuleLineColor;
 	}
 
 	internal unsafe static void ctc(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short ruleLineColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).RuleLineColor = ruleLineColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RuleLineColor = ruleLineColor;
 	}
 
 	internal unsafe static short ctd(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).HeadColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).HeadColor;
 	}
 
 	internal unsafe static void cte(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short headColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).HeadColor = headColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).HeadColor = headColor;
 	}
 
 	internal unsafe static short ctf(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColor;
 	}
 
 	internal unsafe static void ctg(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassColor = classColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColor = classColor;
 	}
 
 	internal unsafe static short cth(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassValColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValColor;
 	}
 
 	internal unsafe static void cti(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classValColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassValColor = classValColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValColor = classValColor;
 	}
 
 	/// <summary>
@@ -725,17 +725,17 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int ctj(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
 		return bhh(frequencyColor, buffLength, frequencyTableDisp.FrequencyColor);
 	}
 
 	/// <summary>
-	/// The setting is replaced with an array that bhi builds from length shorts at frequencyColor,
+	/// The setting is replaced with an array that CalcValuePtr builds from length shorts at frequencyColor,
 	/// so the caller keeps ownership of its buffer.
 	/// </summary>
 	internal unsafe static void ctk(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FrequencyColor = bhi(frequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColor = CalcValuePtr(frequencyColor, length);
 	}
 
 	/// <summary>
@@ -743,13 +743,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int ctl(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
 		return bhh(relativeFrequencyColor, buffLength, frequencyTableDisp.RelativeFrequencyColor);
 	}
 
 	internal unsafe static void ctm(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).RelativeFrequencyColor = bhi(relativeFrequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyColor = CalcValuePtr(relativeFrequencyColor, length);
 	}
 
 	/// <summary>
@@ -757,13 +757,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int ctn(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
 		return bhh(classValXFrequencyColor, buffLength, frequencyTableDisp.ClassValXFrequencyColor);
 	}
 
 	internal unsafe static void cto(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ClassValXFrequencyColor = bhi(classValXFrequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValXFrequencyColor = CalcValuePtr(classValXFrequencyColor, length);
 	}
 
 	/// <summary>
@@ -771,13 +771,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int ctp(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
 		return bhh(cumulativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeFrequencyColor);
 	}
 
 	internal unsafe static void ctq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4))).CumulativeFrequencyColor = bhi(cumulativeFrequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).CumulativeFrequencyColor = CalcValuePtr(cumulativeFrequencyColor, length);
 	}
 
 	/// <summary>
@@ -785,7 +785,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int ctr(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeRelativeFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)bhp((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
 		return bhh(cumulativeRelativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeRelativeFrequencyColor);
 	}
 }

@@ -10,22 +10,22 @@ internal partial class Module1
 {
     /// <summary>
     /// Every wrapper in this class reads the managed object from the field 4 bytes into the native
-    /// proxy and resolves it with bhp; the cast to the concrete type throws InvalidCastException if
+    /// proxy and resolves it with GetObject; the cast to the concrete type throws InvalidCastException if
     /// the proxy wraps a different type.
     /// </summary>
     internal static unsafe void FrequencyTableDispSetCumulativeRelativeFrequencyColor(CFrequencyTableDispProxy* o, short* cumulativeRelativeFrequencyColor, int length)
     {
-        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).CumulativeRelativeFrequencyColor = bhi(cumulativeRelativeFrequencyColor, length);
+        ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).CumulativeRelativeFrequencyColor = CalcValuePtr(cumulativeRelativeFrequencyColor, length);
     }
 
     internal static unsafe int FrequencyTableDispGetDispGroup(CFrequencyTableDispProxy* o)
     {
-        return (int)((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DispGroup;
+        return (int)((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).DispGroup;
     }
 
     internal static unsafe void FrequencyTableDispSetDispGroup(CFrequencyTableDispProxy* o, int dispGroup)
     {
-        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DispGroup = (FrequencyTableDisp.DispGroupType)dispGroup;
+        ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).DispGroup = (FrequencyTableDisp.DispGroupType)dispGroup;
     }
 
     /// <summary>
@@ -35,12 +35,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FrequencyTableDispGetFlgMergeColumns(CFrequencyTableDispProxy* o)
     {
-        return ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgMergeColumns;
+        return ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgMergeColumns;
     }
 
     internal static unsafe void FrequencyTableDispSetFlgMergeColumns(CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgMergeColumns)
     {
-        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgMergeColumns = flgMergeColumns;
+        ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgMergeColumns = flgMergeColumns;
     }
 
     internal static unsafe void FrequencyTableDispSetColumnOrder(CFrequencyTableDispProxy* o, int* columnOrder, int length)
@@ -56,39 +56,39 @@ internal partial class Module1
             {
                 order[i] = (FrequencyTableDisp.ColumnType)columnOrder[i];
             }
-            ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).ColumnOrder = order;
+            ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ColumnOrder = order;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FrequencyTableDispGetFlgFrameDisplay(CFrequencyTableDispProxy* o)
     {
-        return ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrameDisplay;
+        return ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrameDisplay;
     }
 
     internal static unsafe void FrequencyTableDispSetFlgFrameDisplay(CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
     {
-        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FlgFrameDisplay = flgFrameDisplay;
+        ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrameDisplay = flgFrameDisplay;
     }
 
     internal static unsafe short FrequencyTableDispGetFrameColor(CFrequencyTableDispProxy* o)
     {
-        return ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FrameColor;
+        return ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrameColor;
     }
 
     internal static unsafe void FrequencyTableDispSetFrameColor(CFrequencyTableDispProxy* o, short frameColor)
     {
-        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).FrameColor = frameColor;
+        ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrameColor = frameColor;
     }
 
     internal static unsafe int FrequencyTableDispGetDirectDiagonal(CFrequencyTableDispProxy* o)
     {
-        return (int)((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DirectDiagonal;
+        return (int)((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).DirectDiagonal;
     }
 
     internal static unsafe void FrequencyTableDispSetDirectDiagonal(CFrequencyTableDispProxy* o, int directDiagonal)
     {
-        ((FrequencyTableDisp)bhp((p*)((byte*)o + 4))).DirectDiagonal = (FrequencyTableDisp.DiagonalType)directDiagonal;
+        ((FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).DirectDiagonal = (FrequencyTableDisp.DiagonalType)directDiagonal;
     }
 
     /// <summary>
@@ -97,7 +97,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CFrequencyTableMainProxy* FrequencyTableMainProxyAssign(CFrequencyTableMainProxy* o, CFrequencyTableMainProxy* other)
     {
-        ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)other);
+        ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)other);
         return o;
     }
 
@@ -106,7 +106,7 @@ internal partial class Module1
         // The native window handle is only wrapped as an IntPtr so the managed dialog can use it
         // as its owner; no ownership of the window passes here.
         IntPtr owner = new IntPtr((void*)hwndOwner);
-        bool? result = ((FrequencyTableMain)bhp((p*)((byte*)o + 4))).ShowDialog(owner);
+        bool? result = ((FrequencyTableMain)GetObject((p*)((byte*)o + 4))).ShowDialog(owner);
         // A nullable result of false and a null result both map to 2, so native code sees only 1
         // for confirmed and 2 for anything else.
         if (result == true)
@@ -120,16 +120,16 @@ internal partial class Module1
     {
         // The handler is resolved from the proxy's managed field rather than created here, so the
         // same delegate instance reaches both add and remove and the unsubscribe can match it.
-        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)bhp((p*)((byte*)checkCommandEventHandler + 4));
-        ((FrequencyTableMain)bhp((p*)((byte*)o + 4))).CheckCommand += handler;
+        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)GetObject((p*)((byte*)checkCommandEventHandler + 4));
+        ((FrequencyTableMain)GetObject((p*)((byte*)o + 4))).CheckCommand += handler;
     }
 
     internal static unsafe void FrequencyTableMainRemoveCheckCommand(CFrequencyTableMainProxy* o, CFrequencyTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
         // Removing works only if this resolves to the delegate that was added; an unmatched
         // handler leaves the event unchanged without error.
-        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)bhp((p*)((byte*)checkCommandEventHandler + 4));
-        ((FrequencyTableMain)bhp((p*)((byte*)o + 4))).CheckCommand -= handler;
+        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)GetObject((p*)((byte*)checkCommandEventHandler + 4));
+        ((FrequencyTableMain)GetObject((p*)((byte*)o + 4))).CheckCommand -= handler;
     }
 
     internal static unsafe void StdBufferDestroy(std.iz* o)
@@ -307,126 +307,126 @@ internal partial class Module1
 
     internal static unsafe double HistogramDispGetClassMinVal(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMinVal;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal;
     }
 
     internal static unsafe void HistogramDispSetClassMinVal(CHistogramDispProxy* o, double classMinVal)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMinVal = classMinVal;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal = classMinVal;
     }
 
     internal static unsafe double HistogramDispGetClassMaxVal(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMaxVal;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal;
     }
 
     internal static unsafe void HistogramDispSetClassMaxVal(CHistogramDispProxy* o, double classMaxVal)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassMaxVal = classMaxVal;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal = classMaxVal;
     }
 
     internal static unsafe double HistogramDispGetClassRange(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassRange;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassRange;
     }
 
     internal static unsafe void HistogramDispSetClassRange(CHistogramDispProxy* o, double classRange)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).ClassRange = classRange;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgDiscrete(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgDiscrete;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete;
     }
 
     internal static unsafe void HistogramDispSetFlgDiscrete(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgDiscrete = flgDiscrete;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete = flgDiscrete;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgCumulative(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgCumulative;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgCumulative;
     }
 
     internal static unsafe void HistogramDispSetFlgCumulative(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgCumulative = flgCumulative;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgCumulative = flgCumulative;
     }
 
     internal static unsafe short HistogramDispGetBarLineColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineColor;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarLineColor;
     }
 
     internal static unsafe void HistogramDispSetBarLineColor(CHistogramDispProxy* o, short barLineColor)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineColor = barLineColor;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarLineColor = barLineColor;
     }
 
     internal static unsafe short HistogramDispGetBarMeshColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshColor;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarMeshColor;
     }
 
     internal static unsafe void HistogramDispSetBarMeshColor(CHistogramDispProxy* o, short barMeshColor)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshColor = barMeshColor;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarMeshColor = barMeshColor;
     }
 
     internal static unsafe int HistogramDispGetBarLineStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineStyle;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarLineStyle;
     }
 
     internal static unsafe void HistogramDispSetBarLineStyle(CHistogramDispProxy* o, int barLineStyle)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarLineStyle = barLineStyle;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarLineStyle = barLineStyle;
     }
 
     internal static unsafe int HistogramDispGetBarMeshStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshStyle;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarMeshStyle;
     }
 
     internal static unsafe void HistogramDispSetBarMeshStyle(CHistogramDispProxy* o, int barMeshStyle)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarMeshStyle = barMeshStyle;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarMeshStyle = barMeshStyle;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgBarDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgBarDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgBarDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgBarDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBarDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgBarDisplay = flgBarDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgBarDisplay = flgBarDisplay;
     }
 
     internal static unsafe int HistogramDispGetBarUseDataNumber(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarUseDataNumber;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarUseDataNumber;
     }
 
     internal static unsafe void HistogramDispSetBarUseDataNumber(CHistogramDispProxy* o, int barUseDataNumber)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).BarUseDataNumber = barUseDataNumber;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).BarUseDataNumber = barUseDataNumber;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgHistogramLineDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgHistogramLineDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgHistogramLineDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgHistogramLineDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHistogramLineDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgHistogramLineDisplay = flgHistogramLineDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgHistogramLineDisplay = flgHistogramLineDisplay;
     }
 
     /// <summary>
@@ -435,7 +435,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int HistogramDispGetLinePlotColor(CHistogramDispProxy* o, short* linePlotColor, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
         return bhh(linePlotColor, buffLength, disp.LinePlotColor);
     }
 
@@ -445,34 +445,34 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void HistogramDispSetLinePlotColor(CHistogramDispProxy* o, short* linePlotColor, int length)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).LinePlotColor = bhi(linePlotColor, length);
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).LinePlotColor = CalcValuePtr(linePlotColor, length);
     }
 
     internal static unsafe int HistogramDispGetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
         return bhj(linePlotStyle, buffLength, disp.LinePlotStyle);
     }
 
     internal static unsafe void HistogramDispSetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int length)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).LinePlotStyle = bhk(linePlotStyle, length);
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).LinePlotStyle = CalcValuePtr(linePlotStyle, length);
     }
 
     internal static unsafe int HistogramDispGetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
         return bhj(linePlotMark, buffLength, disp.LinePlotMark);
     }
 
     internal static unsafe void HistogramDispSetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int length)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).LinePlotMark = bhk(linePlotMark, length);
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).LinePlotMark = CalcValuePtr(linePlotMark, length);
     }
 
     internal static unsafe int HistogramDispGetFlgLinePlotDisplay(CHistogramDispProxy* o, int* flgLinePlotDisplay, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)bhp((p*)((byte*)o + 4));
+        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
         // The bool flags go out through a separate helper into an int buffer, so each element
         // crosses as a full int, not a byte.
         return cvp(flgLinePlotDisplay, buffLength, disp.FlgLinePlotDisplay);
@@ -480,22 +480,22 @@ internal partial class Module1
 
     internal static unsafe void HistogramDispSetFlgLinePlotDisplay(CHistogramDispProxy* o, int* flgLinePlotDisplay, int length)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
     }
 
     internal static unsafe int HistogramDispGetGridLineStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineStyle;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).GridLineStyle;
     }
 
     internal static unsafe void HistogramDispSetGridLineStyle(CHistogramDispProxy* o, int gridLineStyle)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineStyle = gridLineStyle;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).GridLineStyle = gridLineStyle;
     }
 
     internal static unsafe int HistogramDispGetGridLineColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineColor;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).GridLineColor;
     }
 
     /// <summary>
@@ -504,113 +504,113 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void HistogramDispSetGridLineColor(CHistogramDispProxy* o, int gridLineColor)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).GridLineColor = (short)gridLineColor;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).GridLineColor = (short)gridLineColor;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgGridFrequencyDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridFrequencyDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgGridFrequencyDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgGridFrequencyDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgGridClassDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridClassDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgGridClassDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgGridClassDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgGridClassDisplay = flgGridClassDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgGridClassDisplay = flgGridClassDisplay;
     }
 
     internal static unsafe short HistogramDispGetAxisColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisColor;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).AxisColor;
     }
 
     internal static unsafe void HistogramDispSetAxisColor(CHistogramDispProxy* o, short axisColor)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisColor = axisColor;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).AxisColor = axisColor;
     }
 
     internal static unsafe int HistogramDispGetAxisTopStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisTopStyle;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).AxisTopStyle;
     }
 
     internal static unsafe void HistogramDispSetAxisTopStyle(CHistogramDispProxy* o, int axisTopStyle)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).AxisTopStyle = axisTopStyle;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).AxisTopStyle = axisTopStyle;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgAxisUnitDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgAxisUnitDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgAxisUnitDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgAxisUnitDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgAxisUnitDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrequencyAxisDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisDisplay = flgFrequencyAxisDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisDisplay = flgFrequencyAxisDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrequencyAxisScaleDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisScaleDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisScaleDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisScaleDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleDisplay = flgFrequencyAxisScaleDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisScaleDisplay = flgFrequencyAxisScaleDisplay;
     }
 
     internal static unsafe int HistogramDispGetFrequencyAxisScaleInterval(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleInterval;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisScaleInterval;
     }
 
     internal static unsafe void HistogramDispSetFrequencyAxisScaleInterval(CHistogramDispProxy* o, int frequencyAxisScaleInterval)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleInterval = frequencyAxisScaleInterval;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisScaleInterval = frequencyAxisScaleInterval;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrequencyAxisScaleValDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleValDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisScaleValDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisScaleValDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisScaleValDisplay)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FlgFrequencyAxisScaleValDisplay = flgFrequencyAxisScaleValDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisScaleValDisplay = flgFrequencyAxisScaleValDisplay;
     }
 
     internal static unsafe int HistogramDispGetFrequencyAxisScaleValInterval(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleValInterval;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisScaleValInterval;
     }
 
     internal static unsafe void HistogramDispSetFrequencyAxisScaleValInterval(CHistogramDispProxy* o, int frequencyAxisScaleValInterval)
     {
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisScaleValInterval = frequencyAxisScaleValInterval;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisScaleValInterval = frequencyAxisScaleValInterval;
     }
 
     internal static unsafe void HistogramDispSetFrequencyAxisUnit(CHistogramDispProxy* o, ATL.k* frequencyAxisUnit)
@@ -618,6 +618,6 @@ internal partial class Module1
         // The unit text is built with an explicit length before assignment, the same way as the
         // history path.
         string unit = bdz(eun((ATL.ah*)frequencyAxisUnit), (uint)euo((ATL.ah*)frequencyAxisUnit));
-        ((HistogramDisp)bhp((p*)((byte*)o + 4))).FrequencyAxisUnit = unit;
+        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisUnit = unit;
     }
 }

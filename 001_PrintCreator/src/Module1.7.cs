@@ -8,31 +8,31 @@ using Dorlania.CYTETEC.PrintCreator.Utility.PrintXML;
 
 internal partial class Module1 {
     /// <summary>
-    /// Each proxy keeps a handle to its managed object at offset 4; bhp resolves it and the cast
+    /// Each proxy keeps a handle to its managed object at offset 4; GetObject resolves it and the cast
     /// fails if the object is of another type.
     /// </summary>
     internal static unsafe void dri(CPrintXMLControllerProxy* o) {
-        ((PrintController)bhp((p*)((byte*)o + 4))).ClearHeaders();
+        ((PrintController)GetObject((p*)((byte*)o + 4))).ClearHeaders();
     }
 
     internal static unsafe int drj(CPrintXMLControllerProxy* o) {
-        return ((PrintController)bhp((p*)((byte*)o + 4))).AddFooter();
+        return ((PrintController)GetObject((p*)((byte*)o + 4))).AddFooter();
     }
 
     internal static unsafe void drk(CPrintXMLControllerProxy* o) {
-        ((PrintController)bhp((p*)((byte*)o + 4))).ClearFooters();
+        ((PrintController)GetObject((p*)((byte*)o + 4))).ClearFooters();
     }
 
     internal static unsafe int drl(CPrintXMLControllerProxy* o) {
-        return ((PrintController)bhp((p*)((byte*)o + 4))).AddProblem();
+        return ((PrintController)GetObject((p*)((byte*)o + 4))).AddProblem();
     }
 
     internal static unsafe int drm(CPrintXMLControllerProxy* o) {
-        return ((PrintController)bhp((p*)((byte*)o + 4))).AddBreak();
+        return ((PrintController)GetObject((p*)((byte*)o + 4))).AddBreak();
     }
 
     internal static unsafe void dro(CPrintXMLControllerProxy* o) {
-        ((PrintController)bhp((p*)((byte*)o + 4))).ClearProblems();
+        ((PrintController)GetObject((p*)((byte*)o + 4))).ClearProblems();
     }
 
     /// <summary>
@@ -206,7 +206,7 @@ internal partial class Module1 {
     /// to the same ProblemReader.
     /// </summary>
     internal static unsafe CProblemReaderProxy* dsz(CProblemReaderProxy* o, CProblemReaderProxy* r) {
-        ddu((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
+        ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
@@ -214,59 +214,59 @@ internal partial class Module1 {
         // Builds a managed string from the native string's buffer and length, so embedded
         // characters are kept and no terminator is needed.
         var netStr = bdz(eun((ATL.ah*)idxBasePath), (uint)euo((ATL.ah*)idxBasePath));
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.IdxBasePath = netStr;
     }
 
     internal static unsafe void dtf(CProblemReaderProxy* o, ATL.k* pathName) {
         var netStr = bdz(eun((ATL.ah*)pathName), (uint)euo((ATL.ah*)pathName));
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.PathName = netStr;
     }
 
     internal static unsafe void dth(CProblemReaderProxy* o, ATL.k* fileName) {
         var netStr = bdz(eun((ATL.ah*)fileName), (uint)euo((ATL.ah*)fileName));
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.FileName = netStr;
     }
 
     internal static unsafe void dtj(CProblemReaderProxy* o, ATL.k* extractDataDirictory) {
         var netStr = bdz(eun((ATL.ah*)extractDataDirictory), (uint)euo((ATL.ah*)extractDataDirictory));
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.ExtractDataDirectory = netStr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dtm(CProblemReaderProxy* o) {
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         return m.IsZipIdx;
     }
 
     internal static unsafe void dtn(CProblemReaderProxy* o) {
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.Extract();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dto(CProblemReaderProxy* o) {
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         return m.ExistsFile;
     }
 
     internal static unsafe void dtp(CProblemReaderProxy* o) {
-        var m = (ProblemReader)bhp((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.DeleteExtractedFiles();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dtr(CRelativeFrequencyDataProxy* o) {
-        var m = (RelativeFrequencyData)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + 4));
         return m.FlgInputRelativeFrequency;
     }
 
     internal static unsafe void dts(CRelativeFrequencyDataProxy* o,
             [MarshalAs(UnmanagedType.U1)] bool flgInputRelativeFrequency) {
-        var m = (RelativeFrequencyData)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + 4));
         m.FlgInputRelativeFrequency = flgInputRelativeFrequency;
     }
 
@@ -442,7 +442,7 @@ internal partial class Module1 {
         if (size == 0)
             n = null;
         else if (size >= 4096)
-            n = cdt(size);
+            n = AllocateAligned(size);
         else
             n = @new(size);
         return (std.ks*)n;
@@ -472,7 +472,7 @@ internal partial class Module1 {
         if (size == 0)
             n = null;
         else if (size >= 4096)
-            n = cdt(size);
+            n = AllocateAligned(size);
         else
             n = @new(size);
         return (double*)n;
@@ -525,54 +525,54 @@ internal partial class Module1 {
     }
 
     internal static unsafe double dvc(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.ClassMinVal;
     }
 
     internal static unsafe void dvd(CRelativeFrequencyLinePlotDispProxy* o, double classMinVal) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.ClassMinVal = classMinVal;
     }
 
     internal static unsafe double dve(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.ClassMaxVal;
     }
 
     internal static unsafe void dvf(CRelativeFrequencyLinePlotDispProxy* o, double classMaxVal) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.ClassMaxVal = classMaxVal;
     }
 
     internal static unsafe double dvg(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.ClassRange;
     }
 
     internal static unsafe void dvh(CRelativeFrequencyLinePlotDispProxy* o, double classRange) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dvi(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgDiscrete;
     }
 
     internal static unsafe void dvj(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgDiscrete = flgDiscrete;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dvk(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgCumulative;
     }
 
     internal static unsafe void dvl(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgCumulative = flgCumulative;
     }
 
@@ -581,90 +581,90 @@ internal partial class Module1 {
     /// count, which the caller should check against its buffer size.
     /// </summary>
     internal static unsafe int dvm(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return bhh(linePlotColor, buffLength, m.LinePlotColor);
     }
 
     internal static unsafe void dvn(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         // Replaces the color list with a new array built from length native values.
-        m.LinePlotColor = bhi(linePlotColor, length);
+        m.LinePlotColor = CalcValuePtr(linePlotColor, length);
     }
 
     internal static unsafe int dvo(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return bhj(linePlotStyle, buffLength, m.LinePlotStyle);
     }
 
     internal static unsafe void dvp(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
-        m.LinePlotStyle = bhk(linePlotStyle, length);
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        m.LinePlotStyle = CalcValuePtr(linePlotStyle, length);
     }
 
     internal static unsafe int dvq(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return bhj(linePlotMark, buffLength, m.LinePlotMark);
     }
 
     internal static unsafe void dvr(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
-        m.LinePlotMark = bhk(linePlotMark, length);
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        m.LinePlotMark = CalcValuePtr(linePlotMark, length);
     }
 
     internal static unsafe int dvs(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return cvp(flgLinePlotDisplay, buffLength, m.FlgLinePlotDisplay);
     }
 
     internal static unsafe void dvt(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
-        m.FlgLinePlotDisplay = cvq(flgLinePlotDisplay, length);
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        m.FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
     }
 
     internal static unsafe int dvu(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.GridLineStyle;
     }
 
     internal static unsafe void dvv(CRelativeFrequencyLinePlotDispProxy* o, int gridLineStyle) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.GridLineStyle = gridLineStyle;
     }
 
     internal static unsafe short dvw(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.GridLineColor;
     }
 
     internal static unsafe void dvx(CRelativeFrequencyLinePlotDispProxy* o, short gridLineColor) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.GridLineColor = gridLineColor;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dvy(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgGridFrequencyDisplay;
     }
 
     internal static unsafe void dvz(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool dwa(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgGridClassDisplay;
     }
 
     internal static unsafe void dwb(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgGridClassDisplay = flgGridClassDisplay;
     }
 
     internal static unsafe short dwc(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)bhp((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.AxisColor;
     }
 }

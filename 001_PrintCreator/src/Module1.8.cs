@@ -27,27 +27,27 @@ internal unsafe partial class Module1
     private static RelativeFrequencyLinePlotDisp TargetOf( CRelativeFrequencyLinePlotDispProxy* proxy )
     {
         // Every proxy keeps the handle to its managed object at ManagedObjectOffset bytes from its
-        // start; bhp turns that slot back into the object, and the cast throws
+        // start; GetObject turns that slot back into the object, and the cast throws
         // InvalidCastException if the slot holds another type. All TargetOf overloads share this
         // layout, so changing the offset affects every proxy kind at once.
-        return (RelativeFrequencyLinePlotDisp)bhp( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (RelativeFrequencyLinePlotDisp)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     private static RelativeFrequencyLinePlotMain TargetOf( CRelativeFrequencyLinePlotMainProxy* proxy )
     {
-        return (RelativeFrequencyLinePlotMain)bhp( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (RelativeFrequencyLinePlotMain)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     private static EventHandler<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>> TargetOf( CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* proxy )
     {
         // The handler comes back as the same delegate instance each time for a given proxy, which
         // is what lets RemoveCheckCommand detach exactly what AddCheckCommand attached.
-        return (EventHandler<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>>)bhp( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (EventHandler<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>>)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     private static ScatterPlotDisp TargetOf( CScatterPlotDispProxy* proxy )
     {
-        return (ScatterPlotDisp)bhp( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (ScatterPlotDisp)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     // 相対頻度折れ線グラフ表示設定
@@ -294,7 +294,7 @@ internal unsafe partial class Module1
         // Copies the managed-object reference held by r into o through the shared
         // CManagedObjectProxy layout, so both proxies end up pointing at the same managed module
         // object.
-        ddu( (CManagedObjectProxy*)o, (CManagedObjectProxy*)r );
+        ManagedObjectAssign( (CManagedObjectProxy*)o, (CManagedObjectProxy*)r );
         // Returns the destination to allow chained assignment, as with a native assignment
         // operator.
         return o;

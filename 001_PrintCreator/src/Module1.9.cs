@@ -4,6 +4,7 @@ using Statistics = Dorlania.CYTETEC.PrintCreator.Statistics;
 using Search = Dorlania.CYTETEC.PrintCreator.Search;
 using SprUploader = Dorlania.CYTETEC.PrintCreator.SprUploader;
 using SprOperator = Dorlania.CYTETEC.Common.SprOperator;
+using GcRoot = p;
 
 internal partial class Module1
 {
@@ -13,7 +14,7 @@ internal partial class Module1
     // @cmember;軸間隔
     internal static unsafe void VerticalAxisScaleInterval(Statistics.CScatterPlotDispProxy* o, double verticalAxisScaleInterval)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisScaleInterval = verticalAxisScaleInterval;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisScaleInterval = verticalAxisScaleInterval;
     }
 
     // @cmember;目盛値間隔
@@ -23,26 +24,26 @@ internal partial class Module1
         // 4 bytes into the object, and that root's target is cast to the managed type. If the
         // proxy layout changes, every "+ 4" here must change with it. Passing a proxy of the wrong
         // class makes the cast throw InvalidCastException.
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisScaleValInterval;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisScaleValInterval;
     }
 
     // @cmember;目盛値間隔
     internal static unsafe void VerticalAxisScaleValInterval(Statistics.CScatterPlotDispProxy* o, int verticalAxisScaleValInterval)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisScaleValInterval = verticalAxisScaleValInterval;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisScaleValInterval = verticalAxisScaleValInterval;
     }
 
     // @cmember;目盛値小数点以下の桁数
     internal static unsafe int VerticalAxisScaleValFractionalDigit(Statistics.CScatterPlotDispProxy* o)
     {
         // Passed through unchanged, so any range check is left to ScatterPlotDisp.
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisScaleValFractionalDigit;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisScaleValFractionalDigit;
     }
 
     // @cmember;目盛値小数点以下の桁数
     internal static unsafe void VerticalAxisScaleValFractionalDigit(Statistics.CScatterPlotDispProxy* o, int verticalAxisScaleValFractionalDigit)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisScaleValFractionalDigit = verticalAxisScaleValFractionalDigit;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisScaleValFractionalDigit = verticalAxisScaleValFractionalDigit;
     }
 
     // @cmember;表示範囲自動計算フラグ
@@ -51,192 +52,192 @@ internal partial class Module1
     {
         // The bool crosses the boundary as a single byte (U1), which matches the size of a C++
         // bool. Without the attribute it would be marshaled as a 4-byte Win32 BOOL.
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgVerticalAxisRangeAutoCalc;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgVerticalAxisRangeAutoCalc;
     }
 
     // @cmember;表示範囲自動計算フラグ
     internal static unsafe void FlgVerticalAxisRangeAutoCalc(Statistics.CScatterPlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgVerticalAxisRangeAutoCalc)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgVerticalAxisRangeAutoCalc = flgVerticalAxisRangeAutoCalc;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgVerticalAxisRangeAutoCalc = flgVerticalAxisRangeAutoCalc;
     }
 
     // @cmember;表示下余白
     internal static unsafe int VerticalAxisLowerSpace(Statistics.CScatterPlotDispProxy* o)
     {
         // Same GC-root lookup as the other ScatterPlotDisp accessors.
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisLowerSpace;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisLowerSpace;
     }
 
     // @cmember;表示下余白
     internal static unsafe void VerticalAxisLowerSpace(Statistics.CScatterPlotDispProxy* o, int verticalAxisLowerSpace)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisLowerSpace = verticalAxisLowerSpace;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisLowerSpace = verticalAxisLowerSpace;
     }
 
     // @cmember;表示上余白
     internal static unsafe int VerticalAxisUpperSpace(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisUpperSpace;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisUpperSpace;
     }
 
     // @cmember;表示上余白
     internal static unsafe void VerticalAxisUpperSpace(Statistics.CScatterPlotDispProxy* o, int verticalAxisUpperSpace)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisUpperSpace = verticalAxisUpperSpace;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisUpperSpace = verticalAxisUpperSpace;
     }
 
     // @cmember;単位
     internal static unsafe void VerticalAxisUnit(Statistics.CScatterPlotDispProxy* o, ATL.CString* verticalAxisUnit)
     {
         // ネイティブ→マネージ
-        string __verticalAxisUnit = ToManagedString(GetCStringBuffer((ATL.CSimpleString*)verticalAxisUnit), (uint)GetCStringLength((ATL.CSimpleString*)verticalAxisUnit));
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).VerticalAxisUnit = __verticalAxisUnit;
+        string __verticalAxisUnit = bdz(eun((ATL.ah*)verticalAxisUnit), (uint)euo((ATL.ah*)verticalAxisUnit));
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisUnit = __verticalAxisUnit;
     }
 
     // @cmember;軸間隔
     internal static unsafe double HorizontalAxisScaleInterval(Statistics.CScatterPlotDispProxy* o)
     {
         // The double is returned as is, with no rounding or conversion.
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisScaleInterval;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisScaleInterval;
     }
 
     // @cmember;軸間隔
     internal static unsafe void HorizontalAxisScaleInterval(Statistics.CScatterPlotDispProxy* o, double horizontalAxisScaleInterval)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisScaleInterval = horizontalAxisScaleInterval;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisScaleInterval = horizontalAxisScaleInterval;
     }
 
     // @cmember;目盛値間隔
     internal static unsafe int HorizontalAxisScaleValInterval(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValInterval;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValInterval;
     }
 
     // @cmember;目盛値間隔
     internal static unsafe void HorizontalAxisScaleValInterval(Statistics.CScatterPlotDispProxy* o, int horizontalAxisScaleValInterval)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValInterval = horizontalAxisScaleValInterval;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValInterval = horizontalAxisScaleValInterval;
     }
 
     // @cmember;目盛値小数点以下の桁数
     internal static unsafe int HorizontalAxisScaleValFractionalDigit(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValFractionalDigit;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValFractionalDigit;
     }
 
     // @cmember;目盛値小数点以下の桁数
     internal static unsafe void HorizontalAxisScaleValFractionalDigit(Statistics.CScatterPlotDispProxy* o, int horizontalAxisScaleValFractionalDigit)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValFractionalDigit = horizontalAxisScaleValFractionalDigit;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisScaleValFractionalDigit = horizontalAxisScaleValFractionalDigit;
     }
 
     // @cmember;表示範囲自動計算フラグ
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FlgHorizontalAxisRangeAutoCalc(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgHorizontalAxisRangeAutoCalc;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgHorizontalAxisRangeAutoCalc;
     }
 
     // @cmember;表示範囲自動計算フラグ
     internal static unsafe void FlgHorizontalAxisRangeAutoCalc(Statistics.CScatterPlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHorizontalAxisRangeAutoCalc)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgHorizontalAxisRangeAutoCalc = flgHorizontalAxisRangeAutoCalc;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgHorizontalAxisRangeAutoCalc = flgHorizontalAxisRangeAutoCalc;
     }
 
     // @cmember;表示下余白
     internal static unsafe int HorizontalAxisLowerSpace(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisLowerSpace;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisLowerSpace;
     }
 
     // @cmember;表示下余白
     internal static unsafe void HorizontalAxisLowerSpace(Statistics.CScatterPlotDispProxy* o, int horizontalAxisLowerSpace)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisLowerSpace = horizontalAxisLowerSpace;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisLowerSpace = horizontalAxisLowerSpace;
     }
 
     // @cmember;表示上余白
     internal static unsafe int HorizontalAxisUpperSpace(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisUpperSpace;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisUpperSpace;
     }
 
     // @cmember;表示上余白
     internal static unsafe void HorizontalAxisUpperSpace(Statistics.CScatterPlotDispProxy* o, int horizontalAxisUpperSpace)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisUpperSpace = horizontalAxisUpperSpace;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisUpperSpace = horizontalAxisUpperSpace;
     }
 
     // @cmember;単位
     internal static unsafe void HorizontalAxisUnit(Statistics.CScatterPlotDispProxy* o, ATL.CString* horizontalAxisUnit)
     {
         // ネイティブ→マネージ
-        string __horizontalAxisUnit = ToManagedString(GetCStringBuffer((ATL.CSimpleString*)horizontalAxisUnit), (uint)GetCStringLength((ATL.CSimpleString*)horizontalAxisUnit));
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).HorizontalAxisUnit = __horizontalAxisUnit;
+        string __horizontalAxisUnit = bdz(eun((ATL.ah*)horizontalAxisUnit), (uint)euo((ATL.ah*)horizontalAxisUnit));
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisUnit = __horizontalAxisUnit;
     }
 
     // @cmember;枠線表示フラグ
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FlgFrameDisplay(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgFrameDisplay;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgFrameDisplay;
     }
 
     // @cmember;枠線表示フラグ
     internal static unsafe void FlgFrameDisplay(Statistics.CScatterPlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgFrameDisplay = flgFrameDisplay;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgFrameDisplay = flgFrameDisplay;
     }
 
     // @cmember;枠線色
     internal static unsafe short FrameColor(Statistics.CScatterPlotDispProxy* o)
     {
         // Colors cross the boundary as a short. Their meaning is defined by ScatterPlotDisp.
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FrameColor;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FrameColor;
     }
 
     // @cmember;枠線色
     internal static unsafe void FrameColor(Statistics.CScatterPlotDispProxy* o, short frameColor)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FrameColor = frameColor;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FrameColor = frameColor;
     }
 
     // @cmember;近似曲線表示フラグ
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FlgRegressionLineDisplay(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgRegressionLineDisplay;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgRegressionLineDisplay;
     }
 
     // @cmember;近似曲線表示フラグ
     internal static unsafe void FlgRegressionLineDisplay(Statistics.CScatterPlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgRegressionLineDisplay)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).FlgRegressionLineDisplay = flgRegressionLineDisplay;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).FlgRegressionLineDisplay = flgRegressionLineDisplay;
     }
 
     // @cmember;近似曲線スタイル
     internal static unsafe int RegressionLineStyle(Statistics.CScatterPlotDispProxy* o)
     {
         // The style is a plain int code, passed through unchanged.
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).RegressionLineStyle;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).RegressionLineStyle;
     }
 
     // @cmember;近似曲線スタイル
     internal static unsafe void RegressionLineStyle(Statistics.CScatterPlotDispProxy* o, int regressionLineStyle)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).RegressionLineStyle = regressionLineStyle;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).RegressionLineStyle = regressionLineStyle;
     }
 
     // @cmember;近似曲線色
     internal static unsafe short RegressionLineColor(Statistics.CScatterPlotDispProxy* o)
     {
-        return ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).RegressionLineColor;
+        return ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).RegressionLineColor;
     }
 
     // @cmember;近似曲線色
     internal static unsafe void RegressionLineColor(Statistics.CScatterPlotDispProxy* o, short regressionLineColor)
     {
-        ((Statistics.ScatterPlotDisp)GetGcRootTarget((GcRoot*)((nint)o + 4))).RegressionLineColor = regressionLineColor;
+        ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).RegressionLineColor = regressionLineColor;
     }
 
     //---------------------------------------------
@@ -247,7 +248,7 @@ internal partial class Module1
     {
         // The owner window handle is passed through as an IntPtr so the dialog can open modal over
         // the native window.
-        var result = ((Statistics.ScatterPlotMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).ShowDialog(new IntPtr(hwndOwner));
+        var result = ((Statistics.ScatterPlotMain)GetObject((GcRoot*)((nint)o + 4))).ShowDialog(new IntPtr(hwndOwner));
         // ShowDialog returns a nullable bool. Only true maps to 1, and both false and null map to
         // 2, so the native side cannot tell a cancel from a close without a result.
         return result == true ? 1u : 2u;
@@ -258,8 +259,8 @@ internal partial class Module1
     {
         // The handler comes from its own proxy's GC root at the same offset of 4. The native side
         // therefore keeps that proxy alive for as long as the subscription should last.
-        EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>> cmd = (EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>>)GetGcRootTarget((GcRoot*)((nint)checkCommandEventHandler + 4));
-        ((Statistics.ScatterPlotMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).CheckCommand += cmd;
+        EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>> cmd = (EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>>)GetObject((GcRoot*)((nint)checkCommandEventHandler + 4));
+        ((Statistics.ScatterPlotMain)GetObject((GcRoot*)((nint)o + 4))).CheckCommand += cmd;
     }
 
     // @cmember;CheckCommand イベントハンドラ削除
@@ -269,8 +270,8 @@ internal partial class Module1
         // meaning the same target and method. The usual way to get that is to pass the same
         // handler proxy used when subscribing. Removing a handler that was never added does
         // nothing.
-        EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>> cmd = (EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>>)GetGcRootTarget((GcRoot*)((nint)checkCommandEventHandler + 4));
-        ((Statistics.ScatterPlotMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).CheckCommand -= cmd;
+        EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>> cmd = (EventHandler<Statistics.CheckCommandEventArgs<Statistics.ScatterPlotObjectData>>)GetObject((GcRoot*)((nint)checkCommandEventHandler + 4));
+        ((Statistics.ScatterPlotMain)GetObject((GcRoot*)((nint)o + 4))).CheckCommand -= cmd;
     }
 
     //---------------------------------------------
@@ -281,7 +282,7 @@ internal partial class Module1
     {
         // StatusCode is passed through unchanged as an int. Its meaning is defined by
         // ServiceStatusChecker.
-        return ((SprUploader.ServiceStatusChecker)GetGcRootTarget((GcRoot*)((nint)o + 4))).StatusCode;
+        return ((SprUploader.ServiceStatusChecker)GetObject((GcRoot*)((nint)o + 4))).StatusCode;
     }
 
     // @cmember;C++→.NET
@@ -290,7 +291,7 @@ internal partial class Module1
     {
         // Read as a property on every call, so the native side gets whatever value the checker
         // holds at that moment.
-        return ((SprUploader.ServiceStatusChecker)GetGcRootTarget((GcRoot*)((nint)o + 4))).IsRunning;
+        return ((SprUploader.ServiceStatusChecker)GetObject((GcRoot*)((nint)o + 4))).IsRunning;
     }
 
     // @cmember;C++→.NET
@@ -298,7 +299,7 @@ internal partial class Module1
     {
         // The WebExceptionStatus enum is passed as its underlying int value. Native code must use
         // the same numeric values as the .NET enum.
-        return (int)((SprUploader.ServiceStatusChecker)GetGcRootTarget((GcRoot*)((nint)o + 4))).WebExceptionStatus;
+        return (int)((SprUploader.ServiceStatusChecker)GetObject((GcRoot*)((nint)o + 4))).WebExceptionStatus;
     }
 
     //---------------------------------------------
@@ -308,24 +309,24 @@ internal partial class Module1
     internal static unsafe void FileName(SprUploader.CSprFileInfoProxy* o, ATL.CString* fileName)
     {
         // ネイティブ→マネージ
-        string __fileName = ToManagedString(GetCStringBuffer((ATL.CSimpleString*)fileName), (uint)GetCStringLength((ATL.CSimpleString*)fileName));
-        ((SprUploader.SprFileInfo)GetGcRootTarget((GcRoot*)((nint)o + 4))).FileName = __fileName;
+        string __fileName = bdz(eun((ATL.ah*)fileName), (uint)euo((ATL.ah*)fileName));
+        ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).FileName = __fileName;
     }
 
     // @cmember;C++→.NET
     internal static unsafe void FolderName(SprUploader.CSprFileInfoProxy* o, ATL.CString* folderName)
     {
         // ネイティブ→マネージ
-        string __folderName = ToManagedString(GetCStringBuffer((ATL.CSimpleString*)folderName), (uint)GetCStringLength((ATL.CSimpleString*)folderName));
-        ((SprUploader.SprFileInfo)GetGcRootTarget((GcRoot*)((nint)o + 4))).FolderName = __folderName;
+        string __folderName = bdz(eun((ATL.ah*)folderName), (uint)euo((ATL.ah*)folderName));
+        ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).FolderName = __folderName;
     }
 
     // @cmember;C++→.NET
     internal static unsafe void TempFileName(SprUploader.CSprFileInfoProxy* o, ATL.CString* tempFileName)
     {
         // ネイティブ→マネージ
-        string __tempFileName = ToManagedString(GetCStringBuffer((ATL.CSimpleString*)tempFileName), (uint)GetCStringLength((ATL.CSimpleString*)tempFileName));
-        ((SprUploader.SprFileInfo)GetGcRootTarget((GcRoot*)((nint)o + 4))).TempFileName = __tempFileName;
+        string __tempFileName = bdz(eun((ATL.ah*)tempFileName), (uint)euo((ATL.ah*)tempFileName));
+        ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).TempFileName = __tempFileName;
     }
 
     // @cmember;C++→.NET
@@ -340,8 +341,8 @@ internal partial class Module1
         int count = (int)(*(int**)((nint)problemNums + 4) - first);
         // An empty vector gives a count of 0 and gets a fresh zero-length array, so ProblemNums is
         // never set to null and no copy is made from the begin pointer.
-        int[] __problemNums = count == 0 ? new int[0] : ToManagedIntArray(first, count);
-        ((SprUploader.SprFileInfo)GetGcRootTarget((GcRoot*)((nint)o + 4))).ProblemNums = __problemNums;
+        int[] __problemNums = count == 0 ? new int[0] : CalcValuePtr(first, count);
+        ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).ProblemNums = __problemNums;
     }
 
     //---------------------------------------------
@@ -352,7 +353,7 @@ internal partial class Module1
     internal static unsafe bool CheckNewData(SprOperator.CSprFileProxy* o)
     {
         // The bool result crosses as one byte, as with the other flag accessors.
-        return ((SprOperator.SprFile)GetGcRootTarget((GcRoot*)((nint)o + 4))).CheckNewData();
+        return ((SprOperator.SprFile)GetObject((GcRoot*)((nint)o + 4))).CheckNewData();
     }
 
     //---------------------------------------------
@@ -361,7 +362,7 @@ internal partial class Module1
     // @cmember;C++→.NET
     internal static unsafe void RegisterOldData(Search.CRegisterToUserDatabaseProxy* o)
     {
-        ((Search.RegisterToUserDatabase)GetGcRootTarget((GcRoot*)((nint)o + 4))).RegisterOldData();
+        ((Search.RegisterToUserDatabase)GetObject((GcRoot*)((nint)o + 4))).RegisterOldData();
     }
 
     //---------------------------------------------
@@ -371,7 +372,7 @@ internal partial class Module1
     internal static unsafe uint Initialize(Search.CSearchMainProxy* o, int viewID, HWND__* hwndOwner)
     {
         // viewID is forwarded unchanged to the search dialog, along with the owner window.
-        var result = ((Search.SearchMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).ShowDialog(viewID, new IntPtr(hwndOwner));
+        var result = ((Search.SearchMain)GetObject((GcRoot*)((nint)o + 4))).ShowDialog(viewID, new IntPtr(hwndOwner));
         // As with the other dialogs, only a true result gives 1, and false or null gives 2.
         return result == true ? 1u : 2u;
     }
@@ -381,16 +382,16 @@ internal partial class Module1
     {
         // The CreateImage handler is attached to the SearchMain instance behind this proxy. Each
         // call adds it again, so calling twice raises the event twice per occurrence.
-        EventHandler<Search.CreateImageEventArgs> cmd = (EventHandler<Search.CreateImageEventArgs>)GetGcRootTarget((GcRoot*)((nint)createImageEventHandler + 4));
-        ((Search.SearchMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).CreateImage += cmd;
+        EventHandler<Search.CreateImageEventArgs> cmd = (EventHandler<Search.CreateImageEventArgs>)GetObject((GcRoot*)((nint)createImageEventHandler + 4));
+        ((Search.SearchMain)GetObject((GcRoot*)((nint)o + 4))).CreateImage += cmd;
     }
 
     // @cmember;CreateImage イベントハンドラ削除
     internal static unsafe void CreateImage_Remove(Search.CSearchMainProxy* o, Search.CCreateImageEventHandlerProxy* createImageEventHandler)
     {
         // The delegate must equal the one that was added, or the -= does nothing.
-        EventHandler<Search.CreateImageEventArgs> cmd = (EventHandler<Search.CreateImageEventArgs>)GetGcRootTarget((GcRoot*)((nint)createImageEventHandler + 4));
-        ((Search.SearchMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).CreateImage -= cmd;
+        EventHandler<Search.CreateImageEventArgs> cmd = (EventHandler<Search.CreateImageEventArgs>)GetObject((GcRoot*)((nint)createImageEventHandler + 4));
+        ((Search.SearchMain)GetObject((GcRoot*)((nint)o + 4))).CreateImage -= cmd;
     }
 
     // @cmember;CreateText イベントハンドラ設定
@@ -398,23 +399,23 @@ internal partial class Module1
     {
         // Same pattern as CreateImage: the handler comes from its own proxy's GC root, and every
         // call adds one more subscription.
-        EventHandler<Search.CreateTextEventArgs> cmd = (EventHandler<Search.CreateTextEventArgs>)GetGcRootTarget((GcRoot*)((nint)createTextEventHandler + 4));
-        ((Search.SearchMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).CreateText += cmd;
+        EventHandler<Search.CreateTextEventArgs> cmd = (EventHandler<Search.CreateTextEventArgs>)GetObject((GcRoot*)((nint)createTextEventHandler + 4));
+        ((Search.SearchMain)GetObject((GcRoot*)((nint)o + 4))).CreateText += cmd;
     }
 
     // @cmember;CreateText イベントハンドラ削除
     internal static unsafe void CreateText_Remove(Search.CSearchMainProxy* o, Search.CCreateTextEventHandlerProxy* createTextEventHandler)
     {
         // The handler proxy given here must resolve to a delegate equal to the one that was added.
-        EventHandler<Search.CreateTextEventArgs> cmd = (EventHandler<Search.CreateTextEventArgs>)GetGcRootTarget((GcRoot*)((nint)createTextEventHandler + 4));
-        ((Search.SearchMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).CreateText -= cmd;
+        EventHandler<Search.CreateTextEventArgs> cmd = (EventHandler<Search.CreateTextEventArgs>)GetObject((GcRoot*)((nint)createTextEventHandler + 4));
+        ((Search.SearchMain)GetObject((GcRoot*)((nint)o + 4))).CreateText -= cmd;
     }
 
     // @cmember;C++→.NET
     internal static unsafe uint ShowUDBManagerToolDialog(Search.CSearchMainProxy* o, int viewID, HWND__* hwndOwner)
     {
         // Same result mapping as the main search dialog: true gives 1, false or null gives 2.
-        var result = ((Search.SearchMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).ShowUDBManagerToolDialog(viewID, new IntPtr(hwndOwner));
+        var result = ((Search.SearchMain)GetObject((GcRoot*)((nint)o + 4))).ShowUDBManagerToolDialog(viewID, new IntPtr(hwndOwner));
         return result == true ? 1u : 2u;
     }
 
@@ -422,7 +423,7 @@ internal partial class Module1
     internal static unsafe uint ShowSimilarProblemSearchDialog(Search.CSearchMainProxy* o, int viewID, HWND__* hwndOwner)
     {
         // Same result mapping: true gives 1, false or null gives 2.
-        var result = ((Search.SearchMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).ShowSimilarProblemSearchDialog(viewID, new IntPtr(hwndOwner));
+        var result = ((Search.SearchMain)GetObject((GcRoot*)((nint)o + 4))).ShowSimilarProblemSearchDialog(viewID, new IntPtr(hwndOwner));
         return result == true ? 1u : 2u;
     }
 
@@ -433,7 +434,7 @@ internal partial class Module1
     internal static unsafe uint Initialize(SprUploader.CSprHistoryMainProxy* o, HWND__* hwndOwner)
     {
         // Same result mapping: true gives 1, false or null gives 2.
-        var result = ((SprUploader.SprHistoryMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).ShowDialog(new IntPtr(hwndOwner));
+        var result = ((SprUploader.SprHistoryMain)GetObject((GcRoot*)((nint)o + 4))).ShowDialog(new IntPtr(hwndOwner));
         return result == true ? 1u : 2u;
     }
 
@@ -444,7 +445,7 @@ internal partial class Module1
     internal static unsafe uint Initialize(SprUploader.CSprUploadMainProxy* o, HWND__* hwndOwner)
     {
         // Same result mapping: true gives 1, false or null gives 2.
-        var result = ((SprUploader.SprUploadMain)GetGcRootTarget((GcRoot*)((nint)o + 4))).ShowDialog(new IntPtr(hwndOwner));
+        var result = ((SprUploader.SprUploadMain)GetObject((GcRoot*)((nint)o + 4))).ShowDialog(new IntPtr(hwndOwner));
         return result == true ? 1u : 2u;
     }
 
@@ -455,8 +456,8 @@ internal partial class Module1
     internal static unsafe void CmdName(Statistics.CStatisticsCommonObjectDataProxy* o, ATL.CString* cmdName)
     {
         // ネイティブ→マネージ
-        string __cmdName = ToManagedString(GetCStringBuffer((ATL.CSimpleString*)cmdName), (uint)GetCStringLength((ATL.CSimpleString*)cmdName));
-        ((Statistics.StatisticsCommonObjectData)GetGcRootTarget((GcRoot*)((nint)o + 4))).CmdName = __cmdName;
+        string __cmdName = bdz(eun((ATL.ah*)cmdName), (uint)euo((ATL.ah*)cmdName));
+        ((Statistics.StatisticsCommonObjectData)GetObject((GcRoot*)((nint)o + 4))).CmdName = __cmdName;
     }
 
     //---------------------------------------------
@@ -467,12 +468,12 @@ internal partial class Module1
     internal static unsafe bool IsNew(Statistics.CStatisticsGlobalSettingsProxy* o)
     {
         // The bool crosses as one byte (U1), matching a C++ bool.
-        return ((Statistics.StatisticsGlobalSettings)GetGcRootTarget((GcRoot*)((nint)o + 4))).IsNew;
+        return ((Statistics.StatisticsGlobalSettings)GetObject((GcRoot*)((nint)o + 4))).IsNew;
     }
 
     // @cmember;C++→.NET
     internal static unsafe void IsNew(Statistics.CStatisticsGlobalSettingsProxy* o, [MarshalAs(UnmanagedType.U1)] bool isNew)
     {
-        ((Statistics.StatisticsGlobalSettings)GetGcRootTarget((GcRoot*)((nint)o + 4))).IsNew = isNew;
+        ((Statistics.StatisticsGlobalSettings)GetObject((GcRoot*)((nint)o + 4))).IsNew = isNew;
     }
 }

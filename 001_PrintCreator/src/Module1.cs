@@ -160,7 +160,7 @@ internal partial class Module1
 
 	internal static unsafe void set_FlgBoxPlotDisplay(CBoxPlotDispProxy* proxy, int* flgBoxPlotDisplay, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgBoxPlotDisplay = Module1.cvq(flgBoxPlotDisplay, length);
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgBoxPlotDisplay = Module1.ToBoolArray(flgBoxPlotDisplay, length);
 	}
 
 	internal static unsafe int get_BoxPlotLineColor(CBoxPlotDispProxy* proxy, short* boxPlotLineColor, int buffLength)

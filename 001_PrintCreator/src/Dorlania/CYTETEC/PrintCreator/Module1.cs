@@ -10,7 +10,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableCheckCommandEventHandlerProxy* bos(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableCheckCommandEventHandlerProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -19,12 +19,12 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static void bou(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableCheckCommandEventHandlerProxy* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventArgsProxy* bow(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventArgsProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventArgsProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -40,28 +40,28 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* bpb(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bss((std.bq*)((byte*)o + 16), (std.bq*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bb* bpc(Dorlania.CYTETEC.Common.Proxy.bb* o, Dorlania.CYTETEC.Common.Proxy.bb* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bss((std.bq*)((byte*)o + 16), (std.bq*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* exg(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bss((std.bq*)((byte*)o + 16), (std.bq*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static void bpf(Dorlania.CYTETEC.Common.Proxy.bp* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static void bpg(std.bq* o)
@@ -71,18 +71,18 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandlerProxy* bpi(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandlerProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
 		unsafe internal static void bpk(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandlerProxy* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* bpm(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -97,28 +97,28 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* bpr(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bsk((std.bs*)((byte*)o + 16), (std.bs*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bc* bps(Dorlania.CYTETEC.Common.Proxy.bc* o, Dorlania.CYTETEC.Common.Proxy.bc* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bsk((std.bs*)((byte*)o + 16), (std.bs*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* exi(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bsk((std.bs*)((byte*)o + 16), (std.bs*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static void bpv(Dorlania.CYTETEC.Common.Proxy.br* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static void bpw(std.bs* o)
@@ -128,18 +128,18 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* bpy(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
 		unsafe internal static void bqa(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventArgsProxy* bqc(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventArgsProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventArgsProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -154,28 +154,28 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* bqh(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bsc((std.bu*)((byte*)o + 16), (std.bu*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bd* bqi(Dorlania.CYTETEC.Common.Proxy.bd* o, Dorlania.CYTETEC.Common.Proxy.bd* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bsc((std.bu*)((byte*)o + 16), (std.bu*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* exk(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bsc((std.bu*)((byte*)o + 16), (std.bu*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static void bql(Dorlania.CYTETEC.Common.Proxy.bt* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static void bqm(std.bu* o)
@@ -185,18 +185,18 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* bqo(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
 		unsafe internal static void bqq(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventArgsProxy* bqs(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventArgsProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventArgsProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -211,28 +211,28 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* bqx(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bru((std.bw*)((byte*)o + 16), (std.bw*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.be* bqy(Dorlania.CYTETEC.Common.Proxy.be* o, Dorlania.CYTETEC.Common.Proxy.be* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bru((std.bw*)((byte*)o + 16), (std.bw*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* exm(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* source)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
 			bru((std.bw*)((byte*)o + 16), (std.bw*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static void brb(Dorlania.CYTETEC.Common.Proxy.bv* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		unsafe internal static void brc(std.bw* o)
@@ -242,13 +242,13 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandlerProxy* bre(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandlerProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
 		unsafe internal static void brg(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandlerProxy* o)
 		{
-			ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+			global::Module1.ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
 		/// <summary>
@@ -256,7 +256,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotMainProxy* bri(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotMainProxy* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -275,7 +275,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 			// The managed dialog object is fetched from the handle stored 4 bytes into the proxy
 			// and must be a BoxPlotMain; any other type stored there makes the cast throw before
 			// the dialog opens.
-			System.Nullable<System.Boolean> result = ((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)bhp((p*)((byte*)o + 4))).ShowDialog(owner);
+			System.Nullable<System.Boolean> result = ((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((p*)((byte*)o + 4))).ShowDialog(owner);
 			// HasValue is tested first because reading Value on an empty Nullable throws, and a
 			// dialog may close with no result.
 			if (result.HasValue && result.Value == expected)
@@ -293,8 +293,8 @@ namespace Dorlania.CYTETEC.PrintCreator
 		{
 			// The stored object must be an EventHandler of CheckCommandEventArgs of
 			// BoxPlotObjectData, or the cast throws and nothing is subscribed.
-			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)bhp((p*)((byte*)checkCommandEventHandler + 4));
-			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)bhp((p*)((byte*)o + 4))).CheckCommand += handler;
+			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((p*)((byte*)checkCommandEventHandler + 4));
+			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((p*)((byte*)o + 4))).CheckCommand += handler;
 		}
 		
 		/// <summary>
@@ -304,8 +304,8 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static void brp(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* checkCommandEventHandler)
 		{
-			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)bhp((p*)((byte*)checkCommandEventHandler + 4));
-			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)bhp((p*)((byte*)o + 4))).CheckCommand -= handler;
+			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((p*)((byte*)checkCommandEventHandler + 4));
+			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((p*)((byte*)o + 4))).CheckCommand -= handler;
 		}
 		
 		unsafe internal static void brr(std.bz* o)
@@ -315,7 +315,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bv* brs(Dorlania.CYTETEC.Common.Proxy.bv* o, Dorlania.CYTETEC.Common.Proxy.bv* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -349,7 +349,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bt* bsa(Dorlania.CYTETEC.Common.Proxy.bt* o, Dorlania.CYTETEC.Common.Proxy.bt* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -382,7 +382,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.br* bsi(Dorlania.CYTETEC.Common.Proxy.br* o, Dorlania.CYTETEC.Common.Proxy.br* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -411,7 +411,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bp* bsq(Dorlania.CYTETEC.Common.Proxy.bp* o, Dorlania.CYTETEC.Common.Proxy.bp* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -440,7 +440,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bn* bsy(Dorlania.CYTETEC.Common.Proxy.bn* o, Dorlania.CYTETEC.Common.Proxy.bn* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -469,7 +469,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bl* btg(Dorlania.CYTETEC.Common.Proxy.bl* o, Dorlania.CYTETEC.Common.Proxy.bl* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -500,7 +500,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 			uint value = *(uint*)((byte*)o + 4);
 			if (value != 0u)
 			{
-				bdj(value);
+				global::Module1.bdj(value);
 			}
 		}
 		
@@ -511,7 +511,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bj* btp(Dorlania.CYTETEC.Common.Proxy.bj* o, Dorlania.CYTETEC.Common.Proxy.bj* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -540,7 +540,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bh* btx(Dorlania.CYTETEC.Common.Proxy.bh* o, Dorlania.CYTETEC.Common.Proxy.bh* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -551,7 +551,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		unsafe internal static void bub(Dorlania.CYTETEC.Common.Proxy.ax* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CCalcValue2ColsEventArgsProxy* args)
 		{
 			std.bi* handler = (std.bi*)((byte*)o + 16);
-			if (bwl(handler))
+			if (global::Module1.IsCallable(handler))
 			{
 				bwj((std.cg*)handler, sender, args);
 			}
@@ -569,7 +569,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bf* buf(Dorlania.CYTETEC.Common.Proxy.bf* o, Dorlania.CYTETEC.Common.Proxy.bf* r)
 		{
-			ddu((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
+			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
 		}
 		
@@ -580,7 +580,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		unsafe internal static void buj(Dorlania.CYTETEC.Common.Proxy.aw* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CCalcValueEventArgsProxy* args)
 		{
 			std.bg* handler = (std.bg*)((byte*)o + 16);
-			if (bwq(handler))
+			if (global::Module1.IsCallable(handler))
 			{
 				bwo((std.ch*)handler, sender, args);
 			}
@@ -596,7 +596,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static void bvb(Dorlania.CYTETEC.Common.Proxy.bv* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.av)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.av)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 		/// <summary>
 		/// Marshals the result as a single byte so native callers read one byte for the bool, not a
@@ -612,7 +612,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void bvg(Dorlania.CYTETEC.Common.Proxy.bt* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.au)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.au)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool bvh(std.bu* o)
@@ -622,7 +622,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void bvl(Dorlania.CYTETEC.Common.Proxy.br* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.at)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.at)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool bvm(std.bs* o)
@@ -632,7 +632,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void bvq(Dorlania.CYTETEC.Common.Proxy.bp* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.aq)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.aq)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool bvr(std.bq* o)
@@ -642,7 +642,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void bvv(Dorlania.CYTETEC.Common.Proxy.bn* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.ap)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.ap)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool bvw(std.bo* o)
@@ -652,7 +652,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void bwa(Dorlania.CYTETEC.Common.Proxy.bl* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.ao)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.ao)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool bwb(std.bm* o)
@@ -662,7 +662,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void bwf(Dorlania.CYTETEC.Common.Proxy.bj* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.an)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.an)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool bwg(std.bk* o)
@@ -672,7 +672,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void bwk(Dorlania.CYTETEC.Common.Proxy.bh* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.am)bhp((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.am)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
 		}
 	}
 }
