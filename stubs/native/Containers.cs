@@ -1,0 +1,361 @@
+// 代役: MSVC x86 の STL の中身 (vector の再確保・末尾構築・_Tidy、shared_ptr の参照カウント) と、
+// 管理配列を呼び出し側のネイティブバッファへ写す関数。
+// vector は {first@0, last@4, end@8} の 12 バイト、shared_ptr は {ptr@0, ctrl@4} の 8 バイト。ポインタは
+// すべて 4 バイトの枠として読み書きする。容量の伸び方・上限・4096 バイト以上の整列確保はグルーの
+// CalculateGrowth・MaxSize・AllocateAligned と同じ。
+// shared_ptr の制御ブロックは MSVC の _Ref_count<T> の形 {vptr@0, uses@4, weaks@8, ptr@12} で、uses が 0 に
+// なれば ptr の先を operator delete で解放し (代役はデストラクタを知らない)、weaks が 0 になればブロックを解放する。
+// (stand-in for the STL internals the glue calls: vector growth/emplace/tidy, shared_ptr release, array copy-out)
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using Dorlania.Common.PDF;
+
+internal unsafe partial class Module1
+{
+	#region 配列 (管理 → ネイティブバッファ)
+
+	/// <summary>
+	/// 管理配列を buffLength 要素のバッファへ写し、写した要素数を返す (配列が null なら 0)。
+	/// </summary>
+	internal static int bhh(short* buffer, int buffLength, short[] values) => CopyOut(buffer, buffLength, values);
+
+	internal static int bhj(int* buffer, int buffLength, int[] values) => CopyOut(buffer, buffLength, values);
+
+	/// <summary>
+	/// bool 配列は 1 要素 4 バイトの BOOL (1/0) として写す。
+	/// </summary>
+	internal static int cvp(int* buffer, int buffLength, bool[] values)
+	{
+		int count = values == null ? 0 : Math.Min(buffLength, values.Length);
+		for (int i = 0; i < count; i++)
+		{
+			buffer[i] = values[i] ? 1 : 0;
+		}
+		return count;
+	}
+
+	static int CopyOut<T>(T* buffer, int buffLength, T[] values) where T : unmanaged
+	{
+		int count = values == null ? 0 : Math.Min(buffLength, values.Length);
+		for (int i = 0; i < count; i++)
+		{
+			buffer[i] = values[i];
+		}
+		return count;
+	}
+
+	#endregion
+
+	#region shared_ptr
+
+	/// <summary>
+	/// std::_Ref_count_base::_Decref()。
+	/// </summary>
+	internal static void bdj(uint ctrl)
+	{
+		byte* block = (byte*)ctrl;
+		if (Interlocked.Decrement(ref *(int*)(block + 4)) == 0)
+		{
+			@delete((void*)*(uint*)(block + 12));
+			if (Interlocked.Decrement(ref *(int*)(block + 8)) == 0)
+			{
+				@delete(block);
+			}
+		}
+	}
+
+	/// <summary>
+	/// shared_ptr のコピー構築: 2 語を写し、制御ブロックの uses を 1 増やす。
+	/// </summary>
+	static void SharedPtrCopy(byte* slot, byte* value)
+	{
+		uint ctrl = *(uint*)(value + 4);
+		if (ctrl != 0)
+		{
+			Interlocked.Increment(ref *(int*)(ctrl + 4));
+		}
+		*(uint*)slot = *(uint*)value;
+		*(uint*)(slot + 4) = ctrl;
+	}
+
+	static void SharedPtrRelease(byte* slot)
+	{
+		uint ctrl = *(uint*)(slot + 4);
+		if (ctrl != 0)
+		{
+			bdj(ctrl);
+		}
+	}
+
+	/// <summary>
+	/// shared_ptr のコピー代入 (CPdfBookmark の子リスト)。
+	/// </summary>
+	internal static std.kd* den(std.kd* dst, std.kd* src)
+	{
+		uint old = *(uint*)((byte*)dst + 4);
+		SharedPtrCopy((byte*)dst, (byte*)src);
+		if (old != 0)
+		{
+			bdj(old);
+		}
+		return dst;
+	}
+
+	/// <summary>
+	/// CPdfBookmark のスカラー削除デストラクタ: 題名 (+0) と子リストの shared_ptr (+8) を壊し、flags の
+	/// ビット 0 が立っていれば 16 バイトの本体も解放する。
+	/// </summary>
+	internal static void* dex(CPdfBookmark* o, uint flags)
+	{
+		SharedPtrRelease((byte*)o + 8);
+		eum((ATL.k*)o);
+		if ((flags & 1) != 0)
+		{
+			@delete(o, 16);
+		}
+		return o;
+	}
+
+	#endregion
+
+	#region vector の共通実装
+
+	static byte* Slot(void* word) => (byte*)*(uint*)word;
+
+	static void SetSlot(void* word, byte* value) => *(uint*)word = (uint)value;
+
+	/// <summary>
+	/// allocator::allocate と同じ振り分け: 0 なら null、4096 バイト以上は 32 バイト整列、他は operator new。
+	/// </summary>
+	static byte* AllocateBytes(uint bytes) => bytes == 0 ? null : bytes >= 4096 ? (byte*)AllocateAligned(bytes) : (byte*)@new(bytes);
+
+	/// <summary>
+	/// allocator::deallocate: 整列確保のブロックは 4 バイト手前に置いた元のアドレスを解放する。
+	/// </summary>
+	static void DeallocateBytes(byte* pointer, uint bytes) => @delete(bytes >= 4096 ? (void*)*(uint*)(pointer - 4) : pointer, bytes);
+
+	/// <summary>
+	/// vector::_Emplace_reallocate: 容量を伸ばした新しい領域の where の位置に value から要素を作り、古い要素を
+	/// 前後へビットごとに移して古い領域を解放する。作った要素を返す。construct が null ならビットごとに写す。
+	/// </summary>
+	static byte* EmplaceReallocate(void* vector, byte* where, void* value, uint size, delegate*<byte*, byte*, void> construct)
+	{
+		byte* first = Slot(vector), last = Slot((byte*)vector + 4), end = Slot((byte*)vector + 8);
+		uint max = uint.MaxValue / size;
+		uint count = (uint)(last - first) / size;
+		if (count == max)
+		{
+			cea();
+		}
+		uint capacity = (uint)(end - first) / size;
+		uint grown = capacity > max - capacity / 2 ? max : Math.Max(capacity + capacity / 2, count + 1);
+		byte* storage = AllocateBytes(grown * size);
+		byte* element = storage + (where - first);
+		if (construct == null)
+		{
+			Buffer.MemoryCopy(value, element, size, size);
+		}
+		else
+		{
+			construct(element, (byte*)value);
+		}
+		Buffer.MemoryCopy(first, storage, where - first, where - first);
+		Buffer.MemoryCopy(where, element + size, last - where, last - where);
+		if (first != null)
+		{
+			DeallocateBytes(first, (uint)(end - first));
+		}
+		SetSlot(vector, storage);
+		SetSlot((byte*)vector + 4, storage + (count + 1) * size);
+		SetSlot((byte*)vector + 8, storage + grown * size);
+		return element;
+	}
+
+	/// <summary>
+	/// vector::_Tidy: 要素を壊し (destroy が null なら何もしない)、領域を解放して 3 語を 0 にする。
+	/// </summary>
+	static void Tidy(void* vector, uint size, delegate*<byte*, void> destroy)
+	{
+		byte* first = Slot(vector), last = Slot((byte*)vector + 4), end = Slot((byte*)vector + 8);
+		if (first == null)
+		{
+			return;
+		}
+		if (destroy != null)
+		{
+			for (byte* element = first; element != last; element += size)
+			{
+				destroy(element);
+			}
+		}
+		DeallocateBytes(first, (uint)(end - first));
+		SetSlot(vector, null);
+		SetSlot((byte*)vector + 4, null);
+		SetSlot((byte*)vector + 8, null);
+	}
+
+	/// <summary>
+	/// vector::_Emplace_back_with_unused_capacity (ビットごとに写せる要素): last に作って last を進め、作った要素を返す。
+	/// </summary>
+	static byte* ConstructAtEnd(void* vector, void* value, uint size)
+	{
+		byte* last = Slot((byte*)vector + 4);
+		Buffer.MemoryCopy(value, last, size, size);
+		SetSlot((byte*)vector + 4, last + size);
+		return last;
+	}
+
+	#endregion
+
+	#region vector<shared_ptr<…>> (8 バイトの要素)
+
+	internal static void cdh(std.fw* slot, std.fw* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void cnq(std.hs* slot, std.hs* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void cpk(std.ie* slot, std.ie* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void cqn(std.hh* slot, std.hh* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void dcw(std.jr* slot, std.jr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void dfe(std.kg* slot, std.kg* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void ehh(std.lt* slot, std.lt* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void ejw(std.mi* slot, std.mi* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void elg(std.hf* slot, std.hf* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void epo(std.ng* slot, std.ng* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+
+	internal static std.fw* cdg(std.fv* o, uint where, std.fw* value) => (std.fw*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.hs* cnp(std.hr* o, uint where, std.hs* value) => (std.hs*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.ie* cpj(std.id* o, uint where, std.ie* value) => (std.ie*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.hh* cqm(std.iq* o, uint where, std.hh* value) => (std.hh*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.jr* dcv(std.jq* o, uint where, std.jr* value) => (std.jr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.kg* dfc(std.kf* o, uint where, std.kg* value) => (std.kg*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.lt* ehg(std.ls* o, uint where, std.lt* value) => (std.lt*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.mi* ejv(std.mh* o, uint where, std.mi* value) => (std.mi*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.hf* elf(std.mv* o, uint where, std.hf* value) => (std.hf*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.ng* epn(std.nf* o, uint where, std.ng* value) => (std.ng*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+
+	internal static void cdm(std.fv* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void cnv(std.hr* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void cpp(std.id* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void cqs(std.iq* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void ddb(std.jq* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void dfj(std.kf* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void ehm(std.ls* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void ekb(std.mh* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void ell(std.mv* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void ept(std.nf* o) => Tidy(o, 8, &SharedPtrRelease);
+
+	#endregion
+
+	#region vector<CString>
+
+	static void CStringCopy(byte* slot, byte* value) => euu((ATL.k*)slot, (ATL.k*)value);
+
+	static void CStringDestroy(byte* slot) => eum((ATL.k*)slot);
+
+	internal static ATL.k* dbo(std.jj* o, uint where, ATL.k* value) => (ATL.k*)EmplaceReallocate(o, (byte*)where, value, 4, &CStringCopy);
+
+	internal static void dbt(std.jj* o) => Tidy(o, 4, &CStringDestroy);
+
+	#endregion
+
+	#region vector<int>・vector<double>・vector<vector<double>>
+
+	internal static void cgg(std.gm* o) => Tidy(o, 4, null);
+
+	internal static int* eol(std.gm* o, int* value) => (int*)ConstructAtEnd(o, value, 4);
+
+	internal static int* eom(std.gm* o, uint where, int* value) => (int*)EmplaceReallocate(o, (byte*)where, value, 4, null);
+
+	internal static void dua(std.ks* o) => Tidy(o, 8, null);
+
+	internal static double* dud(std.ks* o, double* value) => (double*)ConstructAtEnd(o, value, 8);
+
+	internal static double* eoj(std.ks* o, double* value) => dud(o, value);
+
+	internal static double* due(std.ks* o, double* where, double* value) => (double*)EmplaceReallocate(o, (byte*)where, value, 8, null);
+
+	internal static double* eok(std.ks* o, uint where, double* value) => due(o, (double*)where, value);
+
+	/// <summary>
+	/// vector&lt;double&gt;::_Construct_n: count 要素の領域を確保し、[*first, *last) を写す (first・last は
+	/// 元の vector の枠を指す)。
+	/// </summary>
+	internal static void dux(std.ks* o, uint count, double** first, double** last)
+	{
+		if (count == 0)
+		{
+			return;
+		}
+		if (count > 536870911u)
+		{
+			cea();
+		}
+		byte* storage = AllocateBytes(count * 8);
+		byte* from = Slot(first);
+		uint bytes = (uint)(Slot(last) - from);
+		Buffer.MemoryCopy(from, storage, count * 8, bytes);
+		SetSlot(o, storage);
+		SetSlot((byte*)o + 4, storage + bytes);
+		SetSlot((byte*)o + 8, storage + count * 8);
+	}
+
+	/// <summary>
+	/// vector&lt;double&gt; のコピー構築 (vector&lt;vector&lt;double&gt;&gt; の要素として)。
+	/// </summary>
+	static void DoubleVectorCopy(byte* slot, byte* value)
+	{
+		SetSlot(slot, null);
+		SetSlot(slot + 4, null);
+		SetSlot(slot + 8, null);
+		dux((std.ks*)slot, (uint)(Slot(value + 4) - Slot(value)) / 8, (double**)value, (double**)(value + 4));
+	}
+
+	internal static std.ks* duc(std.kq* o, std.ks* where, std.ks* value) => (std.ks*)EmplaceReallocate(o, (byte*)where, value, 12, &DoubleVectorCopy);
+
+	/// <summary>
+	/// List&lt;int&gt; → std::vector&lt;int&gt;: 中身を空にしてから順に push_back する。
+	/// </summary>
+	internal static void eod(std.gm* o, List<int> values)
+	{
+		SetSlot((byte*)o + 4, Slot(o));
+		foreach (int value in values)
+		{
+			int item = value;
+			eoi(o, &item);
+		}
+	}
+
+	/// <summary>
+	/// std::vector&lt;int&gt; → 新しい List&lt;int&gt;。
+	/// </summary>
+	internal static List<int> eoe(std.gm* o)
+	{
+		List<int> values = new List<int>();
+		for (int* item = (int*)Slot(o); item != (int*)Slot((byte*)o + 4); item++)
+		{
+			values.Add(*item);
+		}
+		return values;
+	}
+
+	internal static void eof(std.ks* o, List<double> values)
+	{
+		SetSlot((byte*)o + 4, Slot(o));
+		foreach (double value in values)
+		{
+			double item = value;
+			eoh(o, &item);
+		}
+	}
+
+	internal static List<double> eog(std.ks* o)
+	{
+		List<double> values = new List<double>();
+		for (double* item = (double*)Slot(o); item != (double*)Slot((byte*)o + 4); item++)
+		{
+			values.Add(*item);
+		}
+		return values;
+	}
+
+	#endregion
+}

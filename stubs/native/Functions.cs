@@ -1,0 +1,133 @@
+// 代役: std::function<void(CManagedObjectProxy*, X*)> の中身 (代入・呼び出し・破棄) と、イベントハンドラの
+// ネイティブラッパー基底のデストラクタ。
+// x86 の std::function は 40 バイトで、+36 の impl 語が 0 でなければ呼び出し先を持つ。この代役では impl 語に
+// 管理コールバック Action<IntPtr, IntPtr> (引数は sender と args のプロキシのアドレス) の GCHandle を int で置く:
+//   *(int*)(f + 36) = GCHandle.ToIntPtr(GCHandle.Alloc(callback)).ToInt32();
+// 呼び出しはその Action を呼び、代入は同じ Action に新しい GCHandle を作り、破棄は GCHandle を解放して 0 にする。
+// ラッパー (gj, gu, bb, bc, bd, be) は +8 に CManagedObjectProxy、+16 に std::function を持つ。
+// (stand-in for the std::function internals and the handler-wrapper base destructors; the impl word holds a
+// GCHandle of a managed Action<IntPtr, IntPtr>)
+using System;
+using System.Runtime.InteropServices;
+using Dorlania.CYTETEC.Common.Proxy;
+using Dorlania.CYTETEC.PrintCreator.Search;
+
+internal unsafe partial class Module1
+{
+	#region std::function の共通実装
+
+	/// <summary>
+	/// std::function::operator=(const function&amp;): src の呼び出し先を dst に写す (空なら dst も空)。
+	/// </summary>
+	internal static void* FunctionAssign(void* dst, void* src)
+	{
+		int* impl = (int*)((byte*)dst + 36);
+		int source = *(int*)((byte*)src + 36);
+		if (*impl != source)
+		{
+			int copy = source == 0 ? 0 : GCHandle.ToIntPtr(GCHandle.Alloc(GCHandle.FromIntPtr((IntPtr)source).Target)).ToInt32();
+			FunctionTidy(dst);
+			*impl = copy;
+		}
+		return dst;
+	}
+
+	/// <summary>
+	/// std::function::operator(): 空なら bad_function_call。
+	/// </summary>
+	internal static void FunctionInvoke(void* f, void* sender, void* args)
+	{
+		int impl = *(int*)((byte*)f + 36);
+		if (impl == 0)
+		{
+			throw new InvalidOperationException("bad function call");
+		}
+		((Action<IntPtr, IntPtr>)GCHandle.FromIntPtr((IntPtr)impl).Target)((IntPtr)sender, (IntPtr)args);
+	}
+
+	/// <summary>
+	/// std::_Func_class::_Tidy: 呼び出し先を離して空にする。
+	/// </summary>
+	internal static void FunctionTidy(void* f)
+	{
+		int* impl = (int*)((byte*)f + 36);
+		if (*impl != 0)
+		{
+			GCHandle.FromIntPtr((IntPtr)(*impl)).Free();
+			*impl = 0;
+		}
+	}
+
+	/// <summary>
+	/// ハンドララッパー基底のデストラクタ: メンバーを宣言と逆の順に壊す (+16 の std::function、+8 の
+	/// CManagedObjectProxy)。
+	/// </summary>
+	internal static void HandlerDestroy(void* o)
+	{
+		FunctionTidy((byte*)o + 16);
+		ddt((CManagedObjectProxy*)((byte*)o + 8));
+	}
+
+	#endregion
+
+	// CreateImage / CreateText
+	internal static std.gl* cft(std.gl* dst, std.gl* src) => (std.gl*)FunctionAssign(dst, src);
+	internal static std.gw* chp(std.gw* dst, std.gw* src) => (std.gw*)FunctionAssign(dst, src);
+	internal static void cgb(std.gn* f) => FunctionTidy(f);
+	internal static void chv(std.gx* f) => FunctionTidy(f);
+	internal static void cgd(std.gn* f, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args) => FunctionInvoke(f, sender, args);
+	internal static void chx(std.gx* f, CManagedObjectProxy* sender, CCreateTextEventArgsProxy* args) => FunctionInvoke(f, sender, args);
+	internal static void cfx(gj* o) => HandlerDestroy(o);
+	internal static void cht(gu* o) => HandlerDestroy(o);
+}
+
+namespace Dorlania.CYTETEC.PrintCreator
+{
+	using Dorlania.CYTETEC.Common.Proxy;
+	using Dorlania.CYTETEC.PrintCreator.Statistics;
+
+	/// <summary>
+	/// 名前空間側の Module1 が呼ぶ std::function とラッパーの関数: グローバル Module1 の共通実装へ渡す。
+	/// </summary>
+	internal unsafe partial class Module1
+	{
+		// 代入
+		internal static std.bq* bss(std.bq* dst, std.bq* src) => (std.bq*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bs* bsk(std.bs* dst, std.bs* src) => (std.bs*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bu* bsc(std.bu* dst, std.bu* src) => (std.bu*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bw* bru(std.bw* dst, std.bw* src) => (std.bw*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bo* bta(std.bo* dst, std.bo* src) => (std.bo*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bm* bti(std.bm* dst, std.bm* src) => (std.bm*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bk* btr(std.bk* dst, std.bk* src) => (std.bk*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bi* btz(std.bi* dst, std.bi* src) => (std.bi*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bg* buh(std.bg* dst, std.bg* src) => (std.bg*)global::Module1.FunctionAssign(dst, src);
+
+		// 破棄
+		internal static void bvn(std.cc* f) => global::Module1.FunctionTidy(f);
+		internal static void bvi(std.cb* f) => global::Module1.FunctionTidy(f);
+		internal static void bvd(std.ca* f) => global::Module1.FunctionTidy(f);
+		internal static void buy(std.bz* f) => global::Module1.FunctionTidy(f);
+		internal static void bvs(std.cd* f) => global::Module1.FunctionTidy(f);
+		internal static void bvx(std.ce* f) => global::Module1.FunctionTidy(f);
+		internal static void bwc(std.cf* f) => global::Module1.FunctionTidy(f);
+		internal static void bwh(std.cg* f) => global::Module1.FunctionTidy(f);
+		internal static void bwm(std.ch* f) => global::Module1.FunctionTidy(f);
+
+		// 呼び出し
+		internal static void bvp(std.cc* f, CManagedObjectProxy* sender, CHistogramCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bvk(std.cb* f, CManagedObjectProxy* sender, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bvf(std.ca* f, CManagedObjectProxy* sender, CBoxPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bva(std.bz* f, CManagedObjectProxy* sender, CScatterPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bvu(std.cd* f, CManagedObjectProxy* sender, CFrequencyTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bvz(std.ce* f, CManagedObjectProxy* sender, CDataTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bwe(std.cf* f, CManagedObjectProxy* sender, CLoadExistingDataEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bwj(std.cg* f, CManagedObjectProxy* sender, CCalcValue2ColsEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void bwo(std.ch* f, CManagedObjectProxy* sender, CCalcValueEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+
+		// ハンドララッパー基底のデストラクタ
+		internal static void bsw(bb* o) => global::Module1.HandlerDestroy(o);
+		internal static void bso(bc* o) => global::Module1.HandlerDestroy(o);
+		internal static void bsg(bd* o) => global::Module1.HandlerDestroy(o);
+		internal static void bry(be* o) => global::Module1.HandlerDestroy(o);
+	}
+}
