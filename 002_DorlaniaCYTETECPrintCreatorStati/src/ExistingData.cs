@@ -56,6 +56,16 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
         /// オブジェクト名取得／設定
         /// </summary>
         public string ObjectName { get; set; }
+
+        /// <summary>
+        /// 再利用する数値データ取得／設定(既存オブジェクトの StatsDatas)
+        /// </summary>
+        public List<StatsData> StatsDatas { get; set; }
+
+        /// <summary>
+        /// 再利用する度数データ取得／設定(既存オブジェクトの FrequencyData)
+        /// </summary>
+        public FrequencyData FrequencyData { get; set; }
     }
 
     /// <summary>
