@@ -173,6 +173,12 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             /// <summary>散布図</summary>
             ScatterPlot,
         }
+        /// <summary>データ登録欄の列</summary>
+        public enum DataGridColunmIndex
+        {
+            /// <summary>項目名の列(先頭列)</summary>
+            HeaderText = 0
+        }
 
         #region 定数
         /// <summary>数値データ登録欄 列名</summary>

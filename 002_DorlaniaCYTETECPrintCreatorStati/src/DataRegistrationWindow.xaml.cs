@@ -480,7 +480,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 		/// <returns>true:OK, false:NG</returns>
 		private bool checkClassList()
 		{
-			List<string> stlBaseClass = new List<string>();
+			List<List<string>> stlBaseClass = new List<List<string>>();
 			stlBaseClass = ListCreate.CreateClass(this.textBoxMin.Text, this.textBoxMax.Text, this.textBoxSpace.Text, this.checkBoxSpace.IsChecked.Value);
 			// More than 30 classes is rejected, e.g. A=0, B=100 with width 1 gives far more than
 			// 30 rows.
