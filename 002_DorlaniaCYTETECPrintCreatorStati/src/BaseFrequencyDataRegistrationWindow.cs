@@ -92,10 +92,19 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 FrequenciesName = new List<string>();
                 foreach (Frequencies item in frequencies)
                 {
-                    List<string> column = new List<string> { item.FrequenciesName };
+                    string name = item.FrequenciesName;
+                    // 再利用の場合、重複する名前には連番を付ける(登録欄の列名は重複できない)
+                    if (FreqData == null && FrequenciesName.Contains(name))
+                    {
+                        string part = name.Length > 20 ? name.Substring(0, 20) : name;
+                        int index = 1;
+                        while (FrequenciesName.Contains(part + "（" + index.ToString("00") + "）")) index++;
+                        name = part + "（" + index.ToString("00") + "）";
+                    }
+                    List<string> column = new List<string> { name };
                     column.AddRange(item.FrequenciesDatas.Select(frequency => frequency.FrequenciesData.ToString()));
                     dispList.Add(column);
-                    FrequenciesName.Add(item.FrequenciesName);
+                    FrequenciesName.Add(name);
                 }
                 return dispList;
             }
