@@ -154,5 +154,33 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			handler(this, e);
 			Assert.False(e.Successed);
 		}
+
+		[Fact]
+		public void CalcValueBridge_SubscribedOnMainBase_AnswersUntilDetached()
+		{
+			var answer = new ValueList();
+			Action<IntPtr, IntPtr> callback = (sender, args) => ((CalcValueEventArgs)G.GetObject((p*)((byte*)args + 4))).Values = answer;
+			byte* function = New(40);
+			*(int*)(function + 36) = Handle(callback);
+			byte* wrapper = New(56);
+			G.GcRootConstruct((p*)(wrapper + 12));
+			N.buk((aw*)wrapper, (std.bg*)function);
+			var bridge = new al((aw*)wrapper);
+			var main = new StatisticsMainBase();
+			var mainPx = (CStatisticsMainBaseProxy*)Px(main);
+			var handlerPx = (CCalcValueEventHandlerProxy*)Px(new EventHandler<CalcValueEventArgs>(bridge.Handler));
+			G.ehy(mainPx, handlerPx);
+			// 作成画面の CalcValue が届く先 (InitializeWindow が購読する)
+			var raise = typeof(StatisticsMainBase).GetMethod("window_CalcValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			var e = new CalcValueEventArgs();
+			raise.Invoke(main, new object[] { this, e });
+			Assert.Same(answer, e.Values);
+
+			G.DetachHandler((bf*)Px(bridge));
+			e.Values = null;
+			raise.Invoke(main, new object[] { this, e });
+			Assert.Null(e.Values);
+			G.ehz(mainPx, handlerPx);
+		}
 	}
 }
