@@ -13,8 +13,9 @@ using Dorlania.CYTETEC.Common.Proxy;
 internal unsafe partial class Module1
 {
 	const int HeapHeader = 16;
+	const long HeapStart = 0x10000000L;
 	const long HeapLimit = 0x80000000L;
-	static long heapHint = 0x10000000L;
+	static long heapHint = HeapStart;
 	static readonly object heapLock = new object();
 	static List<IntPtr> atexitList;
 
@@ -51,21 +52,25 @@ internal unsafe partial class Module1
 		int flags = 0x22 | (RuntimeInformation.ProcessArchitecture == Architecture.X64 ? 0x40 : 0);
 		lock (heapLock)
 		{
-			while (heapHint + (long)length <= HeapLimit)
+			// ヒントが上限に達したら、解放済みの低いアドレスを使えるよう先頭からもう一度探す
+			for (int pass = 0; pass < 2; pass++, heapHint = HeapStart)
 			{
-				long at = (long)mmap((IntPtr)heapHint, (UIntPtr)length, 3, flags, -1, IntPtr.Zero);
-				if (at == -1)
+				while (heapHint + (long)length <= HeapLimit)
 				{
-					break;
+					long at = (long)mmap((IntPtr)heapHint, (UIntPtr)length, 3, flags, -1, IntPtr.Zero);
+					if (at == -1)
+					{
+						break;
+					}
+					if (at + (long)length <= HeapLimit)
+					{
+						heapHint = at + (long)length;
+						return (byte*)at;
+					}
+					// ヒントの場所が塞がっていて高いアドレスが返った: 返して 1 MiB 先を試す
+					munmap((IntPtr)at, (UIntPtr)length);
+					heapHint += 0x100000;
 				}
-				if (at + (long)length <= HeapLimit)
-				{
-					heapHint = at + (long)length;
-					return (byte*)at;
-				}
-				// ヒントの場所が塞がっていて高いアドレスが返った: 返して 1 MiB 先を試す
-				munmap((IntPtr)at, (UIntPtr)length);
-				heapHint += 0x100000;
 			}
 		}
 		throw new OutOfMemoryException("no memory below 2 GiB for the native heap");
