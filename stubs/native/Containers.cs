@@ -327,15 +327,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// std::vector&lt;int&gt; → 新しい List&lt;int&gt;。
 	/// </summary>
-	internal static List<int> eoe(std.gm* o)
-	{
-		List<int> values = new List<int>();
-		for (int* item = (int*)Slot(o); item != (int*)Slot((byte*)o + 4); item++)
-		{
-			values.Add(*item);
-		}
-		return values;
-	}
+	internal static List<int> eoe(std.gm* o) => ReadVector<int>(o);
 
 	internal static void eof(std.ks* o, List<double> values)
 	{
@@ -347,10 +339,15 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static List<double> eog(std.ks* o)
+	internal static List<double> eog(std.ks* o) => ReadVector<double>(o);
+
+	/// <summary>
+	/// std::vector&lt;T&gt; の [first, last) を新しい List&lt;T&gt; に写す。
+	/// </summary>
+	static List<T> ReadVector<T>(void* o) where T : unmanaged
 	{
-		List<double> values = new List<double>();
-		for (double* item = (double*)Slot(o); item != (double*)Slot((byte*)o + 4); item++)
+		List<T> values = new List<T>();
+		for (T* item = (T*)Slot(o); item != (T*)Slot((byte*)o + 4); item++)
 		{
 			values.Add(*item);
 		}
