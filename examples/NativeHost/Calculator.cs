@@ -136,33 +136,12 @@ namespace NativeHost
 		}
 
 		/// <summary>
-		/// 階級を作る(ListCreate.CreateClass と同じ階級の並び)
+		/// 階級を作る(登録画面と同じ ListCreate.CreateClass の階級を数値にする)
 		/// </summary>
 		public static List<decimal[]> CreateClasses(double min, double max, double range, bool discrete)
 		{
-			decimal mmin = (decimal)min, mmax = (decimal)max, width = (decimal)range;
-			List<decimal[]> list = new List<decimal[]>();
-			decimal seek = mmin;
-			if (mmin == mmax && mmin == width)
-			{
-				list.Add(new[] { mmin, mmin + width });
-			}
-			else
-			{
-				// 最小 = 最大のときは最大値も含め、階級は 31 個まで
-				while (mmin == mmax ? seek <= mmax : seek < mmax)
-				{
-					list.Add(new[] { seek, seek + width });
-					if (list.Count > 30) break;
-					seek += width;
-				}
-				if (discrete && mmin != mmax) list.Add(new[] { seek, seek + width });
-			}
-			if (discrete)
-			{
-				foreach (decimal[] c in list) c[1] = c[0];
-			}
-			return list;
+			return ListCreate.CreateClass(StatisticsCommonMethod.formatFloatString(min), StatisticsCommonMethod.formatFloatString(max), StatisticsCommonMethod.formatFloatString(range), discrete)
+				.Select(c => new[] { decimal.Parse(c[0]), decimal.Parse(c[1]) }).ToList();
 		}
 
 		/// <summary>
