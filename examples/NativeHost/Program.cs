@@ -19,7 +19,7 @@ namespace NativeHost
 {
 	/// <summary>
 	/// ネイティブホストの代役
-	/// 使い方: NativeHost.exe データ.csv [階級の最小 最大 幅 [discrete]] [問題.zip [問題ファイル名]]
+	/// 使い方: NativeHost.exe データ.csv [階級の最小 最大 幅 [discrete] [frequency]] [問題.zip [問題ファイル名]]
 	/// </summary>
 	internal static unsafe class Program
 	{
@@ -30,7 +30,7 @@ namespace NativeHost
 		{
 			if (args.Length == 0)
 			{
-				Console.Error.WriteLine("usage: NativeHost.exe data.csv [classMin classMax classWidth [discrete]] [problems.zip [fileName]]");
+				Console.Error.WriteLine("usage: NativeHost.exe data.csv [classMin classMax classWidth [discrete] [frequency]] [problems.zip [fileName]]");
 				return 2;
 			}
 			try
@@ -39,6 +39,7 @@ namespace NativeHost
 				int next = 1;
 				ExistingClassData classData = new ExistingClassData { ClassMinVal = double.MaxValue, ClassMaxVal = double.MaxValue, ClassRange = double.MaxValue, Discrete = false };
 				double min, max, width;
+				bool frequencyMode = false;
 				if (args.Length >= next + 3 && double.TryParse(args[next], NumberStyles.Float, Inv, out min) && double.TryParse(args[next + 1], NumberStyles.Float, Inv, out max) && double.TryParse(args[next + 2], NumberStyles.Float, Inv, out width))
 				{
 					// 登録画面の checkClassSetting と同じ条件: 最小 ≦ 最大、幅 > 0
@@ -51,6 +52,15 @@ namespace NativeHost
 					bool discrete = args.Length > next && args[next] == "discrete";
 					if (discrete) next++;
 					classData = new ExistingClassData { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, Discrete = discrete };
+					// 度数の入力: 各列は階級ごとの度数(一行が一階級)
+					frequencyMode = args.Length > next && args[next] == "frequency";
+					if (frequencyMode) next++;
+				}
+				int classCount = frequencyMode ? ClassTexts(classData).Count : 0;
+				if (frequencyMode && columns.Any(c => c.Count - 1 > classCount))
+				{
+					Console.Error.WriteLine("a frequency column has more rows than the class settings make classes (" + classCount + ")");
+					return 2;
 				}
 				string zip = args.Length > next ? args[next] : null;
 				string entry = args.Length > next + 1 ? args[next + 1] : null;
@@ -59,13 +69,14 @@ namespace NativeHost
 				Step("display", DisplaySettings);
 				foreach (List<string> column in columns)
 				{
-					Step("calc", () => CalcValue(column, classData));
+					Step("calc", () => CalcValue(frequencyMode ? CreateFrequencyEventArgs(column, classData) : CreateCalcValueEventArgs(column, classData), column[0], classData));
 				}
-				if (columns.Count >= 2)
+				if (columns.Count >= 2 && !frequencyMode)
 				{
 					Step("calc2", () => CalcValue2Cols(columns[0], columns[1]));
 				}
-				Step("check", () => CheckCommands(columns, classData));
+				Step("existing", () => LoadExistingData(name, columns, classData, frequencyMode));
+				Step("check", () => CheckCommands(name, columns, classData, frequencyMode));
 				Step("problem info", () => ProblemInfo(name));
 				Step("problem reader", () => ProblemReading(zip, entry));
 				Step("print xml", () => PrintXml(columns.Count));
@@ -235,17 +246,55 @@ namespace NativeHost
 		}
 
 		/// <summary>
+		/// 度数の入力画面が一列について作るイベント引数(FrequencyDataRegistrationWindow.setRepresentValue と同じ作り)
+		/// </summary>
+		private static CalcValueEventArgs CreateFrequencyEventArgs(List<string> column, ExistingClassData classData)
+		{
+			DialogCommonParam param = new DialogCommonParam();
+			param.DecimalDigit = 2;//2:固定(2桁切捨て)
+			param.CalcType = DialogCommonParam.CalcValueType.CurriculumGuidLines;//中心値(学習指導要領)
+			param.ClassData = classData;
+			// 階級は画面の階級の列の文字列("下限～上限"、離散は値のみ)から作る
+			ClassDatas classDatas = new ClassDatas();
+			foreach (string text in ClassTexts(classData))
+			{
+				string[] bounds = text.Split(new[] { "～" }, StringSplitOptions.RemoveEmptyEntries);
+				classDatas.ClassDataList.Add(new ClassData(double.Parse(bounds[0], Inv), double.Parse(bounds[bounds.Length - 1], Inv)));
+			}
+			Frequencies frequencies = new Frequencies();
+			frequencies.FrequenciesName = column[0];
+			int frequency;
+			// 0 行目は項目名。整数にならないセル(空欄、無い行も)は度数 0
+			for (int rowIndex = 1; rowIndex <= classDatas.ClassDataList.Count; rowIndex++)
+			{
+				frequencies.FrequenciesDatas.Add(new Frequency(rowIndex < column.Count && int.TryParse(column[rowIndex], out frequency) ? frequency : 0));
+			}
+			param.VariateDatas = null;
+			param.ClassDatas = classDatas;
+			param.Frequencies = frequencies;
+			return new CalcValueEventArgs { Param = param };
+		}
+
+		/// <summary>
+		/// 階級の列の文字列(連続は "下限～上限"、離散は値のみ)
+		/// </summary>
+		private static List<string> ClassTexts(ExistingClassData classData)
+		{
+			return ListCreate.CreateClass(classData.ClassMinVal.ToString(Inv), classData.ClassMaxVal.ToString(Inv), classData.ClassRange.ToString(Inv), classData.Discrete)
+				.Select(c => classData.Discrete ? c[0] : c[0] + "～" + c[1]).ToList();
+		}
+
+		/// <summary>
 		/// 一列の計算要求: CalcValue のブリッジ(al)へ管理イベントと同じに渡し、ネイティブのコールバックで答える
 		/// </summary>
-		private static void CalcValue(List<string> column, ExistingClassData classData)
+		private static void CalcValue(CalcValueEventArgs e, string name, ExistingClassData classData)
 		{
-			CalcValueEventArgs e = CreateCalcValueEventArgs(column, classData);
 			aw* wrapper = Native.HandlerWrapper<aw, std.bg>(OnCalcValue, &NS.buk);
 			al bridge = new al(wrapper);
 			bridge.Handler("NativeHost", e);
 			bridge.Detach();
 			Native.DestroyWrapper(wrapper);
-			PrintValues(column[0], e.Values, classData);
+			PrintValues(name, e.Values, classData);
 		}
 
 		/// <summary>
@@ -312,10 +361,20 @@ namespace NativeHost
 
 			CExistingClassDataProxy* cp = Native.Proxy<CExistingClassDataProxy>(e.Param.ClassData);
 			bool discrete = G.cmu(cp);
-			// 階級の全項目が double.MaxValue なら階級の指定なし
-			List<decimal[]> classes = G.cmo(cp) == double.MaxValue ? null : Calculator.CreateClasses(G.cmo(cp), G.cmq(cp), G.cms(cp), discrete);
-
-			data = e.Param.VariateDatas.VariateDataList.Select(v => G.eoo(Native.Proxy<CVariateDataProxy>(v))).ToArray();
+			List<decimal[]> classes;
+			if (e.Param.VariateDatas == null)
+			{
+				// 度数の入力: 階級と度数をプロキシ経由で読み、各階級にその度数だけ階級値(離散は値そのもの)があるとみなす
+				classes = e.Param.ClassDatas.ClassDataList.Select(c => new[] { (decimal)G.GetClassDataStart(Native.Proxy<CClassDataProxy>(c)), (decimal)G.GetClassDataEnd(Native.Proxy<CClassDataProxy>(c)) }).ToList();
+				IEnumerable<int> counts = e.Param.Frequencies.FrequenciesDatas.Select(f => G.cra(Native.Proxy<CFrequencyProxy>(f)));
+				data = classes.Zip(counts, (c, n) => Enumerable.Repeat((double)(discrete ? c[0] : (c[0] + c[1]) / 2), Math.Max(n, 0))).SelectMany(v => v).ToArray();
+			}
+			else
+			{
+				// 階級の全項目が double.MaxValue なら階級の指定なし
+				classes = G.cmo(cp) == double.MaxValue ? null : Calculator.CreateClasses(G.cmo(cp), G.cmq(cp), G.cms(cp), discrete);
+				data = e.Param.VariateDatas.VariateDataList.Select(v => G.eoo(Native.Proxy<CVariateDataProxy>(v))).ToArray();
+			}
 			Represent r = Calculator.Calc(data, calcType, classes, discrete);
 			if (r == null) return null;
 
@@ -361,37 +420,139 @@ namespace NativeHost
 			Result("calc " + name + ": Q1=" + v.Q1 + " Q2=" + v.Q2 + " Q3=" + v.Q3 + " InterquartileRange=" + v.InterquartileRange + " InterquartileDistance=" + v.InterquartileDistance
 				+ " Outliers=" + v.Outliers + " Variance=" + v.Variance + " StandardDeviation=" + v.StandardDeviation);
 			if (classData.ClassMinVal == double.MaxValue) return;
-			List<List<string>> labels = ListCreate.CreateClass(classData.ClassMinVal.ToString(Inv), classData.ClassMaxVal.ToString(Inv), classData.ClassRange.ToString(Inv), classData.Discrete);
+			List<string> labels = ClassTexts(classData);
 			// 画面と同じく、階級の数と度数の数が合うときだけ表にする
 			bool ok = labels.Count == v.Frequence.Count && labels.Count == v.RelativeFrequence.Count;
-			Result("calc " + name + ": classes " + string.Join(" ", labels.Select((l, i) => (l[0] == l[1] ? l[0] : l[0] + "-" + l[1]) + ":" + (ok ? v.Frequence[i] + "(" + v.RelativeFrequence[i].ToString(Inv) + ")" : "?"))), ok);
+			Result("calc " + name + ": classes " + string.Join(" ", labels.Select((l, i) => l + ":" + (ok ? v.Frequence[i] + "(" + v.RelativeFrequence[i].ToString(Inv) + ")" : "?"))), ok);
 		}
 
 		#endregion
 
-		#region 3. チェック要求
+		#region 3. 既存データ要求
 
 		/// <summary>
-		/// 6 種の作成データについてチェック要求に答える(データがあれば Successed)
+		/// 入力の列を統計データにする(数値にならないセルは数えない)
 		/// </summary>
-		private static void CheckCommands(List<List<string>> columns, ExistingClassData classData)
+		private static StatsData CreateStatsData(string name, List<List<string>> columns)
 		{
 			StatsData stats = new StatsData();
-			stats.StatsDataName = "input";
+			stats.StatsDataName = name;
 			foreach (List<string> column in columns)
 			{
 				stats.StatsVariateDatas.Add(CreateCalcValueEventArgs(column, null).Param.VariateDatas);
 			}
-			List<StatsData> statsDatas = new List<StatsData> { stats };
+			return stats;
+		}
+
+		/// <summary>
+		/// 入力の列を度数データにする(度数の入力画面と同じ度数の列)
+		/// </summary>
+		private static FrequencyData CreateFrequencyData(string name, List<List<string>> columns, ExistingClassData classData)
+		{
+			FrequencyData frequencyData = new FrequencyData();
+			frequencyData.FrequencyDataName = name;
+			frequencyData.FrequencyDatas.AddRange(columns.Select(c => CreateFrequencyEventArgs(c, classData).Param.Frequencies));
+			return frequencyData;
+		}
+
+		/// <summary>
+		/// 既存データ要求: ダイアログの前と同じに StatisticsMainBase へ空の一覧を渡し、LoadExistingData をグルー(eic)で購読して、
+		/// 作成画面と同じに要求を出す。答えた一覧を buttonReuse_Click と同じに読む
+		/// </summary>
+		private static void LoadExistingData(string name, List<List<string>> columns, ExistingClassData classData, bool frequencyMode)
+		{
+			ExistingDataList existingDatas = new ExistingDataList();
+			StatisticsMainBase main = new StatisticsMainBase { ExistingDatas = existingDatas };
+			CStatisticsMainBaseProxy* mp = Native.Proxy<CStatisticsMainBaseProxy>(main);
+			// ネイティブのハンドラ: ホストが持つオブジェクトを、渡した一覧そのものに足す
+			Action<IntPtr, IntPtr> answer = (sender, args) =>
+			{
+				ExistingData existing = new ExistingData();
+				CExistingDataProxy* ep = Native.Proxy<CExistingDataProxy>(existing);
+				bool noClass = classData.ClassMinVal == double.MaxValue;
+				G.coe(ep, (int)(frequencyMode ? ConstMembers.DataType.Frequency : noClass ? ConstMembers.DataType.Statsdata : ConstMembers.DataType.FreqDataByData));
+				G.cog(ep, Native.CStr(name));
+				CExistingClassDataProxy* cp = Native.Proxy<CExistingClassDataProxy>(existing.ExistClassData);
+				G.cmp(cp, classData.ClassMinVal);
+				G.cmr(cp, classData.ClassMaxVal);
+				G.cmt(cp, classData.ClassRange);
+				G.cmv(cp, classData.Discrete);
+				// グルーに関数の無いもの
+				existing.StatsDatas = frequencyMode ? new List<StatsData>() : new List<StatsData> { CreateStatsData(name, columns) };
+				existing.FrequencyData = frequencyMode ? CreateFrequencyData(name, columns, classData) : null;
+				existingDatas.Add(existing);
+			};
+			ay* wrapper = Native.HandlerWrapper<ay, std.bk>(answer, &NS.btu);
+			an bridge = new an(wrapper);
+			CLoadExistingDataEventHandlerProxy* hp = Native.Proxy<CLoadExistingDataEventHandlerProxy>(new EventHandler<LoadExistingDataEventArgs>(bridge.Handler));
+			G.eic(mp, hp);
+			// 作成画面の要求が届く先(InitializeWindow が購読する)
+			typeof(StatisticsMainBase).GetMethod("window_LoadExistingData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, new object[] { main, new LoadExistingDataEventArgs() });
+			G.eid(mp, hp);
+			bridge.Detach();
+			Native.DestroyWrapper(wrapper);
+
+			foreach (ExistingData existing in main.ExistingDatas)
+			{
+				ConstMembers.DataType type = (ConstMembers.DataType)existing.DataType;
+				ExistingClassData c = existing.ExistClassData;
+				// buttonReuse_Click と同じ: 数値は StatsData.GetSingleVariateDatas、度数は FrequencyData.FrequencyDatas
+				List<string> lists = type == ConstMembers.DataType.Frequency
+					? existing.FrequencyData.FrequencyDatas.Select(f => f.FrequenciesName + "(" + f.FrequenciesDatas.Count + ")").ToList()
+					: existing.StatsDatas.SelectMany(d => d.GetSingleVariateDatas() ?? new List<SingleVariateDatas>()).Select(v => v.StatsVariateDatas.VariateDatasName + "(" + v.StatsVariateDatas.VariateDataList.Count + ")").ToList();
+				Result("existing " + existing.ObjectName + ": DataType=" + type + " classes=" + (c.ClassMinVal == double.MaxValue ? "none" : c.ClassMinVal.ToString(Inv) + "-" + c.ClassMaxVal.ToString(Inv) + "/" + c.ClassRange.ToString(Inv) + (c.Discrete ? " discrete" : ""))
+					+ " columns=" + string.Join(",", lists), main.ExistingDatas == existingDatas && existingDatas.Count == 1 && existing.ObjectName == name && lists.Count == columns.Count);
+			}
+		}
+
+		#endregion
+
+		#region 4. チェック要求
+
+		/// <summary>
+		/// 6 種の作成データについてチェック要求に答える(データ種別ごとに、そのデータがあれば Successed)
+		/// </summary>
+		private static void CheckCommands(string name, List<List<string>> columns, ExistingClassData classData, bool frequencyMode)
+		{
+			List<StatsData> statsDatas = new List<StatsData> { CreateStatsData(name, columns) };
+			// 度数の入力では、度数を取る作成データが度数を持つ
+			List<StatsData> frequencyObjectStats = frequencyMode ? new List<StatsData>() : statsDatas;
+			FrequencyData frequencyData = frequencyMode ? CreateFrequencyData(name, columns, classData) : null;
 			// 作成画面が渡す作成データ: 表示設定に階級の設定(無ければ double.MaxValue のまま)
 			double min = classData.ClassMinVal, max = classData.ClassMaxVal, width = classData.ClassRange;
 			bool discrete = classData.Discrete;
 			Check<DataTableObjectData, CDataTableCheckCommandEventArgsProxy, az, std.bm>(new DataTableObjectData { StatsDatas = statsDatas, DispData = new DataDisp() }, &NS.btl, w => new ao((az*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<FrequencyTableObjectData, CFrequencyTableCheckCommandEventArgsProxy, ba, std.bo>(new FrequencyTableObjectData { StatsDatas = statsDatas, DispData = new FrequencyTableDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.btd, w => new ap((ba*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<HistogramObjectData, CHistogramCheckCommandEventArgsProxy, bb, std.bq>(new HistogramObjectData { StatsDatas = statsDatas, HistogramDispData = new HistogramDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsv, w => new aq((bb*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<RelativeFrequencyLinePlotObjectData, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy, bc, std.bs>(new RelativeFrequencyLinePlotObjectData { StatsDatas = statsDatas, RelativeFrequencyData = new RelativeFrequencyData(), DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsn, w => new at((bc*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<BoxPlotObjectData, CBoxPlotCheckCommandEventArgsProxy, bd, std.bu>(new BoxPlotObjectData { StatsDatas = statsDatas, DispData = new BoxPlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsf, w => new au((bd*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<FrequencyTableObjectData, CFrequencyTableCheckCommandEventArgsProxy, ba, std.bo>(new FrequencyTableObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new FrequencyTableDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.btd, w => new ap((ba*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<HistogramObjectData, CHistogramCheckCommandEventArgsProxy, bb, std.bq>(new HistogramObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, HistogramDispData = new HistogramDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsv, w => new aq((bb*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<RelativeFrequencyLinePlotObjectData, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy, bc, std.bs>(new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, RelativeFrequencyData = new RelativeFrequencyData(), DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsn, w => new at((bc*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<BoxPlotObjectData, CBoxPlotCheckCommandEventArgsProxy, bd, std.bu>(new BoxPlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new BoxPlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsf, w => new au((bd*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
 			Check<ScatterPlotObjectData, CScatterPlotCheckCommandEventArgsProxy, be, std.bw>(new ScatterPlotObjectData { StatsDatas = statsDatas, DispData = new ScatterPlotDisp() }, &NS.brx, w => new av((be*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+		}
+
+		/// <summary>
+		/// 作成データが、その CheckDataType() の種別のデータを持つか
+		/// (数値: 各変量に値が一つ以上。散布図は個数の同じ二つの変量、度数: 各列に度数、相対度数: 各列に相対度数)
+		/// </summary>
+		private static bool Holds(StatisticsObjectBaseData data)
+		{
+			switch (data.CheckDataType())
+			{
+				case ConstMembers.DataType.Statsdata:
+				case ConstMembers.DataType.FreqDataByData:
+					List<VariateDatas> variates = data.StatsDatas.SelectMany(s => s.StatsVariateDatas).ToList();
+					if (data is ScatterPlotObjectData)
+					{
+						return variates.Count == 2 && variates[0].VariateDataList.Count > 0 && variates[0].VariateDataList.Count == variates[1].VariateDataList.Count;
+					}
+					return variates.Count > 0 && variates.All(v => v.VariateDataList.Count > 0);
+				case ConstMembers.DataType.Frequency:
+					return data.FrequencyData != null && data.FrequencyData.FrequencyDatas.Count > 0 && data.FrequencyData.FrequencyDatas.All(f => f.FrequenciesDatas.Count > 0);
+				case ConstMembers.DataType.RelativeFrequency:
+					List<List<double>> vector = ((RelativeFrequencyLinePlotObjectData)data).RelativeFrequencyData.RelativeFrequencyVector;
+					return vector.Count > 0 && vector.All(v => v.Count > 0);
+				default:
+					return false;
+			}
 		}
 
 		/// <summary>
@@ -408,10 +569,7 @@ namespace NativeHost
 			{
 				T data = ((CheckCommandEventArgs<T>)Native.Target(args)).ObjectData;
 				called = ((delegate*<TProxy*, bool>)getter)((TProxy*)args.ToPointer());
-				// データがあるか: 統計データの各変量に値が一つ以上
-				bool holds = data.StatsDatas != null && data.StatsDatas.Count > 0
-					&& data.StatsDatas.All(s => s.StatsVariateDatas.Count > 0 && s.StatsVariateDatas.All(v => v.VariateDataList.Count > 0));
-				((delegate*<TProxy*, bool, void>)setter)((TProxy*)args.ToPointer(), holds);
+				((delegate*<TProxy*, bool, void>)setter)((TProxy*)args.ToPointer(), Holds(data));
 			};
 			TWrapper* wrapper = Native.HandlerWrapper(answer, setHandler);
 			EventBridge<CheckCommandEventArgs<T>> bridge = bridgeOf((IntPtr)wrapper);
@@ -423,7 +581,7 @@ namespace NativeHost
 
 		#endregion
 
-		#region 4. ほかのライブラリとネイティブ構造体
+		#region 5. ほかのライブラリとネイティブ構造体
 
 		/// <summary>
 		/// 問題情報(ネイティブの値構造体): 初期化、設定、コピーして読み戻す
