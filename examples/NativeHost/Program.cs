@@ -21,7 +21,7 @@ namespace NativeHost
 	/// ネイティブホストの代役
 	/// 使い方: NativeHost.exe データ.csv [階級の最小 最大 幅 [discrete]] [問題.zip [問題ファイル名]]
 	/// </summary>
-	internal static unsafe class Program
+	internal static unsafe partial class Program
 	{
 		private static int failures;
 		private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
@@ -72,6 +72,12 @@ namespace NativeHost
 				Step("pdf", () => Pdf(name));
 				Step("search", () => SearchArgs(name));
 				Step("spr", () => Spr(name, columns.Count));
+				Step("program settings", () => ProgramSettings(name));
+				Step("search window", () => SearchWindow(name));
+				Step("selectors", () => Selectors(columns));
+				Step("spr dialogs", () => SprDialogs(args[0]));
+				Step("stats objects", () => StatsObjects(name, columns, classData));
+				Step("pdf rest", () => PdfRest(name, columns));
 			}
 			catch (Exception ex)
 			{
