@@ -20,7 +20,7 @@ namespace NativeHost
 {
 	internal static unsafe partial class Program
 	{
-		#region 5. プログラムの設定
+		#region 6. プログラムの設定
 
 		/// <summary>
 		/// 起動時の設定: Flash の確認、検索の初期化とフラグ、設定の書き込みと読み戻し、インストールの確認
@@ -50,7 +50,7 @@ namespace NativeHost
 
 		#endregion
 
-		#region 6. 検索画面とイベント
+		#region 7. 検索画面とイベント
 
 		/// <summary>
 		/// 検索の三つの画面(代役はキャンセルを返す)、旧データの登録、画像・テキスト作成イベントの購読・発生・解除
@@ -136,7 +136,7 @@ namespace NativeHost
 
 		#endregion
 
-		#region 7. 画像・テンプレートの選択画面と JPrint
+		#region 8. 画像・テンプレートの選択画面と JPrint
 
 		/// <summary>
 		/// 選択画面(代役はキャンセル、取り込み無し、既定タイル無し)と、列ごとの JPrint データの一覧(先頭が共通の項目)
@@ -219,7 +219,7 @@ namespace NativeHost
 
 		#endregion
 
-		#region 8. SPR の画面
+		#region 9. SPR の画面
 
 		/// <summary>
 		/// 履歴とアップロードの画面(代役はキャンセル)、入力ファイルの新しいデータの確認、一時ファイル名
@@ -239,14 +239,14 @@ namespace NativeHost
 
 		#endregion
 
-		#region 9. 統計オブジェクト
+		#region 10. 統計オブジェクト
 
 		/// <summary>
 		/// ShowDialog の前に設定と作成データを渡し、フォントを設定して読み、OK の後と同じく入力から作った作成データを読み戻す
 		/// </summary>
-		private static void StatsObjects(string name, List<List<string>> columns, ExistingClassData classData)
+		private static void StatsObjects(string name, List<List<string>> columns, ExistingClassData classData, bool frequencyMode)
 		{
-			// 入力から作る作成データ: 統計データ(列ごとの変量)、度数データと相対度数(階級の指定があるとき)
+			// 入力から作る作成データ: 統計データ(列ごとの変量)と度数データ(階級の指定があるとき。度数の入力では列そのもの)
 			bool hasClasses = classData.ClassMinVal != double.MaxValue;
 			List<decimal[]> classes = hasClasses ? Calculator.CreateClasses(classData.ClassMinVal, classData.ClassMaxVal, classData.ClassRange, classData.Discrete) : null;
 			StatsData stats = new StatsData();
@@ -257,18 +257,22 @@ namespace NativeHost
 			List<int[]> made = new List<int[]>();
 			foreach (List<string> column in columns)
 			{
-				VariateDatas variate = CreateCalcValueEventArgs(column, classData).Param.VariateDatas;
-				G.eos(Native.Proxy<CVariateDatasProxy>(variate), Native.CStr(column[0]));
-				stats.StatsVariateDatas.Add(variate);
-				Represent r = Calculator.Calc(variate.VariateDataList.Select(v => v.Data).ToList(), DialogCommonParam.CalcValueType.CurriculumGuidLines, classes, classData.Discrete);
-				if (!hasClasses || r == null) continue;
-				Frequencies frequencies = new Frequencies { FrequenciesDatas = r.Frequence.Select(f => new Frequency(f)).ToList() };
+				Frequencies frequencies = frequencyMode ? CreateFrequencyEventArgs(column, classData).Param.Frequencies : null;
+				if (!frequencyMode)
+				{
+					VariateDatas variate = CreateCalcValueEventArgs(column, classData).Param.VariateDatas;
+					G.eos(Native.Proxy<CVariateDatasProxy>(variate), Native.CStr(column[0]));
+					stats.StatsVariateDatas.Add(variate);
+					Represent r = Calculator.Calc(variate.VariateDataList.Select(v => v.Data).ToList(), DialogCommonParam.CalcValueType.CurriculumGuidLines, classes, classData.Discrete);
+					if (!hasClasses || r == null) continue;
+					frequencies = new Frequencies { FrequenciesDatas = r.Frequence.Select(f => new Frequency(f)).ToList() };
+				}
 				G.coq(Native.Proxy<CFrequenciesProxy>(frequencies), Native.CStr(column[0]));
 				frequencyData.FrequencyDatas.Add(frequencies);
-				relative.RelativeFrequencyVector.Add(r.RelativeFrequence);
-				made.Add(r.Frequence.ToArray());
+				made.Add(frequencies.FrequenciesDatas.Select(f => f.FrequenciesData).ToArray());
 			}
-			RelativeFrequencyLinePlotObjectData objectData = new RelativeFrequencyLinePlotObjectData { StatsDatas = new List<StatsData> { stats }, FrequencyData = frequencyData, RelativeFrequencyData = relative,
+			// 度数の入力では、作成データは統計データを持たない
+			RelativeFrequencyLinePlotObjectData objectData = new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyMode ? new List<StatsData>() : new List<StatsData> { stats }, FrequencyData = frequencyData, RelativeFrequencyData = relative,
 				DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = classData.ClassMinVal, ClassMaxVal = classData.ClassMaxVal, ClassRange = classData.ClassRange, FlgDiscrete = classData.Discrete } };
 
 			// ShowDialog の前: StatisticsMainBase に渡す設定と作成データへ、新規作成フラグとコマンド名を書く
@@ -293,15 +297,16 @@ namespace NativeHost
 			List<int[]> read = data.FrequencyData.FrequencyDatas.Select(f => f.FrequenciesDatas.Select(x => G.cra(Native.Proxy<CFrequencyProxy>(x))).ToArray()).ToList();
 			bool input = G.dtr(Native.Proxy<CRelativeFrequencyDataProxy>(data.RelativeFrequencyData));
 			string frequencyLine = hasClasses ? string.Join(" ", read.Select((f, i) => data.FrequencyData.FrequencyDatas[i].FrequenciesName + "=" + Join(f))) : "(no class settings, no frequencies)";
-			Result("stats after OK: StatsData=" + data.StatsDatas[0].StatsDataName + " VariateDatas=" + Join(data.StatsDatas[0].StatsVariateDatas.Select(v => v.VariateDatasName)) + " FrequencyData=" + data.FrequencyData.FrequencyDataName
+			string[] variates = data.StatsDatas.SelectMany(d => d.StatsVariateDatas).Select(v => v.VariateDatasName).ToArray();
+			Result("stats after OK: StatsData=" + Join(data.StatsDatas.Select(d => d.StatsDataName)) + " VariateDatas=" + Join(variates) + " FrequencyData=" + data.FrequencyData.FrequencyDataName
 				+ " Frequencies " + frequencyLine + " RelativeFrequencyData FlgInputRelativeFrequency=" + input,
-				data.StatsDatas[0].StatsDataName == name && data.StatsDatas[0].StatsVariateDatas.Select(v => v.VariateDatasName).SequenceEqual(columns.Select(c => c[0])) && data.FrequencyData.FrequencyDataName == name
+				data.StatsDatas.All(d => d.StatsDataName == name) && variates.SequenceEqual(frequencyMode ? new string[0] : columns.Select(c => c[0])) && data.FrequencyData.FrequencyDataName == name
 				&& read.Count == made.Count && read.Select((f, i) => f.SequenceEqual(made[i])).All(x => x) && !input);
 		}
 
 		#endregion
 
-		#region 10. PDF の残りの設定としおりの一覧
+		#region 11. PDF の残りの設定としおりの一覧
 
 		/// <summary>
 		/// PDF の残りの文字列設定(パスワードは長さだけ出す)と、列ごとのしおりの一覧(vector&lt;shared_ptr&lt;CPdfBookmark&gt;&gt;)

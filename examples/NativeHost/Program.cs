@@ -87,7 +87,7 @@ namespace NativeHost
 				Step("search window", () => SearchWindow(name));
 				Step("selectors", () => Selectors(columns));
 				Step("spr dialogs", () => SprDialogs(args[0]));
-				Step("stats objects", () => StatsObjects(name, columns, classData));
+				Step("stats objects", () => StatsObjects(name, columns, classData, frequencyMode));
 				Step("pdf rest", () => PdfRest(name, columns));
 			}
 			catch (Exception ex)
