@@ -136,12 +136,19 @@ namespace NativeHost
 		}
 
 		/// <summary>
-		/// 階級を作る(登録画面と同じ ListCreate.CreateClass の階級を数値にする)
+		/// 階級の [下限, 上限] の文字列(登録画面と同じく、階級の設定を formatFloatString で文字列にして ListCreate.CreateClass で作る)
+		/// </summary>
+		public static List<List<string>> CreateClassTexts(double min, double max, double range, bool discrete)
+		{
+			return ListCreate.CreateClass(StatisticsCommonMethod.formatFloatString(min), StatisticsCommonMethod.formatFloatString(max), StatisticsCommonMethod.formatFloatString(range), discrete);
+		}
+
+		/// <summary>
+		/// 階級を作る(CreateClassTexts の階級を数値にする)
 		/// </summary>
 		public static List<decimal[]> CreateClasses(double min, double max, double range, bool discrete)
 		{
-			return ListCreate.CreateClass(StatisticsCommonMethod.formatFloatString(min), StatisticsCommonMethod.formatFloatString(max), StatisticsCommonMethod.formatFloatString(range), discrete)
-				.Select(c => new[] { decimal.Parse(c[0]), decimal.Parse(c[1]) }).ToList();
+			return CreateClassTexts(min, max, range, discrete).Select(c => new[] { decimal.Parse(c[0]), decimal.Parse(c[1]) }).ToList();
 		}
 
 		/// <summary>

@@ -251,7 +251,6 @@ namespace NativeHost
 			List<decimal[]> classes = hasClasses ? Calculator.CreateClasses(classData.ClassMinVal, classData.ClassMaxVal, classData.ClassRange, classData.Discrete) : null;
 			StatsData stats = new StatsData();
 			FrequencyData frequencyData = new FrequencyData();
-			RelativeFrequencyData relative = new RelativeFrequencyData();
 			G.ekk(Native.Proxy<CStatsDataProxy>(stats), Native.CStr(name));
 			G.cpy(Native.Proxy<CFrequencyDataProxy>(frequencyData), Native.CStr(name));
 			List<int[]> made = new List<int[]>();
@@ -272,7 +271,7 @@ namespace NativeHost
 				made.Add(frequencies.FrequenciesDatas.Select(f => f.FrequenciesData).ToArray());
 			}
 			// 度数の入力では、作成データは統計データを持たない
-			RelativeFrequencyLinePlotObjectData objectData = new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyMode ? new List<StatsData>() : new List<StatsData> { stats }, FrequencyData = frequencyData, RelativeFrequencyData = relative,
+			RelativeFrequencyLinePlotObjectData objectData = new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyMode ? new List<StatsData>() : new List<StatsData> { stats }, FrequencyData = frequencyData, RelativeFrequencyData = new RelativeFrequencyData(),
 				DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = classData.ClassMinVal, ClassMaxVal = classData.ClassMaxVal, ClassRange = classData.ClassRange, FlgDiscrete = classData.Discrete } };
 
 			// ShowDialog の前: StatisticsMainBase に渡す設定と作成データへ、新規作成フラグとコマンド名を書く

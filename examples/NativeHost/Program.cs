@@ -286,7 +286,7 @@ namespace NativeHost
 		/// </summary>
 		private static List<string> ClassTexts(ExistingClassData classData)
 		{
-			return ListCreate.CreateClass(classData.ClassMinVal.ToString(Inv), classData.ClassMaxVal.ToString(Inv), classData.ClassRange.ToString(Inv), classData.Discrete)
+			return Calculator.CreateClassTexts(classData.ClassMinVal, classData.ClassMaxVal, classData.ClassRange, classData.Discrete)
 				.Select(c => classData.Discrete ? c[0] : c[0] + "～" + c[1]).ToList();
 		}
 
