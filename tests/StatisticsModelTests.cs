@@ -136,7 +136,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
         }
 
         [Fact]
-        public void VariateClones_CopyElementsAndTurnEmptyListsIntoNull()
+        public void VariateClones_CopyElementsAndKeepEmptyListsEmpty()
         {
             var labels = new VariateLabels("項目名", new List<VariateLabel> { new VariateLabel { Label = "A" }, new VariateLabel { Label = "B" } });
             var datas = new VariateDatas("x", "cm", new List<VariateData> { new VariateData { Data = 1.5 } });
@@ -148,8 +148,8 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
             Assert.True(labels.VariateLabelList.SequenceEqual(labelClone.VariateLabelList));
             Assert.NotSame(datas.VariateDataList[0], dataClone.VariateDataList[0]);
             Assert.Equal(1.5, dataClone.VariateDataList[0].Data);
-            Assert.Null(new VariateLabels().Clone().VariateLabelList);
-            Assert.Null(new VariateDatas().Clone().VariateDataList);
+            Assert.Empty(new VariateLabels().Clone().Clone().VariateLabelList);
+            Assert.Empty(new VariateDatas().Clone().Clone().VariateDataList);
         }
 
         [Fact]

@@ -48,6 +48,9 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             //一番最後にイベントハンドラを呼ぶように変更
             this.Loaded += async (sender, e) =>
             {
+                // The grid is not created when loading fails and the window closes.
+                if (dataGridInput == null) return;
+
                 //入力用のデータグリッドにイベントハンドラを追加
                 dataGridInput_AddEventHandler();
 
@@ -93,6 +96,9 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             //一番最後にイベントハンドラを呼ぶように変更
             this.Loaded += async (sender, e) =>
             {
+                // The grid is not created when loading fails and the window closes.
+                if (dataGridInput == null) return;
+
                 //入力用のデータグリッドにイベントハンドラを追加
                 dataGridInput_AddEventHandler();
 
@@ -1044,12 +1050,10 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     //途中で入力を別のセルに移動するなどして値が確定したのでキャンセルしたことを記録しておく
                     isCanceled = true;
                 }
-            }
 
-            // This clears the field even when a newer edit has already stored its own token source
-            // there, so a later click on the refresh button or a cell change may have nothing left
-            // to cancel.
-            this.cancelTokenSource = null;
+                // A newer edit's token source stays in the field, so it can still be cancelled.
+                if (this.cancelTokenSource == cancelTokenSourceLocal) this.cancelTokenSource = null;
+            }
 
             if (!isCanceled)
             {

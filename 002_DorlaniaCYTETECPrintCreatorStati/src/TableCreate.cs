@@ -65,20 +65,19 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 						{
 							icount++;
 						}
-						if (add)
+						if (add && i != 0)
 						{
 							dtc.ColumnName = defColName + icount.ToString();
 							// Column i corresponds to ListName[i - 1], because column 0 is not a
-							// variable. With add set and an empty first header this index is -1
-							// and throws, which the catch turns into a null return.
+							// variable.
 							ListName[i - 1] = defColName + icount.ToString();
 							ListUnit[i - 1] = initializeUnit;
 							this.HeaderAllList.Add(defColName + icount.ToString());
 						}
 						else
 						{
-							// Outside add mode an empty first header stays unnamed and has no
-							// ListName or ListUnit entry.
+							// An empty first header stays unnamed and has no ListName or ListUnit
+							// entry.
 							if (i == 0)
 							{
 								dtc.ColumnName = "";

@@ -50,9 +50,8 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 			{
 				undoList.Add(vData.Clone());
 			}
-			// An empty list comes back as null rather than an empty list, so callers must check
-			// for null. A null source list makes the foreach throw.
-			datas.variateDataList = undoList.Count == 0 ? null : undoList;
+			// An empty list is copied as an empty list. A null source list makes the foreach throw.
+			datas.variateDataList = undoList;
 			return datas;
 		}
 		private string variateDatasName;

@@ -43,9 +43,8 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 			{
 				undoList.Add(vLabel.Clone());
 			}
-			// An empty label list becomes null in the copy, so callers must check for null; a null
-			// source list throws in the foreach.
-			labels.variateLabelList = undoList.Count == 0 ? null : undoList;
+			// An empty label list is copied as an empty list; a null source list throws in the foreach.
+			labels.variateLabelList = undoList;
 			return labels;
 		}
 		private string variateLabelsName;
