@@ -24,7 +24,7 @@ namespace ATL
 	public struct k { }
 	/// <summary>CSimpleStringT&lt;char&gt;</summary>
 	public struct ah { }
-	/// <summary>CStringT&lt;char&gt; (Module1.9 の名前)</summary>
+	/// <summary>CStringT&lt;char&gt; (Module1.ScatterPlotSearchAndSpr の名前)</summary>
 	public struct CString { }
 }
 
