@@ -72,55 +72,55 @@ namespace Dorlania.CYTETEC.Common.Proxy
 	internal sealed unsafe class al : EventBridge<CalcValueEventArgs>
 	{
 		internal al(aw* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.buj((aw*)t, s, (CCalcValueEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.CalcValueEventHandlerBaseInvoke((aw*)t, s, (CCalcValueEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class am : EventBridge<CalcValue2ColsEventArgs>
 	{
 		internal am(ax* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.bub((ax*)t, s, (CCalcValue2ColsEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.CalcValue2ColsEventHandlerBaseInvoke((ax*)t, s, (CCalcValue2ColsEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class an : EventBridge<LoadExistingDataEventArgs>
 	{
 		internal an(ay* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.btt((ay*)t, s, (CLoadExistingDataEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.LoadExistingDataEventHandlerBaseInvoke((ay*)t, s, (CLoadExistingDataEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class ao : EventBridge<CheckCommandEventArgs<DataTableObjectData>>
 	{
 		internal ao(az* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.btk((az*)t, s, (CDataTableCheckCommandEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.DataTableCheckCommandEventHandlerBaseInvoke((az*)t, s, (CDataTableCheckCommandEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class ap : EventBridge<CheckCommandEventArgs<FrequencyTableObjectData>>
 	{
 		internal ap(ba* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.btc((ba*)t, s, (CFrequencyTableCheckCommandEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.FrequencyTableCheckCommandEventHandlerBaseInvoke((ba*)t, s, (CFrequencyTableCheckCommandEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class aq : EventBridge<CheckCommandEventArgs<HistogramObjectData>>
 	{
 		internal aq(bb* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.bsu((bb*)t, s, (CHistogramCheckCommandEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.HistogramCheckCommandEventHandlerBaseInvoke((bb*)t, s, (CHistogramCheckCommandEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class at : EventBridge<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>>
 	{
 		internal at(bc* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.bsm((bc*)t, s, (CRelativeFrequencyLinePlotCheckCommandEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.RelativeFrequencyLinePlotCheckCommandEventHandlerBaseInvoke((bc*)t, s, (CRelativeFrequencyLinePlotCheckCommandEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class au : EventBridge<CheckCommandEventArgs<BoxPlotObjectData>>
 	{
 		internal au(bd* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.bse((bd*)t, s, (CBoxPlotCheckCommandEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.BoxPlotCheckCommandEventHandlerBaseInvoke((bd*)t, s, (CBoxPlotCheckCommandEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class av : EventBridge<CheckCommandEventArgs<ScatterPlotObjectData>>
 	{
 		internal av(be* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.brw((be*)t, s, (CScatterPlotCheckCommandEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.ScatterPlotCheckCommandEventHandlerBaseInvoke((be*)t, s, (CScatterPlotCheckCommandEventArgsProxy*)a);
 	}
 
 	internal sealed unsafe class gi : EventBridge<CreateImageEventArgs>
@@ -132,6 +132,6 @@ namespace Dorlania.CYTETEC.Common.Proxy
 	internal sealed unsafe class gt : EventBridge<CreateTextEventArgs>
 	{
 		internal gt(gu* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => global::Module1.chr((gu*)t, s, (CCreateTextEventArgsProxy*)a);
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => global::Module1.CreateTextEventHandlerBaseInvoke((gu*)t, s, (CCreateTextEventArgsProxy*)a);
 	}
 }

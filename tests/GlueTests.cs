@@ -46,7 +46,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			return slot;
 		}
 
-		private static string Str(ATL.k* slot) => G.bdz(G.eun((ATL.ah*)slot), (uint)G.euo((ATL.ah*)slot));
+		private static string Str(ATL.k* slot) => G.AnsiToString(G.CStringGetString((ATL.ah*)slot), (uint)G.CStringGetLength((ATL.ah*)slot));
 
 		[Fact]
 		public void DisplaySettings_ScalarArrayAndString()
@@ -60,11 +60,11 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			var data = new DataDisp { FlgDataDisplay = new[] { true, false, true } };
 			var dataPx = (CDataDispProxy*)Px(data);
 			int* buffer = stackalloc int[4];
-			Assert.Equal(3, G.civ(dataPx, buffer, 4));
+			Assert.Equal(3, G.DataDispGetFlgDataDisplay(dataPx, buffer, 4));
 			Assert.Equal(new[] { 1, 0, 1 }, new[] { buffer[0], buffer[1], buffer[2] });
 			buffer[0] = 0;
 			buffer[1] = 1;
-			G.ciw(dataPx, buffer, 2);
+			G.DataDispSetFlgDataDisplay(dataPx, buffer, 2);
 			Assert.Equal(new[] { false, true }, data.FlgDataDisplay);
 
 			var scatter = new ScatterPlotDisp();
@@ -84,16 +84,16 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			var values = new ValueList { Frequence = new List<int> { 3, 1, 4 } };
 			var valuesPx = (CValueListProxy*)Px(values);
 			byte* vector = New(12);
-			G.emt(valuesPx, (std.gm*)vector);
+			G.ValueListGetFrequence(valuesPx, (std.gm*)vector);
 			int* first = (int*)*(int*)vector;
 			Assert.Equal(3, (*(int*)(vector + 4) - *(int*)vector) / 4);
 			Assert.Equal(new[] { 3, 1, 4 }, new[] { first[0], first[1], first[2] });
 			first[1] = 9;
-			G.emu(valuesPx, (std.gm*)vector);
+			G.ValueListSetFrequence(valuesPx, (std.gm*)vector);
 			Assert.Equal(new List<int> { 3, 9, 4 }, values.Frequence);
 
 			int q1 = CStr("12.5");
-			G.emy(valuesPx, (ATL.k*)&q1);
+			G.ValueListSetQ1(valuesPx, (ATL.k*)&q1);
 			Assert.Equal("12.5", values.Q1);
 		}
 
@@ -116,13 +116,13 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			*(int*)(source + 8) = CStr("Title 1");
 			*(int*)(source + 24) = CStr("C:\\data");
 			*(int*)(source + 32) = 7;
-			G.drq((CProblemInfoProxy*)copy, (CProblemInfoProxy*)source);
-			Assert.Equal("Title 1", Str(G.drw((CProblemInfoProxy*)copy)));
+			G.ProblemInfoAssign((CProblemInfoProxy*)copy, (CProblemInfoProxy*)source);
+			Assert.Equal("Title 1", Str(G.ProblemInfoGetTitle((CProblemInfoProxy*)copy)));
 			Assert.Equal("C:\\data", Str((ATL.k*)(copy + 24)));
 			Assert.Equal(7, *(int*)(copy + 32));
 
-			G.drt((CProblemInfoProxy*)copy);
-			Assert.Equal("", Str(G.drw((CProblemInfoProxy*)copy)));
+			G.ProblemInfoClear((CProblemInfoProxy*)copy);
+			Assert.Equal("", Str(G.ProblemInfoGetTitle((CProblemInfoProxy*)copy)));
 			Assert.Equal(-1, *(int*)(copy + 32));
 			Assert.Equal("Title 1", Str((ATL.k*)(source + 8)));
 		}
@@ -140,7 +140,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			*(int*)(function + 36) = Handle(callback);
 			byte* wrapper = New(56);
 			G.GcRootConstruct((p*)(wrapper + 12));
-			N.bsv((bb*)wrapper, (std.bq*)function);
+			N.HistogramCheckCommandEventHandlerBaseSetHandler((bb*)wrapper, (std.bq*)function);
 
 			var bridge = new aq((bb*)wrapper);
 			EventHandler<CheckCommandEventArgs<HistogramObjectData>> handler = bridge.Handler;
@@ -149,7 +149,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			Assert.Same(this, seenSender);
 			Assert.True(e.Successed);
 
-			N.bvq((bp*)Px(bridge));
+			N.HistogramCheckCommandBridgeDetach((bp*)Px(bridge));
 			e.Successed = false;
 			handler(this, e);
 			Assert.False(e.Successed);
@@ -164,12 +164,12 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			*(int*)(function + 36) = Handle(callback);
 			byte* wrapper = New(56);
 			G.GcRootConstruct((p*)(wrapper + 12));
-			N.buk((aw*)wrapper, (std.bg*)function);
+			N.CalcValueEventHandlerBaseSetHandler((aw*)wrapper, (std.bg*)function);
 			var bridge = new al((aw*)wrapper);
 			var main = new StatisticsMainBase();
 			var mainPx = (CStatisticsMainBaseProxy*)Px(main);
 			var handlerPx = (CCalcValueEventHandlerProxy*)Px(new EventHandler<CalcValueEventArgs>(bridge.Handler));
-			G.ehy(mainPx, handlerPx);
+			G.StatisticsMainBaseAddCalcValue(mainPx, handlerPx);
 			// 作成画面の CalcValue が届く先 (InitializeWindow が購読する)
 			var raise = typeof(StatisticsMainBase).GetMethod("window_CalcValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 			var e = new CalcValueEventArgs();
@@ -180,7 +180,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			e.Values = null;
 			raise.Invoke(main, new object[] { this, e });
 			Assert.Null(e.Values);
-			G.ehz(mainPx, handlerPx);
+			G.StatisticsMainBaseRemoveCalcValue(mainPx, handlerPx);
 		}
 	}
 }

@@ -46,7 +46,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -59,7 +59,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -68,7 +68,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -85,7 +85,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -94,7 +94,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -259,7 +259,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -268,7 +268,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -277,7 +277,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -286,7 +286,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -295,7 +295,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -344,7 +344,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -353,7 +353,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((nint)o + (nint)4));
         if (num != 0)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -371,12 +371,12 @@ internal partial class Module1
         if ((int)num != *(int*)((nint)o + (nint)8))
         {
             std.fw** ptr = (std.fw**)obj;
-            cdh(*ptr, r);
+            SharedPtrCopyConstruct(*ptr, r);
             std.fw* result = *ptr;
             *ptr = (std.fw*)((nint)result + 8);
             return result;
         }
-        return cdg(o, num, r);
+        return SharedPtrVectorEmplaceReallocate(o, num, r);
     }
 
     /// <summary>
@@ -390,7 +390,7 @@ internal partial class Module1
         std.fv* ptr = *(std.fv**)((nint)o + (nint)12);
         if (ptr != null)
         {
-            cdm(ptr);
+            SharedPtrVectorTidy(ptr);
             @delete(ptr, 12u);
         }
     }
@@ -400,7 +400,7 @@ internal partial class Module1
         std.fv* ptr = *(std.fv**)o;
         if (ptr != null)
         {
-            cdm(ptr);
+            SharedPtrVectorTidy(ptr);
             @delete(ptr, 12u);
         }
     }
@@ -473,7 +473,7 @@ internal partial class Module1
             uint num = (uint)(*(int*)((nint)ptr2 + (nint)4));
             if (num != 0)
             {
-                bdj(num);
+                SharedPtrDecrementReference(num);
             }
         }
     }
@@ -487,7 +487,7 @@ internal partial class Module1
     {
         if (_Count > 536870911u)
         {
-            cea();
+            ThrowVectorTooLong();
         }
         uint num = _Count << 3;
         void* ptr;
@@ -519,7 +519,7 @@ internal partial class Module1
         uint num = _Bytes + 35u;
         if (num <= _Bytes)
         {
-            cea();
+            ThrowVectorTooLong();
         }
         // Requests the padded size. A zero result is treated as a fatal failure rather than
         // returned to the caller.
@@ -550,7 +550,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(CCreateImageEventHandler* o)
     {
-        cfx((gj*)o);
+        CreateImageEventHandlerBaseDestroy((gj*)o);
     }
 
     /// <summary>
@@ -561,32 +561,32 @@ internal partial class Module1
     internal static unsafe CCreateImageEventHandler* Assign(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
         ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
-        cft((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
+        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
         return o;
     }
 
     internal static unsafe gj* Assign(gj* o, gj* other)
     {
         ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
-        cft((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
+        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
         return o;
     }
 
     internal static unsafe CCreateImageEventHandler* CopyFrom(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
         ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
-        cft((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
+        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
         return o;
     }
 
     internal static unsafe void Destruct(gk* o)
     {
-        ddt((CManagedObjectProxy*)o);
+        ManagedObjectDestroy((CManagedObjectProxy*)o);
     }
 
     internal static unsafe void Destruct(std.gl* o)
     {
-        cgb((std.gn*)o);
+        CreateImageFunctionTidy((std.gn*)o);
     }
 
     internal static unsafe CCreateImageEventHandlerProxy* Assign(CCreateImageEventHandlerProxy* o, CCreateImageEventHandlerProxy* r)
@@ -597,26 +597,26 @@ internal partial class Module1
 
     internal static unsafe void Destruct(CCreateImageEventHandlerProxy* o)
     {
-        ddt((CManagedObjectProxy*)o);
+        ManagedObjectDestroy((CManagedObjectProxy*)o);
     }
 
     internal static unsafe void SetQuestionDataPath(CCreateImageEventArgsProxy* o, ATL.k* questionDataPath)
     {
         // Builds a managed string from the native string's buffer and its explicit length, so
         // embedded nulls are kept and no terminator is required.
-        string text = bdz(eun((ATL.ah*)questionDataPath), (uint)euo((ATL.ah*)questionDataPath));
+        string text = AnsiToString(CStringGetString((ATL.ah*)questionDataPath), (uint)CStringGetLength((ATL.ah*)questionDataPath));
         ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionDataPath = text;
     }
 
     internal static unsafe void SetQuestionImagePath(CCreateImageEventArgsProxy* o, ATL.k* questionImagePath)
     {
-        string text = bdz(eun((ATL.ah*)questionImagePath), (uint)euo((ATL.ah*)questionImagePath));
+        string text = AnsiToString(CStringGetString((ATL.ah*)questionImagePath), (uint)CStringGetLength((ATL.ah*)questionImagePath));
         ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionImagePath = text;
     }
 
     internal static unsafe void SetExplanationImagePath(CCreateImageEventArgsProxy* o, ATL.k* explanationImagePath)
     {
-        string text = bdz(eun((ATL.ah*)explanationImagePath), (uint)euo((ATL.ah*)explanationImagePath));
+        string text = AnsiToString(CStringGetString((ATL.ah*)explanationImagePath), (uint)CStringGetLength((ATL.ah*)explanationImagePath));
         ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ExplanationImagePath = text;
     }
 
@@ -668,7 +668,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(std.gn* o)
     {
-        cgb(o);
+        CreateImageFunctionTidy(o);
     }
 
     internal static unsafe gk* Assign(gk* o, gk* r)
@@ -686,18 +686,18 @@ internal partial class Module1
         gj* ptr = (gj*)((nint)o + (nint)16);
         if (IsCallable((std.gl*)ptr))
         {
-            cgd((std.gn*)ptr, sender, args);
+            CreateImageFunctionInvoke((std.gn*)ptr, sender, args);
         }
     }
 
     internal static unsafe void SetHandler(gj* o, std.gl* eventHandler)
     {
-        cft((std.gl*)((nint)o + (nint)16), eventHandler);
+        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), eventHandler);
     }
 
     internal static unsafe void Destruct(std.gm* o)
     {
-        cgg(o);
+        IntVectorTidy(o);
     }
 
     internal static unsafe void DetachHandler(gk* o)
@@ -720,7 +720,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)o);
         if (num != 0)
         {
-            cgg((std.gm*)num);
+            IntVectorTidy((std.gm*)num);
         }
     }
 
@@ -752,7 +752,7 @@ internal partial class Module1
     {
         if (_Count > 1073741823u)
         {
-            cea();
+            ThrowVectorTooLong();
         }
         uint num = _Count << 2;
         void* ptr;
@@ -783,6 +783,6 @@ internal partial class Module1
 
     internal static unsafe void Destruct(CCreateTextEventHandler* o)
     {
-        cht((gu*)o);
+        CreateTextEventHandlerBaseDestroy((gu*)o);
     }
 }

@@ -7,87 +7,87 @@ internal partial class Module1
     /// Copy-assigns a handler in member order: first the managed-object proxy at offset 8, then the
     /// callable at offset 16. The offsets must stay in step with the native layout.
     /// </summary>
-    internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* cgv(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* other)
+    internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* CreateTextEventHandlerAssign(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* other)
     {
         ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
-        chp((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
+        CreateTextFunctionAssign((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
         return o;
     }
 
     /// <summary>
-    /// Same member-wise copy as cgv, for gu.
+    /// Same member-wise copy as CreateTextEventHandlerAssign, for gu.
     /// </summary>
-    internal static unsafe Dorlania.CYTETEC.Common.Proxy.gu* cgw(Dorlania.CYTETEC.Common.Proxy.gu* o, Dorlania.CYTETEC.Common.Proxy.gu* other)
+    internal static unsafe Dorlania.CYTETEC.Common.Proxy.gu* CreateTextEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.gu* o, Dorlania.CYTETEC.Common.Proxy.gu* other)
     {
         ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
-        chp((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
+        CreateTextFunctionAssign((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
         return o;
     }
 
     /// <summary>
-    /// Same member-wise copy as cgv.
+    /// Same member-wise copy as CreateTextEventHandlerAssign.
     /// </summary>
-    internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* exq(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* other)
+    internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* CreateTextEventHandlerCopyConstruct(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandler* other)
     {
         ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((IntPtr)other + 8));
-        chp((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
+        CreateTextFunctionAssign((std.gw*)((IntPtr)o + 16), (std.gw*)((IntPtr)other + 16));
         return o;
     }
 
-    internal static unsafe void cgz(Dorlania.CYTETEC.Common.Proxy.gv* o)
+    internal static unsafe void CreateTextEventBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.gv* o)
     {
-        ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+        ManagedObjectDestroy((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
     }
 
-    internal static unsafe void cha(std.gw* o)
+    internal static unsafe void CreateTextFunctionDestroy(std.gw* o)
     {
-        chv((std.gx*)o);
+        CreateTextFunctionTidy((std.gx*)o);
     }
 
     /// <summary>
     /// Assignment between proxies delegates wholly to the shared proxy base through ManagedObjectAssign, which
     /// returns o so that assignments can be chained.
     /// </summary>
-    internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* chc(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* r)
+    internal static unsafe Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* CreateTextEventHandlerProxyAssign(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* r)
     {
         ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
         return o;
     }
 
-    internal static unsafe void che(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* o)
+    internal static unsafe void CreateTextEventHandlerProxyDestroy(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventHandlerProxy* o)
     {
-        ddt((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
+        ManagedObjectDestroy((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
     }
 
     /// <summary>
-    /// Builds a managed string from the native string's buffer (eun) and length (euo), then stores
+    /// Builds a managed string from the native string's buffer (CStringGetString) and length (CStringGetLength), then stores
     /// it on the managed event args reached through the handle at offset 4. The length is passed
     /// explicitly, so embedded zero characters are not treated as terminators.
     /// </summary>
-    internal static unsafe void chh(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionDataPath)
+    internal static unsafe void CreateTextEventArgsSetQuestionDataPath(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionDataPath)
     {
-        string text = bdz(eun((ATL.ah*)questionDataPath), (uint)euo((ATL.ah*)questionDataPath));
+        string text = AnsiToString(CStringGetString((ATL.ah*)questionDataPath), (uint)CStringGetLength((ATL.ah*)questionDataPath));
         ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).QuestionDataPath = text;
     }
 
-    internal static unsafe void chj(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionText)
+    internal static unsafe void CreateTextEventArgsSetQuestionText(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionText)
     {
-        string text = bdz(eun((ATL.ah*)questionText), (uint)euo((ATL.ah*)questionText));
+        string text = AnsiToString(CStringGetString((ATL.ah*)questionText), (uint)CStringGetLength((ATL.ah*)questionText));
         ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).QuestionText = text;
     }
 
-    internal static unsafe void chl(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* ExplanationText)
+    internal static unsafe void CreateTextEventArgsSetExplanationText(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* ExplanationText)
     {
-        string text = bdz(eun((ATL.ah*)ExplanationText), (uint)euo((ATL.ah*)ExplanationText));
+        string text = AnsiToString(CStringGetString((ATL.ah*)ExplanationText), (uint)CStringGetLength((ATL.ah*)ExplanationText));
         ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).ExplanationText = text;
     }
 
-    internal static unsafe void chm(std.gx* o)
+    internal static unsafe void CreateTextFunctionBaseDestroy(std.gx* o)
     {
-        chv(o);
+        CreateTextFunctionTidy(o);
     }
 
-    internal static unsafe Dorlania.CYTETEC.Common.Proxy.gv* chn(Dorlania.CYTETEC.Common.Proxy.gv* o, Dorlania.CYTETEC.Common.Proxy.gv* r)
+    internal static unsafe Dorlania.CYTETEC.Common.Proxy.gv* CreateTextEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.gv* o, Dorlania.CYTETEC.Common.Proxy.gv* r)
     {
         ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
         return o;
@@ -97,34 +97,34 @@ internal partial class Module1
     /// Raises the wrapped event toward native code. The sender and args proxies are passed through
     /// unchanged, and nothing happens when no handler is bound.
     /// </summary>
-    internal static unsafe void chr(Dorlania.CYTETEC.Common.Proxy.gu* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* args)
+    internal static unsafe void CreateTextEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.gu* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* args)
     {
         Dorlania.CYTETEC.Common.Proxy.gu* gu = (Dorlania.CYTETEC.Common.Proxy.gu*)((IntPtr)o + 16);
-        bool flag = chz((std.gw*)gu);
+        bool flag = CreateTextFunctionIsCallable((std.gw*)gu);
         if (flag)
         {
-            chx((std.gx*)gu, sender, args);
+            CreateTextFunctionInvoke((std.gx*)gu, sender, args);
         }
     }
 
-    internal static unsafe void chs(Dorlania.CYTETEC.Common.Proxy.gu* o, std.gw* eventHandler)
+    internal static unsafe void CreateTextEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.gu* o, std.gw* eventHandler)
     {
-        chp((std.gw*)((IntPtr)o + 16), eventHandler);
+        CreateTextFunctionAssign((std.gw*)((IntPtr)o + 16), eventHandler);
     }
 
     /// <summary>
     /// Detaches the managed object behind the handle at offset 4 from this proxy.
     /// </summary>
-    internal static unsafe void chy(Dorlania.CYTETEC.Common.Proxy.gv* o)
+    internal static unsafe void CreateTextEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.gv* o)
     {
         ((Dorlania.CYTETEC.Common.Proxy.gt)GetObject((p*)((IntPtr)o + 4))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool chz(std.gw* o)
+    internal static unsafe bool CreateTextFunctionIsCallable(std.gw* o)
     {
         // The handler counts as bound when the word at offset 36 of the stored callable is
-        // non-zero. chr calls through only in that case, so an empty handler is ignored rather
+        // non-zero. CreateTextEventHandlerBaseInvoke calls through only in that case, so an empty handler is ignored rather
         // than invoked.
         return (sbyte)((!(*(int*)((IntPtr)o + 36) == 0)) ? 1 : 0) != 0;
     }
@@ -143,286 +143,286 @@ internal partial class Module1
     /// (U1) to match a native bool.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cid(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe bool DataDispGetFlgTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTitleDisplay;
     }
 
-    internal static unsafe void cie(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTitleDisplay)
+    internal static unsafe void DataDispSetFlgTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTitleDisplay)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTitleDisplay = flgTitleDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cif(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe bool DataDispGetFlgVerticalDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgVerticalDisplay;
     }
 
-    internal static unsafe void cig(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgVerticalDisplay)
+    internal static unsafe void DataDispSetFlgVerticalDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgVerticalDisplay)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgVerticalDisplay = flgVerticalDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cih(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe bool DataDispGetFlgTableWrap(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTableWrap;
     }
 
-    internal static unsafe void cii(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableWrap)
+    internal static unsafe void DataDispSetFlgTableWrap(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableWrap)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTableWrap = flgTableWrap;
     }
 
-    internal static unsafe int cij(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetVariateDataNumberPerTable(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataNumberPerTable;
     }
 
-    internal static unsafe void cik(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataNumberPerTable)
+    internal static unsafe void DataDispSetVariateDataNumberPerTable(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataNumberPerTable)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataNumberPerTable = variateDataNumberPerTable;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cil(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe bool DataDispGetFlgAllHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgAllHeadDisplay;
     }
 
-    internal static unsafe void cim(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgAllHeadDisplay)
+    internal static unsafe void DataDispSetFlgAllHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgAllHeadDisplay)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgAllHeadDisplay = flgAllHeadDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cin(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe bool DataDispGetFlgHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgHeadDisplay;
     }
 
-    internal static unsafe void cio(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHeadDisplay)
+    internal static unsafe void DataDispSetFlgHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHeadDisplay)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgHeadDisplay = flgHeadDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cip(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe bool DataDispGetFlgLabelDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgLabelDisplay;
     }
 
-    internal static unsafe void ciq(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgLabelDisplay)
+    internal static unsafe void DataDispSetFlgLabelDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgLabelDisplay)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgLabelDisplay = flgLabelDisplay;
     }
 
-    internal static unsafe short cir(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe short DataDispGetHeadLabelTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextColor;
     }
 
-    internal static unsafe void cis(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short headLabelTextColor)
+    internal static unsafe void DataDispSetHeadLabelTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short headLabelTextColor)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextColor = headLabelTextColor;
     }
 
-    internal static unsafe int cit(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetHeadLabelTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextAlign;
     }
 
-    internal static unsafe void ciu(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headLabelTextAlign)
+    internal static unsafe void DataDispSetHeadLabelTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headLabelTextAlign)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextAlign = headLabelTextAlign;
     }
 
     /// <summary>
-    /// Array-valued property: cvp copies the managed value into the caller's buffer of buffLength
+    /// Array-valued property: CopyBoolArrayToBuffer copies the managed value into the caller's buffer of buffLength
     /// entries, and its result is returned to the caller unchanged.
     /// </summary>
-    internal static unsafe int civ(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int buffLength)
+    internal static unsafe int DataDispGetFlgDataDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int buffLength)
     {
         Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
         bool[] flgDataDisplay2 = dataDisp.FlgDataDisplay;
-        return cvp(flgDataDisplay, buffLength, flgDataDisplay2);
+        return CopyBoolArrayToBuffer(flgDataDisplay, buffLength, flgDataDisplay2);
     }
 
     /// <summary>
     /// Array-valued setter: ToBoolArray builds the managed value from length native entries before it is
     /// assigned.
     /// </summary>
-    internal static unsafe void ciw(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int length)
+    internal static unsafe void DataDispSetFlgDataDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int length)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgDataDisplay = ToBoolArray(flgDataDisplay, length);
     }
 
     /// <summary>
-    /// Same buffer protocol as civ, through bhh and CalcValuePtr for the short-typed colour values.
+    /// Same buffer protocol as DataDispGetFlgDataDisplay, through CopyShortArrayToBuffer and CalcValuePtr for the short-typed colour values.
     /// </summary>
-    internal static unsafe int cix(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int buffLength)
+    internal static unsafe int DataDispGetDataTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int buffLength)
     {
         Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
         short[] dataTextColor2 = dataDisp.DataTextColor;
-        return bhh(dataTextColor, buffLength, dataTextColor2);
+        return CopyShortArrayToBuffer(dataTextColor, buffLength, dataTextColor2);
     }
 
-    internal static unsafe void ciy(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int length)
+    internal static unsafe void DataDispSetDataTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int length)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextColor = CalcValuePtr(dataTextColor, length);
     }
 
-    internal static unsafe int ciz(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetDataTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextAlign;
     }
 
-    internal static unsafe void cja(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataTextAlign)
+    internal static unsafe void DataDispSetDataTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataTextAlign)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextAlign = dataTextAlign;
     }
 
     /// <summary>
-    /// Same buffer protocol, through bhj and CalcValuePtr, for int arrays; cjz and cka follow it too.
+    /// Same buffer protocol, through CopyIntArrayToBuffer and CalcValuePtr, for int arrays; DataDispGetAddCellInfo and DataDispSetAddCellInfo follow it too.
     /// </summary>
-    internal static unsafe int cjb(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int buffLength)
+    internal static unsafe int DataDispGetDataFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int buffLength)
     {
         Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
         int[] dataFractionalDigit2 = dataDisp.DataFractionalDigit;
-        return bhj(dataFractionalDigit, buffLength, dataFractionalDigit2);
+        return CopyIntArrayToBuffer(dataFractionalDigit, buffLength, dataFractionalDigit2);
     }
 
-    internal static unsafe void cjc(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int length)
+    internal static unsafe void DataDispSetDataFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int length)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataFractionalDigit = CalcValuePtr(dataFractionalDigit, length);
     }
 
-    internal static unsafe int cjd(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int buffLength)
+    internal static unsafe int DataDispGetFlgPlusSymbolDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int buffLength)
     {
         Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
         bool[] flgPlusSymbolDisplay2 = dataDisp.FlgPlusSymbolDisplay;
-        return cvp(flgPlusSymbolDisplay, buffLength, flgPlusSymbolDisplay2);
+        return CopyBoolArrayToBuffer(flgPlusSymbolDisplay, buffLength, flgPlusSymbolDisplay2);
     }
 
-    internal static unsafe void cje(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int length)
+    internal static unsafe void DataDispSetFlgPlusSymbolDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int length)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgPlusSymbolDisplay = ToBoolArray(flgPlusSymbolDisplay, length);
     }
 
-    internal static unsafe int cjf(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetLabelDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).LabelDataLineStyle;
     }
 
-    internal static unsafe void cjg(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int labelDataLineStyle)
+    internal static unsafe void DataDispSetLabelDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int labelDataLineStyle)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).LabelDataLineStyle = labelDataLineStyle;
     }
 
-    internal static unsafe int cjh(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetHeadDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadDataLineStyle;
     }
 
-    internal static unsafe void cji(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headDataLineStyle)
+    internal static unsafe void DataDispSetHeadDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headDataLineStyle)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadDataLineStyle = headDataLineStyle;
     }
 
-    internal static unsafe int cjj(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetDataSeriesLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataSeriesLineStyle;
     }
 
-    internal static unsafe void cjk(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataSeriesLineStyle)
+    internal static unsafe void DataDispSetDataSeriesLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataSeriesLineStyle)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataSeriesLineStyle = dataSeriesLineStyle;
     }
 
-    internal static unsafe int cjl(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetVariateDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataLineStyle;
     }
 
-    internal static unsafe void cjm(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataLineStyle)
+    internal static unsafe void DataDispSetVariateDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataLineStyle)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataLineStyle = variateDataLineStyle;
     }
 
-    internal static unsafe int cjn(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OutLineStyle;
     }
 
-    internal static unsafe void cjo(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int outLineStyle)
+    internal static unsafe void DataDispSetOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int outLineStyle)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OutLineStyle = outLineStyle;
     }
 
-    internal static unsafe int cjp(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetOverOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OverOutLineStyle;
     }
 
-    internal static unsafe void cjq(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int overOutLineStyle)
+    internal static unsafe void DataDispSetOverOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int overOutLineStyle)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OverOutLineStyle = overOutLineStyle;
     }
 
-    internal static unsafe short cjr(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe short DataDispGetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleLineColor;
     }
 
-    internal static unsafe void cjs(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short ruleLineColor)
+    internal static unsafe void DataDispSetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short ruleLineColor)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleLineColor = ruleLineColor;
     }
 
-    internal static unsafe int cjt(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetFrameLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameLineStyle;
     }
 
-    internal static unsafe void cju(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int frameLineStyle)
+    internal static unsafe void DataDispSetFrameLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int frameLineStyle)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameLineStyle = frameLineStyle;
     }
 
-    internal static unsafe short cjv(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe short DataDispGetFrameColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameColor;
     }
 
-    internal static unsafe void cjw(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short frameColor)
+    internal static unsafe void DataDispSetFrameColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short frameColor)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameColor = frameColor;
     }
 
-    internal static unsafe int cjx(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
+    internal static unsafe int DataDispGetRuleFrameLineMode(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleFrameLineMode;
     }
 
-    internal static unsafe void cjy(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int ruleFrameLineMode)
+    internal static unsafe void DataDispSetRuleFrameLineMode(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int ruleFrameLineMode)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleFrameLineMode = ruleFrameLineMode;
     }
 
-    internal static unsafe int cjz(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int buffLength)
+    internal static unsafe int DataDispGetAddCellInfo(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int buffLength)
     {
         Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
         int[] addCellInfo2 = dataDisp.AddCellInfo;
-        return bhj(addCellInfo, buffLength, addCellInfo2);
+        return CopyIntArrayToBuffer(addCellInfo, buffLength, addCellInfo2);
     }
 
-    internal static unsafe void cka(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int length)
+    internal static unsafe void DataDispSetAddCellInfo(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int length)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).AddCellInfo = CalcValuePtr(addCellInfo, length);
     }
 
-    internal static unsafe Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* ckg(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* r)
+    internal static unsafe Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* DataTableMainAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* r)
     {
         ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
         return o;
@@ -432,7 +432,7 @@ internal partial class Module1
     /// Shows the data table dialog modally, owned by the given native window handle. It returns 1
     /// only when the dialog result is exactly true; false, or no result at all, returns 2.
     /// </summary>
-    internal static unsafe uint ckj(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, HWND__* hwndOwner)
+    internal static unsafe uint DataTableMainShowDialog(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, HWND__* hwndOwner)
     {
         bool expected = true;
         // The native HWND is wrapped as an IntPtr so that the managed ShowDialog overload can
@@ -452,16 +452,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Subscribes the managed delegate held by the handler proxy to CheckCommand. ckn must be given
+    /// Subscribes the managed delegate held by the handler proxy to CheckCommand. DataTableMainRemoveCheckCommand must be given
     /// the same proxy to unsubscribe, because delegate removal matches on equality.
     /// </summary>
-    internal static unsafe void ckm(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
+    internal static unsafe void DataTableMainAddCheckCommand(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
         EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + 4));
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).CheckCommand += value;
     }
 
-    internal static unsafe void ckn(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
+    internal static unsafe void DataTableMainRemoveCheckCommand(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
         EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + 4));
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).CheckCommand -= value;
@@ -469,92 +469,92 @@ internal partial class Module1
 
     /// <summary>
     /// Releases the storage held in the second word; zero means nothing is held, so there is no
-    /// call. The same pattern repeats in clp, clq, clr, cls, cnb and cnc.
+    /// call. The other DestroySharedPtr overloads below follow the same pattern.
     /// </summary>
-    internal static unsafe void cks(std.hb* o)
+    internal static unsafe void DestroySharedPtr(std.hb* o)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         if (num != 0u)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
-    internal static unsafe void ckx(std.hc* o)
+    internal static unsafe void DestroyTrivial(std.hc* o)
     {
     }
 
-    internal static unsafe int ckz(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
+    internal static unsafe int DialogCommonParamGetDecimalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).DecimalDigit;
     }
 
-    internal static unsafe void cla(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int decimalDigit)
+    internal static unsafe void DialogCommonParamSetDecimalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int decimalDigit)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).DecimalDigit = decimalDigit;
     }
 
-    internal static unsafe int clb(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
+    internal static unsafe int DialogCommonParamGetCalcType(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
     {
-        // The enum crosses the boundary as its int value; clc casts back without range checking,
+        // The enum crosses the boundary as its int value; DialogCommonParamSetCalcType casts back without range checking,
         // so values outside the enum are stored as they are.
         return (int)((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).CalcType;
     }
 
-    internal static unsafe void clc(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int calcType)
+    internal static unsafe void DialogCommonParamSetCalcType(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int calcType)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).CalcType = (Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam.CalcValueType)calcType;
     }
 
-    internal static unsafe void clp(std.hh* o)
+    internal static unsafe void DestroySharedPtr(std.hh* o)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         if (num != 0u)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
-    internal static unsafe void clq(std.hg* o)
+    internal static unsafe void DestroySharedPtr(std.hg* o)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         if (num != 0u)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
-    internal static unsafe void clr(std.hf* o)
+    internal static unsafe void DestroySharedPtr(std.hf* o)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         if (num != 0u)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
-    internal static unsafe void cls(std.he* o)
+    internal static unsafe void DestroySharedPtr(std.he* o)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         if (num != 0u)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
-    internal static unsafe void cmg(std.hi* o)
+    internal static unsafe void DestroyTrivial(std.hi* o)
     {
     }
 
-    internal static unsafe void cmi(std.hk* o)
+    internal static unsafe void DestroyTrivial(std.hk* o)
     {
     }
 
-    internal static unsafe void cmk(std.hm* o)
+    internal static unsafe void DestroyTrivial(std.hm* o)
     {
     }
 
-    internal static unsafe void cmm(std.ho* o)
+    internal static unsafe void DestroyTrivial(std.ho* o)
     {
     }
 
@@ -562,71 +562,71 @@ internal partial class Module1
     /// Pass-through accessors for the class bounds, range and discrete flag of ExistingClassData.
     /// Values are stored exactly as given, and no check of minimum against maximum is made here.
     /// </summary>
-    internal static unsafe double cmo(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
+    internal static unsafe double ExistingClassDataGetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMinVal;
     }
 
-    internal static unsafe void cmp(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMinVal)
+    internal static unsafe void ExistingClassDataSetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMinVal)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMinVal = classMinVal;
     }
 
-    internal static unsafe double cmq(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
+    internal static unsafe double ExistingClassDataGetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMaxVal;
     }
 
-    internal static unsafe void cmr(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMaxVal)
+    internal static unsafe void ExistingClassDataSetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMaxVal)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMaxVal = classMaxVal;
     }
 
-    internal static unsafe double cms(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
+    internal static unsafe double ExistingClassDataGetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassRange;
     }
 
-    internal static unsafe void cmt(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classRange)
+    internal static unsafe void ExistingClassDataSetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classRange)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cmu(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
+    internal static unsafe bool ExistingClassDataGetDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
         return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).Discrete;
     }
 
-    internal static unsafe void cmv(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, [MarshalAs(UnmanagedType.U1)] bool discrete)
+    internal static unsafe void ExistingClassDataSetDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, [MarshalAs(UnmanagedType.U1)] bool discrete)
     {
         ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).Discrete = discrete;
     }
 
-    internal static unsafe void cnb(std.hq* o)
+    internal static unsafe void DestroySharedPtr(std.hq* o)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         if (num != 0u)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
-    internal static unsafe void cnc(std.hs* o)
+    internal static unsafe void DestroySharedPtr(std.hs* o)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         if (num != 0u)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
     /// <summary>
     /// Appends one 8-byte element taken from r. The fast path is used while the last pointer
-    /// (offset 4) has not reached the end-of-storage pointer (offset 8); otherwise cnp takes the
+    /// (offset 4) has not reached the end-of-storage pointer (offset 8); otherwise SharedPtrVectorEmplaceReallocate takes the
     /// slow path that grows the storage.
     /// </summary>
-    internal static unsafe std.hs* cne(std.hr* o, std.hs* r)
+    internal static unsafe std.hs* SharedPtrVectorEmplaceBack(std.hr* o, std.hs* r)
     {
         uint num = (uint)(*(int*)((IntPtr)o + 4));
         std.hs* result;
@@ -635,7 +635,7 @@ internal partial class Module1
             int* ptr = (int*)((IntPtr)o + 4);
             // The element is built in place at the current last pointer before that pointer
             // advances, so a fault during construction leaves the count unchanged.
-            cnq((std.hs*)*(int*)ptr, r);
+            SharedPtrCopyConstruct((std.hs*)*(int*)ptr, r);
             int num2 = *(int*)ptr;
             *(int*)ptr = num2 + 8;
             // Returns the slot that was just filled, which is the old last pointer, not the new
@@ -644,57 +644,57 @@ internal partial class Module1
         }
         else
         {
-            result = cnp(o, num, r);
+            result = SharedPtrVectorEmplaceReallocate(o, num, r);
         }
         return result;
     }
 
-    internal static unsafe void cnj(std.hx* o)
+    internal static unsafe void DestroySharedPtrVectorHolder(std.hx* o)
     {
-        // The owned container pointer sits at offset 12. It is emptied through cnv first and then
+        // The owned container pointer sits at offset 12. It is emptied through SharedPtrVectorTidy first and then
         // freed with its 12-byte size, so its elements are released before the block that holds
         // them.
         std.hr* ptr = (std.hr*)(*(int*)((IntPtr)o + 12));
         if (ptr != null)
         {
-            cnv(ptr);
+            SharedPtrVectorTidy(ptr);
             // The sized delete must be passed 12, the size of the three-pointer container header;
             // it has to match the size used when the block was allocated.
             delete((void*)ptr, 12u);
         }
     }
 
-    internal static unsafe void cnk(std.hy* o)
+    internal static unsafe void DestroySharedPtrVectorPointer(std.hy* o)
     {
-        // Same teardown as cnj, except that here the container pointer is the first word of o.
+        // Same teardown as DestroySharedPtrVectorHolder, except that here the container pointer is the first word of o.
         std.hr* ptr = (std.hr*)(*(int*)o);
         if (ptr != null)
         {
-            cnv(ptr);
+            SharedPtrVectorTidy(ptr);
             delete((void*)ptr, 12u);
         }
     }
 
-    internal static unsafe void cnm(std.hv* o)
+    internal static unsafe void DestroyTrivial(std.hv* o)
     {
     }
 
-    internal static unsafe void cno(std.hx* o)
+    internal static unsafe void DestroyTrivial(std.hx* o)
     {
     }
 
-    internal static unsafe uint cnx(std.hr* o, uint _Newsize)
+    internal static unsafe uint SharedPtrVectorCalculateGrowth(std.hr* o, uint _Newsize)
     {
         // Element count of the buffer whose end-of-storage is at offset 8, using 8-byte elements
         // (the shift by 3 divides the byte span by 8). For example, a span of 80 bytes gives 8
         // elements.
         uint num = (uint)(*(int*)((IntPtr)o + 8) - *(int*)o >> 3);
-        uint num2 = cny(o);
+        uint num2 = SharedPtrVectorMaxSize(o);
         // Growth is by half again the current count; for 8 elements this adds 4, so the proposal
         // is 12.
         uint num3 = num >> 1;
         uint result;
-        // If adding half would pass the ceiling from cny, the ceiling itself is returned instead,
+        // If adding half would pass the ceiling from SharedPtrVectorMaxSize, the ceiling itself is returned instead,
         // so the sum below cannot exceed it.
         if (num > num2 - num3)
         {
@@ -719,7 +719,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint cny(std.hr* o)
+    internal static unsafe uint SharedPtrVectorMaxSize(std.hr* o)
     {
         // Fixed ceiling on element count for 8-byte elements; 536870911 times 8 fits just under a
         // 32-bit byte count.
@@ -730,7 +730,7 @@ internal partial class Module1
     /// Moves the 8-byte pair out of r into the slot at the cursor (offset 4), then advances the
     /// cursor by one element.
     /// </summary>
-    internal static unsafe void cnz(std.ia* o, std.hs* r)
+    internal static unsafe void SharedPtrVectorMoveToEnd(std.ia* o, std.hs* r)
     {
         std.hs* ptr = (std.hs*)(*(int*)((IntPtr)o + 4));
         *(int*)ptr = 0;
@@ -746,7 +746,7 @@ internal partial class Module1
     /// Walks the range from the start pointer up to the cursor in 8-byte steps and releases each
     /// element's storage. An empty range (start equal to cursor) does nothing.
     /// </summary>
-    internal static unsafe void coa(std.ia* o)
+    internal static unsafe void SharedPtrVectorDestroyRange(std.ia* o)
     {
         std.hs* ptr = (std.hs*)(*(int*)((IntPtr)o + 4));
         std.hs* ptr2 = (std.hs*)(*(int*)o);
@@ -756,10 +756,10 @@ internal partial class Module1
             {
                 uint num = (uint)(*(int*)((IntPtr)ptr2 + 4));
                 // A zero second word marks an element that owns nothing, for instance one already
-                // moved out by cnz, so it is skipped.
+                // moved out by SharedPtrVectorMoveToEnd, so it is skipped.
                 if (num != 0u)
                 {
-                    bdj(num);
+                    SharedPtrDecrementReference(num);
                 }
                 ptr2 = (std.hs*)((IntPtr)ptr2 + 8);
             }

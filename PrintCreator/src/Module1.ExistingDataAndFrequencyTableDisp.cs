@@ -2,13 +2,13 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal unsafe static std.hs* cob(std.hz* o, uint _Count)
+	internal unsafe static std.hs* SharedPtrVectorAllocate(std.hz* o, uint _Count)
 	{
-		// Counts above 536870911 go to cea first, because count * 8 must fit in 32 bits (536870911
+		// Counts above 536870911 go to ThrowVectorTooLong first, because count * 8 must fit in 32 bits (536870911
 		// * 8 = 4294967288).
 		if (_Count > 536870911u)
 		{
-			cea();
+			ThrowVectorTooLong();
 		}
 		// Each element is 8 bytes, so a count of 3 asks for 24 bytes.
 		uint num = _Count << 3;
@@ -36,65 +36,65 @@ internal partial class Module1
 	/// handle and the cast picks the settings type. A proxy wrapping some other type makes the cast
 	/// throw InvalidCastException.
 	/// </summary>
-	internal unsafe static int cod(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o)
+	internal unsafe static int ExistingDataGetDataType(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).DataType;
 	}
 
-	internal unsafe static void coe(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, int dataType)
+	internal unsafe static void ExistingDataSetDataType(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, int dataType)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).DataType = dataType;
 	}
 
-	internal unsafe static void cog(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, ATL.k* objectName)
+	internal unsafe static void ExistingDataSetObjectName(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, ATL.k* objectName)
 	{
-		// The managed string is built from the native string's pointer (eun) and its length (euo),
+		// The managed string is built from the native string's pointer (CStringGetString) and its length (CStringGetLength),
 		// so embedded content is copied as is and not cut at the first zero.
-		string value = bdz(eun((ATL.ah*)objectName), (uint)euo((ATL.ah*)objectName));
+		string value = AnsiToString(CStringGetString((ATL.ah*)objectName), (uint)CStringGetLength((ATL.ah*)objectName));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).ObjectName = value;
 	}
 
-	internal unsafe static void col(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, ATL.k* dispSize)
+	internal unsafe static void FontSizePairSetDispSize(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, ATL.k* dispSize)
 	{
-		string value = bdz(eun((ATL.ah*)dispSize), (uint)euo((ATL.ah*)dispSize));
+		string value = AnsiToString(CStringGetString((ATL.ah*)dispSize), (uint)CStringGetLength((ATL.ah*)dispSize));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).DispSize = value;
 	}
 
-	internal unsafe static float com(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o)
+	internal unsafe static float FontSizePairGetValue(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).Value;
 	}
 
-	internal unsafe static void con(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, float value)
+	internal unsafe static void FontSizePairSetValue(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, float value)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).Value = value;
 	}
 
-	internal unsafe static void coq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequenciesProxy* o, ATL.k* frequenciesName)
+	internal unsafe static void FrequenciesSetFrequenciesName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequenciesProxy* o, ATL.k* frequenciesName)
 	{
-		string value = bdz(eun((ATL.ah*)frequenciesName), (uint)euo((ATL.ah*)frequenciesName));
+		string value = AnsiToString(CStringGetString((ATL.ah*)frequenciesName), (uint)CStringGetLength((ATL.ah*)frequenciesName));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequencies)GetObject((p*)((byte*)o + 4))).FrequenciesName = value;
 	}
 
 	/// <summary>
-	/// The second word of the 8-byte element is handed to bdj only when it is non-zero, so an
+	/// The second word of the 8-byte element is handed to SharedPtrDecrementReference only when it is non-zero, so an
 	/// element that was moved from or never set releases nothing.
 	/// </summary>
-	internal unsafe static void cov(std.ic* o)
+	internal unsafe static void DestroySharedPtr(std.ic* o)
 	{
 		uint num = *(uint*)((byte*)o + 4);
 		if (num != 0u)
 		{
-			bdj(num);
+			SharedPtrDecrementReference(num);
 		}
 	}
 
-	internal unsafe static void cow(std.ie* o)
+	internal unsafe static void DestroySharedPtr(std.ie* o)
 	{
 		uint num = *(uint*)((byte*)o + 4);
 		if (num != 0u)
 		{
-			bdj(num);
+			SharedPtrDecrementReference(num);
 		}
 	}
 
@@ -102,57 +102,57 @@ internal partial class Module1
 	/// The first word is the end pointer and offset 8 is the capacity end. While they differ, the
 	/// element is built in the free slot, the end moves up 8 bytes, and the new slot is returned.
 	/// </summary>
-	internal unsafe static std.ie* coy(std.id* o, std.ie* r)
+	internal unsafe static std.ie* SharedPtrVectorEmplaceBack(std.id* o, std.ie* r)
 	{
 		byte* ptr = (byte*)o + 4;
 		uint num = *(uint*)ptr;
 		if (num != *(uint*)((byte*)o + 8))
 		{
 			std.ie** ptr2 = (std.ie**)ptr;
-			cpk(*ptr2, r);
+			SharedPtrCopyConstruct(*ptr2, r);
 			int* ptr3 = (int*)(*ptr2);
 			std.ie* result = (std.ie*)ptr3;
 			*ptr2 = (std.ie*)(ptr3 + 2);
 			return result;
 		}
-		// When storage is full, cpj takes the current end as the insertion point and handles
+		// When storage is full, SharedPtrVectorEmplaceReallocate takes the current end as the insertion point and handles
 		// reallocation.
-		return cpj(o, num, r);
+		return SharedPtrVectorEmplaceReallocate(o, num, r);
 	}
 
 	/// <summary>
-	/// The pointer at offset 12 is owned by this object. Its contents are torn down by cpp before
+	/// The pointer at offset 12 is owned by this object. Its contents are torn down by SharedPtrVectorTidy before
 	/// the 12-byte block itself is freed, and that order must stay.
 	/// </summary>
-	internal unsafe static void cpd(std.ik* o)
+	internal unsafe static void DestroySharedPtrVectorHolder(std.ik* o)
 	{
 		std.id* ptr = *(std.id**)((byte*)o + 12);
 		// A null pointer here means nothing was allocated, and it is skipped.
 		if (ptr != null)
 		{
-			cpp(ptr);
+			SharedPtrVectorTidy(ptr);
 			delete(ptr, 12u);
 		}
 	}
 
 	/// <summary>
-	/// This is the same teardown as cpd, with the owned pointer at offset 0 instead of 12.
+	/// This is the same teardown as DestroySharedPtrVectorHolder, with the owned pointer at offset 0 instead of 12.
 	/// </summary>
-	internal unsafe static void cpe(std.il* o)
+	internal unsafe static void DestroySharedPtrVectorPointer(std.il* o)
 	{
 		std.id* ptr = *(std.id**)o;
 		if (ptr != null)
 		{
-			cpp(ptr);
+			SharedPtrVectorTidy(ptr);
 			delete(ptr, 12u);
 		}
 	}
 
-	internal unsafe static void cpg(std.ii* o)
+	internal unsafe static void DestroyTrivial(std.ii* o)
 	{
 	}
 
-	internal unsafe static void cpi(std.ik* o)
+	internal unsafe static void DestroyTrivial(std.ik* o)
 	{
 	}
 
@@ -161,13 +161,13 @@ internal partial class Module1
 	/// begin) / 8, and it is raised by half of itself but never to less than _Newsize. With a
 	/// capacity of 10, the result is 15. If _Newsize is 20, the result is 20.
 	/// </summary>
-	internal unsafe static uint cpr(std.id* o, uint _Newsize)
+	internal unsafe static uint SharedPtrVectorCalculateGrowth(std.id* o, uint _Newsize)
 	{
 		uint num = ((uint)((byte*)(*(int*)((byte*)o + 8)) - (byte*)(*(int*)o)) >> 3);
-		uint num2 = cps(o);
+		uint num2 = SharedPtrVectorMaxSize(o);
 		uint num3 = num >> 1;
 		// The comparison is written as a subtraction so that num + num/2 cannot pass the maximum.
-		// Near the limit the maximum (cps) is returned instead.
+		// Near the limit the maximum (SharedPtrVectorMaxSize) is returned instead.
 		if (num <= num2 - num3)
 		{
 			uint num4 = num + num3;
@@ -188,7 +188,7 @@ internal partial class Module1
 	/// <summary>
 	/// 536870911 is the largest element count whose byte size fits in 32 bits.
 	/// </summary>
-	internal unsafe static uint cps(std.id* o)
+	internal unsafe static uint SharedPtrVectorMaxSize(std.id* o)
 	{
 		return 536870911u;
 	}
@@ -198,7 +198,7 @@ internal partial class Module1
 	/// given both words from r. The source is zeroed so that destroying r later releases nothing
 	/// twice. The end then moves up by one 8-byte element.
 	/// </summary>
-	internal unsafe static void cpt(std.io* o, std.ie* r)
+	internal unsafe static void SharedPtrVectorMoveToEnd(std.io* o, std.ie* r)
 	{
 		std.ie* ptr = *(std.ie**)((byte*)o + 4);
 		*(int*)ptr = 0;
@@ -214,7 +214,7 @@ internal partial class Module1
 	/// This walks from begin up to but not including end in 8-byte steps and releases each
 	/// element's non-zero second word. An empty range (begin equals end) does nothing.
 	/// </summary>
-	internal unsafe static void cpu(std.io* o)
+	internal unsafe static void SharedPtrVectorDestroyRange(std.io* o)
 	{
 		std.ie* ptr = *(std.ie**)((byte*)o + 4);
 		std.ie* ptr2 = *(std.ie**)o;
@@ -225,7 +225,7 @@ internal partial class Module1
 				uint num = *(uint*)((byte*)ptr2 + 4);
 				if (num != 0u)
 				{
-					bdj(num);
+					SharedPtrDecrementReference(num);
 				}
 				ptr2 = (std.ie*)((byte*)ptr2 + 8);
 			}
@@ -234,14 +234,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This is the same sizing rule as cob: at most 536870911 elements of 8 bytes, null for zero,
+	/// This is the same sizing rule as SharedPtrVectorAllocate: at most 536870911 elements of 8 bytes, null for zero,
 	/// and AllocateAligned from 4096 bytes up.
 	/// </summary>
-	internal unsafe static std.ie* cpv(std.im* o, uint _Count)
+	internal unsafe static std.ie* SharedPtrVectorAllocate(std.im* o, uint _Count)
 	{
 		if (_Count > 536870911u)
 		{
-			cea();
+			ThrowVectorTooLong();
 		}
 		uint num = _Count << 3;
 		void* pointer;
@@ -260,82 +260,82 @@ internal partial class Module1
 		return (std.ie*)pointer;
 	}
 
-	internal unsafe static void cpy(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyDataProxy* o, ATL.k* frequencyDataName)
+	internal unsafe static void FrequencyDataSetFrequencyDataName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyDataProxy* o, ATL.k* frequencyDataName)
 	{
-		string value = bdz(eun((ATL.ah*)frequencyDataName), (uint)euo((ATL.ah*)frequencyDataName));
+		string value = AnsiToString(CStringGetString((ATL.ah*)frequencyDataName), (uint)CStringGetLength((ATL.ah*)frequencyDataName));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyData)GetObject((p*)((byte*)o + 4))).FrequencyDataName = value;
 	}
 
 	/// <summary>
 	/// The second word of the element is released only when it is non-zero.
 	/// </summary>
-	internal unsafe static void cqe(std.ip* o)
+	internal unsafe static void DestroySharedPtr(std.ip* o)
 	{
 		uint num = *(uint*)((byte*)o + 4);
 		if (num != 0u)
 		{
-			bdj(num);
+			SharedPtrDecrementReference(num);
 		}
 	}
 
 	/// <summary>
-	/// This is the same append path as coy for std.hh elements. While capacity remains, the element
-	/// is built at the end and the end moves up 8 bytes. Otherwise cqm reallocates.
+	/// This is the same append path as SharedPtrVectorEmplaceBack for std.hh elements. While capacity remains, the element
+	/// is built at the end and the end moves up 8 bytes. Otherwise SharedPtrVectorEmplaceReallocate reallocates.
 	/// </summary>
-	internal unsafe static std.hh* cqg(std.iq* o, std.hh* r)
+	internal unsafe static std.hh* SharedPtrVectorEmplaceBack(std.iq* o, std.hh* r)
 	{
 		byte* ptr = (byte*)o + 4;
 		uint num = *(uint*)ptr;
 		if (num != *(uint*)((byte*)o + 8))
 		{
 			std.hh** ptr2 = (std.hh**)ptr;
-			cqn(*ptr2, r);
+			SharedPtrCopyConstruct(*ptr2, r);
 			int* ptr3 = (int*)(*ptr2);
 			std.hh* result = (std.hh*)ptr3;
 			*ptr2 = (std.hh*)(ptr3 + 2);
 			return result;
 		}
-		return cqm(o, num, r);
+		return SharedPtrVectorEmplaceReallocate(o, num, r);
 	}
 
 	/// <summary>
-	/// The owned pointer is at offset 12. cqs must run before the 12-byte block is deleted.
+	/// The owned pointer is at offset 12. SharedPtrVectorTidy must run before the 12-byte block is deleted.
 	/// </summary>
-	internal unsafe static void cqi(std.iu* o)
+	internal unsafe static void DestroySharedPtrVectorHolder(std.iu* o)
 	{
 		std.iq* ptr = *(std.iq**)((byte*)o + 12);
 		if (ptr != null)
 		{
-			cqs(ptr);
+			SharedPtrVectorTidy(ptr);
 			delete(ptr, 12u);
 		}
 	}
 
 	/// <summary>
-	/// This is the same teardown as cqi, with the owned pointer at offset 0.
+	/// This is the same teardown as DestroySharedPtrVectorHolder, with the owned pointer at offset 0.
 	/// </summary>
-	internal unsafe static void cqj(std.iv* o)
+	internal unsafe static void DestroySharedPtrVectorPointer(std.iv* o)
 	{
 		std.iq* ptr = *(std.iq**)o;
 		if (ptr != null)
 		{
-			cqs(ptr);
+			SharedPtrVectorTidy(ptr);
 			delete(ptr, 12u);
 		}
 	}
 
-	internal unsafe static void cql(std.iu* o)
+	internal unsafe static void DestroyTrivial(std.iu* o)
 	{
 	}
 
 	/// <summary>
-	/// This is the same growth rule as cpr: capacity * 1.5 with _Newsize as the floor, so 10
-	/// becomes 15. Near the limit it is capped at cqv.
+	/// This is the same growth rule as SharedPtrVectorCalculateGrowth: capacity * 1.5 with _Newsize as the floor, so 10
+	/// becomes 15. Near the limit it is capped at SharedPtrVectorMaxSize.
 	/// </summary>
-	internal unsafe static uint cqu(std.iq* o, uint _Newsize)
+	internal unsafe static uint SharedPtrVectorCalculateGrowth(std.iq* o, uint _Newsize)
 	{
 		uint num = ((uint)((byte*)(*(int*)((byte*)o + 8)) - (byte*)(*(int*)o)) >> 3);
-		uint num2 = cqv(o);
+		uint num2 = SharedPtrVectorMaxSize(o);
 		uint num3 = num >> 1;
 		if (num <= num2 - num3)
 		{
@@ -354,7 +354,7 @@ internal partial class Module1
 		return num2;
 	}
 
-	internal unsafe static uint cqv(std.iq* o)
+	internal unsafe static uint SharedPtrVectorMaxSize(std.iq* o)
 	{
 		return 536870911u;
 	}
@@ -363,7 +363,7 @@ internal partial class Module1
 	/// This moves r into the end slot and zeroes r so ownership does not end up split between two
 	/// elements. The end then moves up by 8.
 	/// </summary>
-	internal unsafe static void cqw(std.ix* o, std.hh* r)
+	internal unsafe static void SharedPtrVectorMoveToEnd(std.ix* o, std.hh* r)
 	{
 		std.hh* ptr = *(std.hh**)((byte*)o + 4);
 		*(int*)ptr = 0;
@@ -379,7 +379,7 @@ internal partial class Module1
 	/// This releases the non-zero second word of each 8-byte element in the range from begin to
 	/// end. An empty range does nothing.
 	/// </summary>
-	internal unsafe static void cqx(std.ix* o)
+	internal unsafe static void SharedPtrVectorDestroyRange(std.ix* o)
 	{
 		std.hh* ptr = *(std.hh**)((byte*)o + 4);
 		std.hh* ptr2 = *(std.hh**)o;
@@ -390,7 +390,7 @@ internal partial class Module1
 				uint num = *(uint*)((byte*)ptr2 + 4);
 				if (num != 0u)
 				{
-					bdj(num);
+					SharedPtrDecrementReference(num);
 				}
 				ptr2 = (std.hh*)((byte*)ptr2 + 8);
 			}
@@ -399,14 +399,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// This has the same limits as cob: the count is checked against 536870911, a zero count gives
+	/// This has the same limits as SharedPtrVectorAllocate: the count is checked against 536870911, a zero count gives
 	/// null, and blocks of 4096 bytes or more come from AllocateAligned.
 	/// </summary>
-	internal unsafe static std.hh* cqy(std.iw* o, uint _Count)
+	internal unsafe static std.hh* SharedPtrVectorAllocate(std.iw* o, uint _Count)
 	{
 		if (_Count > 536870911u)
 		{
-			cea();
+			ThrowVectorTooLong();
 		}
 		uint num = _Count << 3;
 		void* pointer;
@@ -425,12 +425,12 @@ internal partial class Module1
 		return (std.hh*)pointer;
 	}
 
-	internal unsafe static int cra(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o)
+	internal unsafe static int FrequencyGetFrequenciesData(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + 4))).FrequenciesData;
 	}
 
-	internal unsafe static void crb(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o, int frequenciesData)
+	internal unsafe static void FrequencySetFrequenciesData(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o, int frequenciesData)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + 4))).FrequenciesData = frequenciesData;
 	}
@@ -439,32 +439,32 @@ internal partial class Module1
 	/// Class bounds and range are doubles and are passed through unchanged. Nothing here checks
 	/// that the minimum is below the maximum or that the range is positive.
 	/// </summary>
-	internal unsafe static double crd(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static double FrequencyTableDispGetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal;
 	}
 
-	internal unsafe static void cre(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMinVal)
+	internal unsafe static void FrequencyTableDispSetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMinVal)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal = classMinVal;
 	}
 
-	internal unsafe static double crf(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static double FrequencyTableDispGetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal;
 	}
 
-	internal unsafe static void crg(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMaxVal)
+	internal unsafe static void FrequencyTableDispSetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMaxVal)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal = classMaxVal;
 	}
 
-	internal unsafe static double crh(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static double FrequencyTableDispGetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassRange;
 	}
 
-	internal unsafe static void cri(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classRange)
+	internal unsafe static void FrequencyTableDispSetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classRange)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassRange = classRange;
 	}
@@ -474,54 +474,54 @@ internal partial class Module1
 	/// BOOL.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool crj(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete;
 	}
 
-	internal unsafe static void crk(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
+	internal unsafe static void FrequencyTableDispSetFlgDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete = flgDiscrete;
 	}
 
-	internal unsafe static int crl(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static int FrequencyTableDispGetMajorLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MajorLineStyle;
 	}
 
-	internal unsafe static void crm(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int majorLineStyle)
+	internal unsafe static void FrequencyTableDispSetMajorLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int majorLineStyle)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MajorLineStyle = majorLineStyle;
 	}
 
-	internal unsafe static int crn(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static int FrequencyTableDispGetMidLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MidLineStyle;
 	}
 
-	internal unsafe static void cro(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int midLineStyle)
+	internal unsafe static void FrequencyTableDispSetMidLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int midLineStyle)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MidLineStyle = midLineStyle;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool crp(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgTableTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgTableTitleDisplay;
 	}
 
-	internal unsafe static void crq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableTitleDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgTableTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableTitleDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgTableTitleDisplay = flgTableTitleDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool crr(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgClassUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassUnitDisplay;
 	}
 
-	internal unsafe static void crs(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassUnitDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgClassUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassUnitDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassUnitDisplay = flgClassUnitDisplay;
 	}
@@ -530,114 +530,114 @@ internal partial class Module1
 	/// The column label is copied into a new managed string, so later changes to the native string
 	/// do not reach the setting.
 	/// </summary>
-	internal unsafe static void cru(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColName)
+	internal unsafe static void FrequencyTableDispSetClassColName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColName)
 	{
-		string value = bdz(eun((ATL.ah*)classColName), (uint)euo((ATL.ah*)classColName));
+		string value = AnsiToString(CStringGetString((ATL.ah*)classColName), (uint)CStringGetLength((ATL.ah*)classColName));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColName = value;
 	}
 
-	internal unsafe static void crw(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColUnit)
+	internal unsafe static void FrequencyTableDispSetClassColUnit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColUnit)
 	{
-		string value = bdz(eun((ATL.ah*)classColUnit), (uint)euo((ATL.ah*)classColUnit));
+		string value = AnsiToString(CStringGetString((ATL.ah*)classColUnit), (uint)CStringGetLength((ATL.ah*)classColUnit));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColUnit = value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool crx(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgClassValueDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay;
 	}
 
-	internal unsafe static void cry(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgClassValueDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay = flgClassValueDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool crz(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyDisplay;
 	}
 
-	internal unsafe static void csa(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyDisplay = flgFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool csb(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgFrequencyUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay;
 	}
 
-	internal unsafe static void csc(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyUnitDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgFrequencyUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyUnitDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay = flgFrequencyUnitDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool csd(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgFrequencyNameDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyNameDisplay;
 	}
 
-	internal unsafe static void cse(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyNameDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgFrequencyNameDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyNameDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyNameDisplay = flgFrequencyNameDisplay;
 	}
 
-	internal unsafe static void csg(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColName)
+	internal unsafe static void FrequencyTableDispSetFrequencyColName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColName)
 	{
-		string value = bdz(eun((ATL.ah*)frequencyColName), (uint)euo((ATL.ah*)frequencyColName));
+		string value = AnsiToString(CStringGetString((ATL.ah*)frequencyColName), (uint)CStringGetLength((ATL.ah*)frequencyColName));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColName = value;
 	}
 
-	internal unsafe static void csi(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColUnit)
+	internal unsafe static void FrequencyTableDispSetFrequencyColUnit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColUnit)
 	{
-		string value = bdz(eun((ATL.ah*)frequencyColUnit), (uint)euo((ATL.ah*)frequencyColUnit));
+		string value = AnsiToString(CStringGetString((ATL.ah*)frequencyColUnit), (uint)CStringGetLength((ATL.ah*)frequencyColUnit));
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColUnit = value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool csj(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay;
 	}
 
-	internal unsafe static void csk(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgRelativeFrequencyDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgRelativeFrequencyDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay = flgRelativeFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool csl(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgClassValXFrequency(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValXFrequency;
 	}
 
-	internal unsafe static void csm(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValXFrequency)
+	internal unsafe static void FrequencyTableDispSetFlgClassValXFrequency(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValXFrequency)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValXFrequency = flgClassValXFrequency;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool csn(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgCumulativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay;
 	}
 
-	internal unsafe static void cso(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeFrequencyDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgCumulativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeFrequencyDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay = flgCumulativeFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool csp(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static bool FrequencyTableDispGetFlgCumulativeRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay;
 	}
 
-	internal unsafe static void csq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeRelativeFrequencyDisplay)
+	internal unsafe static void FrequencyTableDispSetFlgCumulativeRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeRelativeFrequencyDisplay)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay = flgCumulativeRelativeFrequencyDisplay;
 	}
@@ -646,32 +646,32 @@ internal partial class Module1
 	/// Digit counts are stored exactly as given. No range check is done here, so negative values
 	/// pass through.
 	/// </summary>
-	internal unsafe static int csv(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static int FrequencyTableDispGetClassFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit;
 	}
 
-	internal unsafe static void csw(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classFractionalDigit)
+	internal unsafe static void FrequencyTableDispSetClassFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classFractionalDigit)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit = classFractionalDigit;
 	}
 
-	internal unsafe static int csx(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static int FrequencyTableDispGetClassValueFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValueFractionalDigit;
 	}
 
-	internal unsafe static void csy(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classValueFractionalDigit)
+	internal unsafe static void FrequencyTableDispSetClassValueFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classValueFractionalDigit)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValueFractionalDigit = classValueFractionalDigit;
 	}
 
-	internal unsafe static int csz(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static int FrequencyTableDispGetRelativeFrequencyFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit;
 	}
 
-	internal unsafe static void cta(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int relativeFrequencyFractionalDigit)
+	internal unsafe static void FrequencyTableDispSetRelativeFrequencyFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int relativeFrequencyFractionalDigit)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit = relativeFrequencyFractionalDigit;
 	}
@@ -679,113 +679,113 @@ internal partial class Module1
 	/// <summary>
 	/// Colours cross as 16-bit values and are not converted.
 	/// </summary>
-	internal unsafe static short ctb(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static short FrequencyTableDispGetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RuleLineColor;
 	}
 
-	internal unsafe static void ctc(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short ruleLineColor)
+	internal unsafe static void FrequencyTableDispSetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short ruleLineColor)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RuleLineColor = ruleLineColor;
 	}
 
-	internal unsafe static short ctd(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static short FrequencyTableDispGetHeadColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).HeadColor;
 	}
 
-	internal unsafe static void cte(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short headColor)
+	internal unsafe static void FrequencyTableDispSetHeadColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short headColor)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).HeadColor = headColor;
 	}
 
-	internal unsafe static short ctf(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static short FrequencyTableDispGetClassColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColor;
 	}
 
-	internal unsafe static void ctg(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classColor)
+	internal unsafe static void FrequencyTableDispSetClassColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classColor)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColor = classColor;
 	}
 
-	internal unsafe static short cth(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
+	internal unsafe static short FrequencyTableDispGetClassValColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
 		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValColor;
 	}
 
-	internal unsafe static void cti(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classValColor)
+	internal unsafe static void FrequencyTableDispSetClassValColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classValColor)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValColor = classValColor;
 	}
 
 	/// <summary>
-	/// The colour array is copied into the caller's buffer of buffLength shorts by bhh. The caller
-	/// gets back whatever bhh returns.
+	/// The colour array is copied into the caller's buffer of buffLength shorts by CopyShortArrayToBuffer. The caller
+	/// gets back whatever CopyShortArrayToBuffer returns.
 	/// </summary>
-	internal unsafe static int ctj(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int buffLength)
+	internal unsafe static int FrequencyTableDispGetFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int buffLength)
 	{
 		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
-		return bhh(frequencyColor, buffLength, frequencyTableDisp.FrequencyColor);
+		return CopyShortArrayToBuffer(frequencyColor, buffLength, frequencyTableDisp.FrequencyColor);
 	}
 
 	/// <summary>
 	/// The setting is replaced with an array that CalcValuePtr builds from length shorts at frequencyColor,
 	/// so the caller keeps ownership of its buffer.
 	/// </summary>
-	internal unsafe static void ctk(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int length)
+	internal unsafe static void FrequencyTableDispSetFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int length)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColor = CalcValuePtr(frequencyColor, length);
 	}
 
 	/// <summary>
-	/// This is the same buffer copy as ctj, for the relative-frequency colours.
+	/// This is the same buffer copy as FrequencyTableDispGetFrequencyColor, for the relative-frequency colours.
 	/// </summary>
-	internal unsafe static int ctl(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int buffLength)
+	internal unsafe static int FrequencyTableDispGetRelativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int buffLength)
 	{
 		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
-		return bhh(relativeFrequencyColor, buffLength, frequencyTableDisp.RelativeFrequencyColor);
+		return CopyShortArrayToBuffer(relativeFrequencyColor, buffLength, frequencyTableDisp.RelativeFrequencyColor);
 	}
 
-	internal unsafe static void ctm(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int length)
+	internal unsafe static void FrequencyTableDispSetRelativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int length)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyColor = CalcValuePtr(relativeFrequencyColor, length);
 	}
 
 	/// <summary>
-	/// This is the same buffer copy as ctj, for the class-value × frequency colours.
+	/// This is the same buffer copy as FrequencyTableDispGetFrequencyColor, for the class-value × frequency colours.
 	/// </summary>
-	internal unsafe static int ctn(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int buffLength)
+	internal unsafe static int FrequencyTableDispGetClassValXFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int buffLength)
 	{
 		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
-		return bhh(classValXFrequencyColor, buffLength, frequencyTableDisp.ClassValXFrequencyColor);
+		return CopyShortArrayToBuffer(classValXFrequencyColor, buffLength, frequencyTableDisp.ClassValXFrequencyColor);
 	}
 
-	internal unsafe static void cto(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int length)
+	internal unsafe static void FrequencyTableDispSetClassValXFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int length)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValXFrequencyColor = CalcValuePtr(classValXFrequencyColor, length);
 	}
 
 	/// <summary>
-	/// This is the same buffer copy as ctj, for the cumulative-frequency colours.
+	/// This is the same buffer copy as FrequencyTableDispGetFrequencyColor, for the cumulative-frequency colours.
 	/// </summary>
-	internal unsafe static int ctp(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int buffLength)
+	internal unsafe static int FrequencyTableDispGetCumulativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int buffLength)
 	{
 		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
-		return bhh(cumulativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeFrequencyColor);
+		return CopyShortArrayToBuffer(cumulativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeFrequencyColor);
 	}
 
-	internal unsafe static void ctq(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int length)
+	internal unsafe static void FrequencyTableDispSetCumulativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int length)
 	{
 		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).CumulativeFrequencyColor = CalcValuePtr(cumulativeFrequencyColor, length);
 	}
 
 	/// <summary>
-	/// This is the same buffer copy as ctj, for the cumulative relative-frequency colours.
+	/// This is the same buffer copy as FrequencyTableDispGetFrequencyColor, for the cumulative relative-frequency colours.
 	/// </summary>
-	internal unsafe static int ctr(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeRelativeFrequencyColor, int buffLength)
+	internal unsafe static int FrequencyTableDispGetCumulativeRelativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeRelativeFrequencyColor, int buffLength)
 	{
 		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
-		return bhh(cumulativeRelativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeRelativeFrequencyColor);
+		return CopyShortArrayToBuffer(cumulativeRelativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeRelativeFrequencyColor);
 	}
 }

@@ -139,7 +139,7 @@ internal partial class Module1
         uint buffer = (uint)(*(int*)((byte*)o + 4));
         if (buffer != 0u)
         {
-            bdj(buffer);
+            SharedPtrDecrementReference(buffer);
         }
     }
 
@@ -258,7 +258,7 @@ internal partial class Module1
     {
         // The ATL string is converted with its explicit length, so embedded characters are kept
         // and no terminator is needed.
-        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.CYTETECRirekiPath = bdz(eun((ATL.ah*)rirekiPath), (uint)euo((ATL.ah*)rirekiPath));
+        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.CYTETECRirekiPath = AnsiToString(CStringGetString((ATL.ah*)rirekiPath), (uint)CStringGetLength((ATL.ah*)rirekiPath));
     }
 
     internal static int GetCheckRireki()
@@ -436,7 +436,7 @@ internal partial class Module1
     internal static unsafe int HistogramDispGetLinePlotColor(CHistogramDispProxy* o, short* linePlotColor, int buffLength)
     {
         HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
-        return bhh(linePlotColor, buffLength, disp.LinePlotColor);
+        return CopyShortArrayToBuffer(linePlotColor, buffLength, disp.LinePlotColor);
     }
 
     /// <summary>
@@ -451,7 +451,7 @@ internal partial class Module1
     internal static unsafe int HistogramDispGetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int buffLength)
     {
         HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
-        return bhj(linePlotStyle, buffLength, disp.LinePlotStyle);
+        return CopyIntArrayToBuffer(linePlotStyle, buffLength, disp.LinePlotStyle);
     }
 
     internal static unsafe void HistogramDispSetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int length)
@@ -462,7 +462,7 @@ internal partial class Module1
     internal static unsafe int HistogramDispGetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int buffLength)
     {
         HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
-        return bhj(linePlotMark, buffLength, disp.LinePlotMark);
+        return CopyIntArrayToBuffer(linePlotMark, buffLength, disp.LinePlotMark);
     }
 
     internal static unsafe void HistogramDispSetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int length)
@@ -475,7 +475,7 @@ internal partial class Module1
         HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + 4));
         // The bool flags go out through a separate helper into an int buffer, so each element
         // crosses as a full int, not a byte.
-        return cvp(flgLinePlotDisplay, buffLength, disp.FlgLinePlotDisplay);
+        return CopyBoolArrayToBuffer(flgLinePlotDisplay, buffLength, disp.FlgLinePlotDisplay);
     }
 
     internal static unsafe void HistogramDispSetFlgLinePlotDisplay(CHistogramDispProxy* o, int* flgLinePlotDisplay, int length)
@@ -617,7 +617,7 @@ internal partial class Module1
     {
         // The unit text is built with an explicit length before assignment, the same way as the
         // history path.
-        string unit = bdz(eun((ATL.ah*)frequencyAxisUnit), (uint)euo((ATL.ah*)frequencyAxisUnit));
+        string unit = AnsiToString(CStringGetString((ATL.ah*)frequencyAxisUnit), (uint)CStringGetLength((ATL.ah*)frequencyAxisUnit));
         ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisUnit = unit;
     }
 }

@@ -92,7 +92,7 @@ internal partial class Module1
     {
         // The ATL string is turned into a managed string from its buffer and length before it is
         // assigned.
-        string s = bdz(eun((ATL.ah*)classAxisUnit), (uint)euo((ATL.ah*)classAxisUnit));
+        string s = AnsiToString(CStringGetString((ATL.ah*)classAxisUnit), (uint)CStringGetLength((ATL.ah*)classAxisUnit));
         ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisUnit = s;
     }
 
@@ -200,7 +200,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -251,7 +251,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -259,14 +259,14 @@ internal partial class Module1
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         // Offset 4 is the end of the used slots and offset 8 is the end of storage. When they are
-        // equal the list is full and dbo has to reallocate, so the in-place path never writes past
+        // equal the list is full and StringVectorEmplaceReallocate has to reallocate, so the in-place path never writes past
         // storage.
         if ((int)num != *(int*)((byte*)o + 8))
         {
             return StringVectorEmplaceBackInPlace(o, _Val);
         }
 
-        return dbo(o, num, _Val);
+        return StringVectorEmplaceReallocate(o, num, _Val);
     }
 
     internal static unsafe void DestroyStringVectorHolder(std.jk* o)
@@ -276,7 +276,7 @@ internal partial class Module1
         std.jj* ptr = (std.jj*)(*(int*)((byte*)o + 12));
         if (ptr != null)
         {
-            dbt(ptr);
+            StringVectorTidy(ptr);
             delete((void*)ptr, 12u);
         }
     }
@@ -286,7 +286,7 @@ internal partial class Module1
         std.jj* ptr = (std.jj*)(*(int*)o);
         if (ptr != null)
         {
-            dbt(ptr);
+            StringVectorTidy(ptr);
             delete((void*)ptr, 12u);
         }
     }
@@ -299,7 +299,7 @@ internal partial class Module1
     {
         // The string is copied into the first free slot before the end pointer advances by one
         // 4-byte slot. The returned pointer is the slot just filled.
-        euu((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        CStringCopyConstruct((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
         int num = *(int*)((byte*)o + 4);
         ATL.k* result = (ATL.k*)num;
         *(int*)((byte*)o + 4) = num + 4;
@@ -340,13 +340,13 @@ internal partial class Module1
 
     internal static unsafe void StringVectorConstructAtEnd(std.jn* o, ATL.k* _Val)
     {
-        euu((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        CStringCopyConstruct((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
         *(int*)((byte*)o + 4) += 4;
     }
 
     internal static unsafe void StringVectorCopyAtEnd(std.jn* o, ATL.k* _Val)
     {
-        euu((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        CStringCopyConstruct((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
         *(int*)((byte*)o + 4) += 4;
     }
 
@@ -359,7 +359,7 @@ internal partial class Module1
         ATL.k* ptr = (ATL.k*)(*(int*)((byte*)o + 4));
         for (ATL.k* ptr2 = (ATL.k*)(*(int*)o); ptr2 != ptr; ptr2 = (ATL.k*)((byte*)ptr2 + 4))
         {
-            eum(ptr2);
+            CStringDestroy(ptr2);
         }
     }
 
@@ -369,7 +369,7 @@ internal partial class Module1
         // request a too-small block.
         if (_Count > 1073741823u)
         {
-            cea();
+            ThrowVectorTooLong();
         }
 
         // For example, 3 slots are 12 bytes. Blocks of 4096 bytes or more take the AllocateAligned path and
@@ -404,7 +404,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -413,24 +413,24 @@ internal partial class Module1
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
     internal static unsafe std.jr* SharedPtrVectorEmplaceBack(std.jq* o, std.jr* _Val)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
-        // When there is spare capacity, the element is built in place at the end. Otherwise dcv
+        // When there is spare capacity, the element is built in place at the end. Otherwise SharedPtrVectorEmplaceReallocate
         // reallocates. Each slot is 8 bytes.
         if ((int)num != *(int*)((byte*)o + 8))
         {
-            dcw((std.jr*)(*(int*)((byte*)o + 4)), _Val);
+            SharedPtrCopyConstruct((std.jr*)(*(int*)((byte*)o + 4)), _Val);
             std.jr* ptr = (std.jr*)(*(int*)((byte*)o + 4));
             *(int*)((byte*)o + 4) = (int)ptr + 8;
             return ptr;
         }
 
-        return dcv(o, num, _Val);
+        return SharedPtrVectorEmplaceReallocate(o, num, _Val);
     }
 
     internal static unsafe void DestroySharedPtrVectorHolder(std.ju* o)
@@ -440,7 +440,7 @@ internal partial class Module1
         std.jq* ptr = (std.jq*)(*(int*)((byte*)o + 12));
         if (ptr != null)
         {
-            ddb(ptr);
+            SharedPtrVectorTidy(ptr);
             delete((void*)ptr, 12u);
         }
     }
@@ -450,7 +450,7 @@ internal partial class Module1
         std.jq* ptr = (std.jq*)(*(int*)o);
         if (ptr != null)
         {
-            ddb(ptr);
+            SharedPtrVectorTidy(ptr);
             delete((void*)ptr, 12u);
         }
     }
@@ -515,7 +515,7 @@ internal partial class Module1
             uint num = (uint)(*(int*)((byte*)ptr2 + 4));
             if (num != 0U)
             {
-                bdj(num);
+                SharedPtrDecrementReference(num);
             }
         }
     }
@@ -526,7 +526,7 @@ internal partial class Module1
         // request a too-small block.
         if (_Count > 536870911u)
         {
-            cea();
+            ThrowVectorTooLong();
         }
 
         // For example, 600 slots are 4800 bytes, which is at least 4096 and so goes to AllocateAligned. Zero
@@ -554,7 +554,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -621,7 +621,7 @@ internal partial class Module1
 
     internal static unsafe void BookmarkSetTitle(CPdfBookmark* o, ATL.k* title)
     {
-        eut((ATL.k*)o, title);
+        CStringAssign((ATL.k*)o, title);
     }
 
     internal static unsafe int BookmarkGetPage(CPdfBookmark* o)
@@ -639,9 +639,9 @@ internal partial class Module1
     {
         // The title, the page at offset 4 and the shared pointer at offset 8 are copied in that
         // order. The child list is shared with the source, not duplicated.
-        eut((ATL.k*)o, (ATL.k*)source);
+        CStringAssign((ATL.k*)o, (ATL.k*)source);
         *(int*)((byte*)o + 4) = *(int*)((byte*)source + 4);
-        den((std.kd*)((byte*)o + 8), (std.kd*)((byte*)source + 8));
+        SharedPtrAssign((std.kd*)((byte*)o + 8), (std.kd*)((byte*)source + 8));
         return o;
     }
 
@@ -650,7 +650,7 @@ internal partial class Module1
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
@@ -659,33 +659,33 @@ internal partial class Module1
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
         {
-            bdj(num);
+            SharedPtrDecrementReference(num);
         }
     }
 
     internal static unsafe std.kg* BookmarkPtrVectorEmplaceBack(std.kf* o, std.kg* _Val)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
-        // When there is spare capacity, the element is built in place at the end. Otherwise dfc
+        // When there is spare capacity, the element is built in place at the end. Otherwise BookmarkPtrVectorEmplaceReallocate
         // reallocates. Each slot is 8 bytes.
         if ((int)num != *(int*)((byte*)o + 8))
         {
-            dfe((std.kg*)(*(int*)((byte*)o + 4)), _Val);
+            SharedPtrCopyConstruct((std.kg*)(*(int*)((byte*)o + 4)), _Val);
             std.kg* ptr = (std.kg*)(*(int*)((byte*)o + 4));
             *(int*)((byte*)o + 4) = (int)ptr + 8;
             return ptr;
         }
 
-        return dfc(o, num, _Val);
+        return BookmarkPtrVectorEmplaceReallocate(o, num, _Val);
     }
 
     internal static unsafe void DestroyBookmarkHolder(std.kh* o)
     {
-        // The bookmark is destroyed and freed through dex with flag 1. A null pointer is skipped.
+        // The bookmark is destroyed and freed through BookmarkDestroy with flag 1. A null pointer is skipped.
         CPdfBookmark* ptr = (CPdfBookmark*)(*(int*)((byte*)o + 12));
         if (ptr != null)
         {
-            dex(ptr, 1u);
+            BookmarkDestroy(ptr, 1u);
         }
     }
 
@@ -694,7 +694,7 @@ internal partial class Module1
         CPdfBookmark* ptr = (CPdfBookmark*)(*(int*)o);
         if (ptr != null)
         {
-            dex(ptr, 1u);
+            BookmarkDestroy(ptr, 1u);
         }
     }
 
@@ -705,7 +705,7 @@ internal partial class Module1
         std.kf* ptr = (std.kf*)(*(int*)((byte*)o + 12));
         if (ptr != null)
         {
-            dfj(ptr);
+            BookmarkPtrVectorTidy(ptr);
             delete((void*)ptr, 12u);
         }
     }
@@ -715,7 +715,7 @@ internal partial class Module1
         std.kf* ptr = (std.kf*)(*(int*)o);
         if (ptr != null)
         {
-            dfj(ptr);
+            BookmarkPtrVectorTidy(ptr);
             delete((void*)ptr, 12u);
         }
     }
@@ -788,7 +788,7 @@ internal partial class Module1
             uint num = (uint)(*(int*)((byte*)ptr2 + 4));
             if (num != 0U)
             {
-                bdj(num);
+                SharedPtrDecrementReference(num);
             }
         }
     }
@@ -798,7 +798,7 @@ internal partial class Module1
         // The count is rejected before _Count << 3 can wrap.
         if (_Count > 536870911u)
         {
-            cea();
+            ThrowVectorTooLong();
         }
 
         // 8 bytes per slot. Sizes of 4096 bytes or more take AllocateAligned, smaller nonzero sizes take @new,
@@ -826,47 +826,47 @@ internal partial class Module1
         // The settings are laid out as consecutive 4-byte string slots: file path at 0, then
         // title, subject, author, keywords, creator, producer, owner password and user password at
         // 4 through 32.
-        eut((ATL.k*)o, pdfFilePath);
+        CStringAssign((ATL.k*)o, pdfFilePath);
     }
 
     internal static unsafe void PdfSettingsSetTitle(CPdfSettings* o, ATL.k* title)
     {
-        eut((ATL.k*)((byte*)o + 4), title);
+        CStringAssign((ATL.k*)((byte*)o + 4), title);
     }
 
     internal static unsafe void PdfSettingsSetSubject(CPdfSettings* o, ATL.k* subject)
     {
-        eut((ATL.k*)((byte*)o + 8), subject);
+        CStringAssign((ATL.k*)((byte*)o + 8), subject);
     }
 
     internal static unsafe void PdfSettingsSetAuthor(CPdfSettings* o, ATL.k* author)
     {
-        eut((ATL.k*)((byte*)o + 12), author);
+        CStringAssign((ATL.k*)((byte*)o + 12), author);
     }
 
     internal static unsafe void PdfSettingsSetKeywords(CPdfSettings* o, ATL.k* keywords)
     {
-        eut((ATL.k*)((byte*)o + 16), keywords);
+        CStringAssign((ATL.k*)((byte*)o + 16), keywords);
     }
 
     internal static unsafe void PdfSettingsSetCreator(CPdfSettings* o, ATL.k* creator)
     {
-        eut((ATL.k*)((byte*)o + 20), creator);
+        CStringAssign((ATL.k*)((byte*)o + 20), creator);
     }
 
     internal static unsafe void PdfSettingsSetProducer(CPdfSettings* o, ATL.k* producer)
     {
-        eut((ATL.k*)((byte*)o + 24), producer);
+        CStringAssign((ATL.k*)((byte*)o + 24), producer);
     }
 
     internal static unsafe void PdfSettingsSetOwnerPassword(CPdfSettings* o, ATL.k* ownerPassword)
     {
-        eut((ATL.k*)((byte*)o + 28), ownerPassword);
+        CStringAssign((ATL.k*)((byte*)o + 28), ownerPassword);
     }
 
     internal static unsafe void PdfSettingsSetUserPassword(CPdfSettings* o, ATL.k* userPassword)
     {
-        eut((ATL.k*)((byte*)o + 32), userPassword);
+        CStringAssign((ATL.k*)((byte*)o + 32), userPassword);
     }
 
     internal static unsafe CPdfSettings.PDF_PERMISSION_FLAGS PdfSettingsGetPermissions(CPdfSettings* o)

@@ -11,27 +11,27 @@ internal partial class Module1 {
     /// Each proxy keeps a handle to its managed object at offset 4; GetObject resolves it and the cast
     /// fails if the object is of another type.
     /// </summary>
-    internal static unsafe void dri(CPrintXMLControllerProxy* o) {
+    internal static unsafe void PrintXMLControllerClearHeaders(CPrintXMLControllerProxy* o) {
         ((PrintController)GetObject((p*)((byte*)o + 4))).ClearHeaders();
     }
 
-    internal static unsafe int drj(CPrintXMLControllerProxy* o) {
+    internal static unsafe int PrintXMLControllerAddFooter(CPrintXMLControllerProxy* o) {
         return ((PrintController)GetObject((p*)((byte*)o + 4))).AddFooter();
     }
 
-    internal static unsafe void drk(CPrintXMLControllerProxy* o) {
+    internal static unsafe void PrintXMLControllerClearFooters(CPrintXMLControllerProxy* o) {
         ((PrintController)GetObject((p*)((byte*)o + 4))).ClearFooters();
     }
 
-    internal static unsafe int drl(CPrintXMLControllerProxy* o) {
+    internal static unsafe int PrintXMLControllerAddProblem(CPrintXMLControllerProxy* o) {
         return ((PrintController)GetObject((p*)((byte*)o + 4))).AddProblem();
     }
 
-    internal static unsafe int drm(CPrintXMLControllerProxy* o) {
+    internal static unsafe int PrintXMLControllerAddBreak(CPrintXMLControllerProxy* o) {
         return ((PrintController)GetObject((p*)((byte*)o + 4))).AddBreak();
     }
 
-    internal static unsafe void dro(CPrintXMLControllerProxy* o) {
+    internal static unsafe void PrintXMLControllerClearProblems(CPrintXMLControllerProxy* o) {
         ((PrintController)GetObject((p*)((byte*)o + 4))).ClearProblems();
     }
 
@@ -40,22 +40,22 @@ internal partial class Module1 {
     /// copied through the string assignment helper and the flag at offset 60 copied as a single
     /// byte.
     /// </summary>
-    internal static unsafe CProblemInfoProxy* drq(CProblemInfoProxy* o, CProblemInfoProxy* r) {
+    internal static unsafe CProblemInfoProxy* ProblemInfoAssign(CProblemInfoProxy* o, CProblemInfoProxy* r) {
         var dst = (byte*)o;
         var src = (byte*)r;
         *(int*)(dst + 4) = *(int*)(src + 4); // ProblemFileType
-        eut((ATL.k*)(dst + 8), (ATL.k*)(src + 8)); // Title
-        eut((ATL.k*)(dst + 12), (ATL.k*)(src + 12)); // TitleHeader
-        eut((ATL.k*)(dst + 16), (ATL.k*)(src + 16)); // IdxBasePath
-        eut((ATL.k*)(dst + 20), (ATL.k*)(src + 20)); // PathName
-        eut((ATL.k*)(dst + 24), (ATL.k*)(src + 24)); // Path
-        eut((ATL.k*)(dst + 28), (ATL.k*)(src + 28)); // FileName
+        CStringAssign((ATL.k*)(dst + 8), (ATL.k*)(src + 8)); // Title
+        CStringAssign((ATL.k*)(dst + 12), (ATL.k*)(src + 12)); // TitleHeader
+        CStringAssign((ATL.k*)(dst + 16), (ATL.k*)(src + 16)); // IdxBasePath
+        CStringAssign((ATL.k*)(dst + 20), (ATL.k*)(src + 20)); // PathName
+        CStringAssign((ATL.k*)(dst + 24), (ATL.k*)(src + 24)); // Path
+        CStringAssign((ATL.k*)(dst + 28), (ATL.k*)(src + 28)); // FileName
         *(int*)(dst + 32) = *(int*)(src + 32); // OldIndex
-        eut((ATL.k*)(dst + 36), (ATL.k*)(src + 36)); // OriginalSource
-        eut((ATL.k*)(dst + 40), (ATL.k*)(src + 40)); // InformationXmlData
-        eut((ATL.k*)(dst + 44), (ATL.k*)(src + 44)); // ConditionXmlData
-        eut((ATL.k*)(dst + 48), (ATL.k*)(src + 48)); // Author
-        eut((ATL.k*)(dst + 52), (ATL.k*)(src + 52)); // OriginalAuthor
+        CStringAssign((ATL.k*)(dst + 36), (ATL.k*)(src + 36)); // OriginalSource
+        CStringAssign((ATL.k*)(dst + 40), (ATL.k*)(src + 40)); // InformationXmlData
+        CStringAssign((ATL.k*)(dst + 44), (ATL.k*)(src + 44)); // ConditionXmlData
+        CStringAssign((ATL.k*)(dst + 48), (ATL.k*)(src + 48)); // Author
+        CStringAssign((ATL.k*)(dst + 52), (ATL.k*)(src + 52)); // OriginalAuthor
         *(int*)(dst + 56) = *(int*)(src + 56); // SimilarSearchStatus
         *(dst + 60) = *(src + 60); // IsEmpty
         return o;
@@ -65,139 +65,139 @@ internal partial class Module1 {
     /// Resets to defaults: file type 3, OldIndex -1 for no previous index, status 0 and not empty.
     /// Path, OriginalSource, ConditionXmlData, Author and OriginalAuthor are not touched here.
     /// </summary>
-    internal static unsafe void drt(CProblemInfoProxy* o) {
+    internal static unsafe void ProblemInfoClear(CProblemInfoProxy* o) {
         var dst = (byte*)o;
         *(int*)(dst + 4) = 3; // ProblemFileType
-        evk((ATL.ah*)(dst + 8)); // Title
-        evk((ATL.ah*)(dst + 12)); // TitleHeader
-        evk((ATL.ah*)(dst + 16)); // IdxBasePath
-        evk((ATL.ah*)(dst + 20)); // PathName
-        evk((ATL.ah*)(dst + 28)); // FileName
+        CStringEmpty((ATL.ah*)(dst + 8)); // Title
+        CStringEmpty((ATL.ah*)(dst + 12)); // TitleHeader
+        CStringEmpty((ATL.ah*)(dst + 16)); // IdxBasePath
+        CStringEmpty((ATL.ah*)(dst + 20)); // PathName
+        CStringEmpty((ATL.ah*)(dst + 28)); // FileName
         *(int*)(dst + 32) = -1; // OldIndex
-        evk((ATL.ah*)(dst + 40)); // InformationXmlData
+        CStringEmpty((ATL.ah*)(dst + 40)); // InformationXmlData
         *(int*)(dst + 56) = 0; // SimilarSearchStatus
         *(sbyte*)(dst + 60) = 0; // IsEmpty
     }
 
-    internal static unsafe CProblemInfoProxy.tagProblemFileType dru(CProblemInfoProxy* o) {
+    internal static unsafe CProblemInfoProxy.tagProblemFileType ProblemInfoGetProblemFileType(CProblemInfoProxy* o) {
         return (CProblemInfoProxy.tagProblemFileType)(*(int*)((byte*)o + 4));
     }
 
-    internal static unsafe void drv(CProblemInfoProxy* o, CProblemInfoProxy.tagProblemFileType problemFileType) {
+    internal static unsafe void ProblemInfoSetProblemFileType(CProblemInfoProxy* o, CProblemInfoProxy.tagProblemFileType problemFileType) {
         *(int*)((byte*)o + 4) = (int)problemFileType;
     }
 
-    internal static unsafe ATL.k* drw(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetTitle(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 8);
     }
 
-    internal static unsafe void drx(CProblemInfoProxy* o, ATL.k* title) {
-        eut((ATL.k*)((byte*)o + 8), title);
+    internal static unsafe void ProblemInfoSetTitle(CProblemInfoProxy* o, ATL.k* title) {
+        CStringAssign((ATL.k*)((byte*)o + 8), title);
     }
 
-    internal static unsafe ATL.k* dry(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetTitleHeader(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 12);
     }
 
-    internal static unsafe void drz(CProblemInfoProxy* o, ATL.k* titleHeader) {
-        eut((ATL.k*)((byte*)o + 12), titleHeader);
+    internal static unsafe void ProblemInfoSetTitleHeader(CProblemInfoProxy* o, ATL.k* titleHeader) {
+        CStringAssign((ATL.k*)((byte*)o + 12), titleHeader);
     }
 
-    internal static unsafe ATL.k* dsa(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetIdxBasePath(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 16);
     }
 
-    internal static unsafe void dsb(CProblemInfoProxy* o, ATL.k* idxBasePath) {
-        eut((ATL.k*)((byte*)o + 16), idxBasePath);
+    internal static unsafe void ProblemInfoSetIdxBasePath(CProblemInfoProxy* o, ATL.k* idxBasePath) {
+        CStringAssign((ATL.k*)((byte*)o + 16), idxBasePath);
     }
 
-    internal static unsafe ATL.k* dsc(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetPathName(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 20);
     }
 
-    internal static unsafe void dsd(CProblemInfoProxy* o, ATL.k* pathName) {
-        eut((ATL.k*)((byte*)o + 20), pathName);
+    internal static unsafe void ProblemInfoSetPathName(CProblemInfoProxy* o, ATL.k* pathName) {
+        CStringAssign((ATL.k*)((byte*)o + 20), pathName);
     }
 
-    internal static unsafe ATL.k* dse(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetPath(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 24);
     }
 
-    internal static unsafe void dsf(CProblemInfoProxy* o, ATL.k* path) {
-        eut((ATL.k*)((byte*)o + 24), path);
+    internal static unsafe void ProblemInfoSetPath(CProblemInfoProxy* o, ATL.k* path) {
+        CStringAssign((ATL.k*)((byte*)o + 24), path);
     }
 
-    internal static unsafe ATL.k* dsg(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetFileName(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 28);
     }
 
-    internal static unsafe void dsh(CProblemInfoProxy* o, ATL.k* fileName) {
-        eut((ATL.k*)((byte*)o + 28), fileName);
+    internal static unsafe void ProblemInfoSetFileName(CProblemInfoProxy* o, ATL.k* fileName) {
+        CStringAssign((ATL.k*)((byte*)o + 28), fileName);
     }
 
-    internal static unsafe int dsi(CProblemInfoProxy* o) {
+    internal static unsafe int ProblemInfoGetOldIndex(CProblemInfoProxy* o) {
         return *(int*)((byte*)o + 32);
     }
 
-    internal static unsafe void dsj(CProblemInfoProxy* o, int oldIndex) {
+    internal static unsafe void ProblemInfoSetOldIndex(CProblemInfoProxy* o, int oldIndex) {
         *(int*)((byte*)o + 32) = oldIndex;
     }
 
-    internal static unsafe ATL.k* dsk(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetOriginalSource(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 36);
     }
 
-    internal static unsafe void dsl(CProblemInfoProxy* o, ATL.k* originalSource) {
-        eut((ATL.k*)((byte*)o + 36), originalSource);
+    internal static unsafe void ProblemInfoSetOriginalSource(CProblemInfoProxy* o, ATL.k* originalSource) {
+        CStringAssign((ATL.k*)((byte*)o + 36), originalSource);
     }
 
-    internal static unsafe ATL.k* dsm(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetInformationXmlData(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 40);
     }
 
-    internal static unsafe void dsn(CProblemInfoProxy* o, ATL.k* informationXmlData) {
-        eut((ATL.k*)((byte*)o + 40), informationXmlData);
+    internal static unsafe void ProblemInfoSetInformationXmlData(CProblemInfoProxy* o, ATL.k* informationXmlData) {
+        CStringAssign((ATL.k*)((byte*)o + 40), informationXmlData);
     }
 
-    internal static unsafe ATL.k* dso(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetConditionXmlData(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 44);
     }
 
-    internal static unsafe void dsp(CProblemInfoProxy* o, ATL.k* conditionXmlData) {
-        eut((ATL.k*)((byte*)o + 44), conditionXmlData);
+    internal static unsafe void ProblemInfoSetConditionXmlData(CProblemInfoProxy* o, ATL.k* conditionXmlData) {
+        CStringAssign((ATL.k*)((byte*)o + 44), conditionXmlData);
     }
 
-    internal static unsafe ATL.k* dsq(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetAuthor(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 48);
     }
 
-    internal static unsafe void dsr(CProblemInfoProxy* o, ATL.k* author) {
-        eut((ATL.k*)((byte*)o + 48), author);
+    internal static unsafe void ProblemInfoSetAuthor(CProblemInfoProxy* o, ATL.k* author) {
+        CStringAssign((ATL.k*)((byte*)o + 48), author);
     }
 
-    internal static unsafe ATL.k* dss(CProblemInfoProxy* o) {
+    internal static unsafe ATL.k* ProblemInfoGetOriginalAuthor(CProblemInfoProxy* o) {
         return (ATL.k*)((byte*)o + 52);
     }
 
-    internal static unsafe void dst(CProblemInfoProxy* o, ATL.k* originalAuthor) {
-        eut((ATL.k*)((byte*)o + 52), originalAuthor);
+    internal static unsafe void ProblemInfoSetOriginalAuthor(CProblemInfoProxy* o, ATL.k* originalAuthor) {
+        CStringAssign((ATL.k*)((byte*)o + 52), originalAuthor);
     }
 
-    internal static unsafe CProblemInfoProxy.tagSimilarProblemSearchStatus dsu(CProblemInfoProxy* o) {
+    internal static unsafe CProblemInfoProxy.tagSimilarProblemSearchStatus ProblemInfoGetSimilarSearchStatus(CProblemInfoProxy* o) {
         return (CProblemInfoProxy.tagSimilarProblemSearchStatus)(*(int*)((byte*)o + 56));
     }
 
-    internal static unsafe void dsv(CProblemInfoProxy* o, CProblemInfoProxy.tagSimilarProblemSearchStatus similarSearchStatus) {
+    internal static unsafe void ProblemInfoSetSimilarSearchStatus(CProblemInfoProxy* o, CProblemInfoProxy.tagSimilarProblemSearchStatus similarSearchStatus) {
         *(int*)((byte*)o + 56) = (int)similarSearchStatus;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dsw(CProblemInfoProxy* o) {
+    internal static unsafe bool ProblemInfoIsEmpty(CProblemInfoProxy* o) {
         // Reads the flag as a raw byte so that any non-zero value counts as true.
         return *((byte*)o + 60) != 0;
     }
 
-    internal static unsafe void dsx(CProblemInfoProxy* o, [MarshalAs(UnmanagedType.U1)] bool isEmpty) {
+    internal static unsafe void ProblemInfoSetIsEmpty(CProblemInfoProxy* o, [MarshalAs(UnmanagedType.U1)] bool isEmpty) {
         *(bool*)((byte*)o + 60) = isEmpty;
     }
 
@@ -205,66 +205,66 @@ internal partial class Module1 {
     /// Copying the reader proxy copies only the managed object handle, so both proxies then refer
     /// to the same ProblemReader.
     /// </summary>
-    internal static unsafe CProblemReaderProxy* dsz(CProblemReaderProxy* o, CProblemReaderProxy* r) {
+    internal static unsafe CProblemReaderProxy* ProblemReaderAssign(CProblemReaderProxy* o, CProblemReaderProxy* r) {
         ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
     }
 
-    internal static unsafe void dtd(CProblemReaderProxy* o, ATL.k* idxBasePath) {
+    internal static unsafe void ProblemReaderSetIdxBasePath(CProblemReaderProxy* o, ATL.k* idxBasePath) {
         // Builds a managed string from the native string's buffer and length, so embedded
         // characters are kept and no terminator is needed.
-        var netStr = bdz(eun((ATL.ah*)idxBasePath), (uint)euo((ATL.ah*)idxBasePath));
+        var netStr = AnsiToString(CStringGetString((ATL.ah*)idxBasePath), (uint)CStringGetLength((ATL.ah*)idxBasePath));
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.IdxBasePath = netStr;
     }
 
-    internal static unsafe void dtf(CProblemReaderProxy* o, ATL.k* pathName) {
-        var netStr = bdz(eun((ATL.ah*)pathName), (uint)euo((ATL.ah*)pathName));
+    internal static unsafe void ProblemReaderSetPathName(CProblemReaderProxy* o, ATL.k* pathName) {
+        var netStr = AnsiToString(CStringGetString((ATL.ah*)pathName), (uint)CStringGetLength((ATL.ah*)pathName));
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.PathName = netStr;
     }
 
-    internal static unsafe void dth(CProblemReaderProxy* o, ATL.k* fileName) {
-        var netStr = bdz(eun((ATL.ah*)fileName), (uint)euo((ATL.ah*)fileName));
+    internal static unsafe void ProblemReaderSetFileName(CProblemReaderProxy* o, ATL.k* fileName) {
+        var netStr = AnsiToString(CStringGetString((ATL.ah*)fileName), (uint)CStringGetLength((ATL.ah*)fileName));
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.FileName = netStr;
     }
 
-    internal static unsafe void dtj(CProblemReaderProxy* o, ATL.k* extractDataDirictory) {
-        var netStr = bdz(eun((ATL.ah*)extractDataDirictory), (uint)euo((ATL.ah*)extractDataDirictory));
+    internal static unsafe void ProblemReaderSetExtractDataDirectory(CProblemReaderProxy* o, ATL.k* extractDataDirictory) {
+        var netStr = AnsiToString(CStringGetString((ATL.ah*)extractDataDirictory), (uint)CStringGetLength((ATL.ah*)extractDataDirictory));
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.ExtractDataDirectory = netStr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dtm(CProblemReaderProxy* o) {
+    internal static unsafe bool ProblemReaderIsZipIdx(CProblemReaderProxy* o) {
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         return m.IsZipIdx;
     }
 
-    internal static unsafe void dtn(CProblemReaderProxy* o) {
+    internal static unsafe void ProblemReaderExtract(CProblemReaderProxy* o) {
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.Extract();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dto(CProblemReaderProxy* o) {
+    internal static unsafe bool ProblemReaderExistsFile(CProblemReaderProxy* o) {
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         return m.ExistsFile;
     }
 
-    internal static unsafe void dtp(CProblemReaderProxy* o) {
+    internal static unsafe void ProblemReaderDeleteExtractedFiles(CProblemReaderProxy* o) {
         var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
         m.DeleteExtractedFiles();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dtr(CRelativeFrequencyDataProxy* o) {
+    internal static unsafe bool RelativeFrequencyDataGetFlgInputRelativeFrequency(CRelativeFrequencyDataProxy* o) {
         var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + 4));
         return m.FlgInputRelativeFrequency;
     }
 
-    internal static unsafe void dts(CRelativeFrequencyDataProxy* o,
+    internal static unsafe void RelativeFrequencyDataSetFlgInputRelativeFrequency(CRelativeFrequencyDataProxy* o,
             [MarshalAs(UnmanagedType.U1)] bool flgInputRelativeFrequency) {
         var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + 4));
         m.FlgInputRelativeFrequency = flgInputRelativeFrequency;
@@ -274,7 +274,7 @@ internal partial class Module1 {
     /// Destroys every inner vector, stepping 12 bytes per element, then sets last back to first so
     /// the outer vector is empty but keeps its capacity.
     /// </summary>
-    internal static unsafe void dtv(std.kq* o) {
+    internal static unsafe void DoubleVectorVectorClear(std.kq* o) {
         var _First = *(std.ks**)o; // o->_Myfirst
         var _Last = *(std.ks**)((byte*)o + 4); // o->_Mylast
         if (_First != _Last) {
@@ -282,7 +282,7 @@ internal partial class Module1 {
             var _UFirstf = _First;
             if (_UFirstf != _UFirst) {
                 do {
-                    dua(_UFirstf);
+                    DoubleVectorTidy(_UFirstf);
                     _UFirstf = (std.ks*)((byte*)_UFirstf + 12);
                 } while (_UFirstf != _UFirst);
             }
@@ -290,11 +290,11 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void dtw(std.ks* o) {
-        dua(o);
+    internal static unsafe void DoubleVectorDestroy(std.ks* o) {
+        DoubleVectorTidy(o);
     }
 
-    internal static unsafe std.ks* dtx(std.ks* o) {
+    internal static unsafe std.ks* DoubleVectorConstruct(std.ks* o) {
         // o->_Myfirst = null;
         *(double**)o = null;
         // o->_Mylast = null;
@@ -308,53 +308,53 @@ internal partial class Module1 {
     /// Appends in place when last has not reached end; otherwise takes the reallocating path, which
     /// needs the current last as the insert position.
     /// </summary>
-    internal static unsafe std.ks* dty(std.kq* o, std.ks* origParam) {
+    internal static unsafe std.ks* DoubleVectorVectorEmplaceBack(std.kq* o, std.ks* origParam) {
         var _Mylast = *(std.ks**)((byte*)o + 4);
         if (_Mylast != *(std.ks**)((byte*)o + 8)) // o->_Myend
-            return dub(o, origParam);
-        return duc(o, _Mylast, origParam);
+            return DoubleVectorVectorEmplaceBackInPlace(o, origParam);
+        return DoubleVectorVectorEmplaceReallocate(o, _Mylast, origParam);
     }
 
     /// <summary>
     /// Same append choice for a vector of doubles: in place while capacity remains, otherwise
     /// reallocate.
     /// </summary>
-    internal static unsafe double* dtz(std.ks* o, double* origParam) {
+    internal static unsafe double* DoubleVectorEmplaceBack(std.ks* o, double* origParam) {
         var _Mylast = *(double**)((byte*)o + 4);
         if (_Mylast != *(double**)((byte*)o + 8)) // o->_Myend
-            return dud(o, origParam);
-        return due(o, _Mylast, origParam);
+            return DoubleVectorEmplaceBackInPlace(o, origParam);
+        return DoubleVectorEmplaceReallocate(o, _Mylast, origParam);
     }
 
     /// <summary>
     /// Copy-constructs the new element at last before bumping last, so a failed copy leaves the
     /// size unchanged.
     /// </summary>
-    internal static unsafe std.ks* dub(std.kq* o, std.ks* origParam) {
+    internal static unsafe std.ks* DoubleVectorVectorEmplaceBackInPlace(std.kq* o, std.ks* origParam) {
         var _Ptr = *(std.ks**)((byte*)o + 4); // o->_Mylast
-        dtx(_Ptr, origParam);
+        DoubleVectorConstruct(_Ptr, origParam);
         var _Res = *(std.ks**)((byte*)o + 4); // o->_Mylast
         *(std.ks**)((byte*)o + 4) = (std.ks*)((byte*)_Res + 12); // o->_Mylast += 1;
         return _Res;
     }
 
-    internal static unsafe std.kr* duf(std.kr* o, std.ks* _Parg, std._Container_base0* _Pvector) {
+    internal static unsafe std.kr* DoubleVectorVectorIteratorConstruct(std.kr* o, std.ks* _Parg, std._Container_base0* _Pvector) {
         *(std.ks**)o = _Parg;
         return o;
     }
 
-    internal static unsafe double* duh(double* _First, double* _Last, double* _Dest, std.ku* __formal) {
-        dut(_First, _Last, _Dest);
+    internal static unsafe double* DoubleVectorUninitializedMove(double* _First, double* _Last, double* _Dest, std.ku* __formal) {
+        DoubleVectorCopyMemmove(_First, _Last, _Dest);
         // Returns the end of the copied range, one past the last double written.
         return (double*)((byte*)_Dest + ((byte*)_Last - (byte*)_First));
     }
 
-    internal static unsafe uint dum(std.kq* o, uint _Newsize) {
+    internal static unsafe uint DoubleVectorVectorCalculateGrowth(std.kq* o, uint _Newsize) {
         // Element count here is capacity in 12-byte vector headers (end minus first over 12); the
         // growth rule adds half again, e.g. old capacity 10 gives 15, unless the requested size is
         // larger, and returns the maximum count when growing would pass it.
         var _Oldsize = (uint)((*(byte**)((byte*)o + 8) - *(byte**)o) / 12);
-        var _Count = dun(o);
+        var _Count = DoubleVectorVectorMaxSize(o);
         var _Half = _Oldsize >> 1;
         // Written as old > max - half rather than old + half > max so the sum cannot overflow a
         // uint.
@@ -366,17 +366,17 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe uint dun(std.kq* o) {
+    internal static unsafe uint DoubleVectorVectorMaxSize(std.kq* o) {
         // Largest count of 12-byte elements whose byte size still fits in 32 bits: 357913941 * 12
         // is just under 2^32.
         return 357913941u;
     }
 
-    internal static unsafe uint duq(std.ks* o, uint _Newsize) {
+    internal static unsafe uint DoubleVectorCalculateGrowth(std.ks* o, uint _Newsize) {
         // Same growth rule for a double buffer: capacity is bytes over 8, so 10 doubles grows to
         // 15, or to the requested size if that is larger, capped at the maximum count.
         var _Oldsize = (uint)((*(byte**)((byte*)o + 8) - *(byte**)o) >> 3);
-        var _Count = dur(o);
+        var _Count = DoubleVectorMaxSize(o);
         var _Half = _Oldsize >> 1;
         if (_Oldsize > _Count - _Half) {
             return _Count;
@@ -386,7 +386,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe uint dur(std.ks* o) {
+    internal static unsafe uint DoubleVectorMaxSize(std.ks* o) {
         // Largest count of 8-byte doubles whose byte size fits in 32 bits: 536870911 * 8 is just
         // under 2^32.
         return 536870911u;
@@ -396,8 +396,8 @@ internal partial class Module1 {
     /// Moves the source vector into the slot at the cursor and then advances the cursor by one
     /// 12-byte element, so the cursor always points at the next free slot.
     /// </summary>
-    internal static unsafe void dus(std.kv* o, std.ks* r) {
-        exr(*(std.ks**)((byte*)o + 4), r); // *_Ptr = *_Src;
+    internal static unsafe void DoubleVectorVectorMoveToEnd(std.kv* o, std.ks* r) {
+        DoubleVectorMoveConstruct(*(std.ks**)((byte*)o + 4), r); // *_Ptr = *_Src;
         *(std.ks**)((byte*)o + 4) = (std.ks*)(*(byte**)((byte*)o + 4) + 12); // o->_Ptr += 1;
     }
 
@@ -405,7 +405,7 @@ internal partial class Module1 {
     /// memmove rather than memcpy, so source and destination ranges may overlap; the count is in
     /// bytes.
     /// </summary>
-    internal static unsafe double* dut(double* _First, double* _Last, double* _Dest) {
+    internal static unsafe double* DoubleVectorCopyMemmove(double* _First, double* _Last, double* _Dest) {
         var _Count = (uint)((byte*)_Last - (byte*)_First);
         memmove(_Dest, _First, _Count);
         return (double*)((byte*)_Dest + _Count);
@@ -415,7 +415,7 @@ internal partial class Module1 {
     /// Destroys the inner vectors from first up to the cursor only; the pointers are left
     /// unchanged.
     /// </summary>
-    internal static unsafe void duu(std.kv* o) {
+    internal static unsafe void DoubleVectorVectorDestroyRange(std.kv* o) {
         var _Last = *(std.ks**)((byte*)o + 4);
         var _First = *(std.ks**)o;
         if (_First != _Last) {
@@ -423,18 +423,18 @@ internal partial class Module1 {
             var _UFirstf = _First;
             if (_UFirstf != _UFirst) {
                 do {
-                    dua(_UFirstf);
+                    DoubleVectorTidy(_UFirstf);
                     _UFirstf = (std.ks*)((byte*)_UFirstf + 12);
                 } while (_UFirstf != _UFirst);
             }
         }
     }
 
-    internal static unsafe std.ks* duv(std.kt* o, uint _Count) {
+    internal static unsafe std.ks* DoubleVectorVectorAllocate(std.kt* o, uint _Count) {
         // Guards the multiply below; above this count, count * 12 would wrap around 32 bits and
         // allocate too little.
         if (_Count > 357913941u)
-            cea();
+            ThrowVectorTooLong();
         var size = _Count * 12u;
         void* n;
         // A zero count yields a null buffer, so callers must treat null as an empty vector, not a
@@ -449,7 +449,7 @@ internal partial class Module1 {
     }
 
     [SpecialName]
-    internal static unsafe std.ks* dtx(std.ks* o, std.ks* _Right) {
+    internal static unsafe std.ks* DoubleVectorConstruct(std.ks* o, std.ks* _Right) {
         // o->_Myfirst = null;
         *(double**)o = null;
         // o->_Mylast = null;
@@ -459,14 +459,14 @@ internal partial class Module1 {
         // Copies the other vector's doubles; the count is (last - first) / 8, e.g. 40 bytes gives
         // 5 values.
         var _RightLast = (std.ks*)((byte*)_Right + 4);
-        dux(o, (uint)((*(byte**)_RightLast - *(byte**)_Right) >> 3), (double**)_Right, (double**)_RightLast);
+        DoubleVectorConstructFromRange(o, (uint)((*(byte**)_RightLast - *(byte**)_Right) >> 3), (double**)_Right, (double**)_RightLast);
         return o;
     }
 
-    internal static unsafe double* duw(std.ku* _Alty, uint _Count) {
+    internal static unsafe double* DoubleVectorAllocate(std.ku* _Alty, uint _Count) {
         // Same overflow guard for doubles: above this count, count << 3 would wrap.
         if (_Count > 536870911u)
-            cea();
+            ThrowVectorTooLong();
         var size = _Count << 3;
         void* n;
         if (size == 0)
@@ -478,8 +478,8 @@ internal partial class Module1 {
         return (double*)n;
     }
 
-    internal static unsafe double* duy(double* _First, double* _Last, double* _Dest, std.ku* __formal) {
-        dut(_First, _Last, _Dest);
+    internal static unsafe double* DoubleVectorUninitializedCopy(double* _First, double* _Last, double* _Dest, std.ku* __formal) {
+        DoubleVectorCopyMemmove(_First, _Last, _Dest);
         return (double*)((byte*)_Dest + ((byte*)_Last - (byte*)_First));
     }
 
@@ -487,10 +487,10 @@ internal partial class Module1 {
     /// Frees the held vector only when the pointer is non-zero, so a released or never-set holder
     /// does nothing.
     /// </summary>
-    internal static unsafe void duz(std.kw* o) {
+    internal static unsafe void DestroyDoubleVectorTidyGuard(std.kw* o) {
         var _Ptr = *(uint*)o;
         if (_Ptr != 0) {
-            dua((std.ks*)_Ptr);
+            DoubleVectorTidy((std.ks*)_Ptr);
         }
     }
 
@@ -498,7 +498,7 @@ internal partial class Module1 {
     /// Move, not copy: the three buffer pointers are taken from the source and the source is
     /// nulled, so only the destination owns and later frees the buffer.
     /// </summary>
-    internal static unsafe std.ks* exr(std.ks* o, std.ks* _Right) {
+    internal static unsafe std.ks* DoubleVectorMoveConstruct(std.ks* o, std.ks* _Right) {
         var z = *(double**)((byte*)_Right + 8);
         *(double**)((byte*)_Right + 8) = null;
         var x = *(double**)((byte*)_Right + 4);
@@ -516,62 +516,62 @@ internal partial class Module1 {
     /// Allocates a fresh buffer with first and last equal, giving an empty vector of the requested
     /// capacity; any previous buffer is not released here.
     /// </summary>
-    internal static unsafe void dva(std.ks* o, uint _Newcapacity) {
-        var _NewBegin = duw((std.ku*)o, _Newcapacity);
+    internal static unsafe void DoubleVectorAllocateStorage(std.ks* o, uint _Newcapacity) {
+        var _NewBegin = DoubleVectorAllocate((std.ku*)o, _Newcapacity);
         *(double**)o = _NewBegin;
         *(double**)((byte*)o + 4) = _NewBegin;
         // o->_Myend = o->_Myfirst + _Newcapacity;
         *(double**)((byte*)o + 8) = (double*)((byte*)_NewBegin + (_Newcapacity << 3));
     }
 
-    internal static unsafe double dvc(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe double RelativeFrequencyLinePlotDispGetClassMinVal(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.ClassMinVal;
     }
 
-    internal static unsafe void dvd(CRelativeFrequencyLinePlotDispProxy* o, double classMinVal) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetClassMinVal(CRelativeFrequencyLinePlotDispProxy* o, double classMinVal) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.ClassMinVal = classMinVal;
     }
 
-    internal static unsafe double dve(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe double RelativeFrequencyLinePlotDispGetClassMaxVal(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.ClassMaxVal;
     }
 
-    internal static unsafe void dvf(CRelativeFrequencyLinePlotDispProxy* o, double classMaxVal) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetClassMaxVal(CRelativeFrequencyLinePlotDispProxy* o, double classMaxVal) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.ClassMaxVal = classMaxVal;
     }
 
-    internal static unsafe double dvg(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe double RelativeFrequencyLinePlotDispGetClassRange(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.ClassRange;
     }
 
-    internal static unsafe void dvh(CRelativeFrequencyLinePlotDispProxy* o, double classRange) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetClassRange(CRelativeFrequencyLinePlotDispProxy* o, double classRange) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dvi(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgDiscrete(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgDiscrete;
     }
 
-    internal static unsafe void dvj(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetFlgDiscrete(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgDiscrete = flgDiscrete;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dvk(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgCumulative(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgCumulative;
     }
 
-    internal static unsafe void dvl(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetFlgCumulative(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgCumulative = flgCumulative;
     }
@@ -580,90 +580,90 @@ internal partial class Module1 {
     /// Copies the colors into the caller's buffer of buffLength entries and returns the helper's
     /// count, which the caller should check against its buffer size.
     /// </summary>
-    internal static unsafe int dvm(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int buffLength) {
+    internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotColor(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int buffLength) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
-        return bhh(linePlotColor, buffLength, m.LinePlotColor);
+        return CopyShortArrayToBuffer(linePlotColor, buffLength, m.LinePlotColor);
     }
 
-    internal static unsafe void dvn(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int length) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotColor(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int length) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         // Replaces the color list with a new array built from length native values.
         m.LinePlotColor = CalcValuePtr(linePlotColor, length);
     }
 
-    internal static unsafe int dvo(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int buffLength) {
+    internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotStyle(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int buffLength) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
-        return bhj(linePlotStyle, buffLength, m.LinePlotStyle);
+        return CopyIntArrayToBuffer(linePlotStyle, buffLength, m.LinePlotStyle);
     }
 
-    internal static unsafe void dvp(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int length) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotStyle(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int length) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.LinePlotStyle = CalcValuePtr(linePlotStyle, length);
     }
 
-    internal static unsafe int dvq(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int buffLength) {
+    internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotMark(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int buffLength) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
-        return bhj(linePlotMark, buffLength, m.LinePlotMark);
+        return CopyIntArrayToBuffer(linePlotMark, buffLength, m.LinePlotMark);
     }
 
-    internal static unsafe void dvr(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int length) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotMark(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int length) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.LinePlotMark = CalcValuePtr(linePlotMark, length);
     }
 
-    internal static unsafe int dvs(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int buffLength) {
+    internal static unsafe int RelativeFrequencyLinePlotDispGetFlgLinePlotDisplay(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int buffLength) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
-        return cvp(flgLinePlotDisplay, buffLength, m.FlgLinePlotDisplay);
+        return CopyBoolArrayToBuffer(flgLinePlotDisplay, buffLength, m.FlgLinePlotDisplay);
     }
 
-    internal static unsafe void dvt(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int length) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetFlgLinePlotDisplay(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int length) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
     }
 
-    internal static unsafe int dvu(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe int RelativeFrequencyLinePlotDispGetGridLineStyle(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.GridLineStyle;
     }
 
-    internal static unsafe void dvv(CRelativeFrequencyLinePlotDispProxy* o, int gridLineStyle) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetGridLineStyle(CRelativeFrequencyLinePlotDispProxy* o, int gridLineStyle) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.GridLineStyle = gridLineStyle;
     }
 
-    internal static unsafe short dvw(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe short RelativeFrequencyLinePlotDispGetGridLineColor(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.GridLineColor;
     }
 
-    internal static unsafe void dvx(CRelativeFrequencyLinePlotDispProxy* o, short gridLineColor) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetGridLineColor(CRelativeFrequencyLinePlotDispProxy* o, short gridLineColor) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.GridLineColor = gridLineColor;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dvy(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgGridFrequencyDisplay(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgGridFrequencyDisplay;
     }
 
-    internal static unsafe void dvz(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetFlgGridFrequencyDisplay(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dwa(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgGridClassDisplay(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.FlgGridClassDisplay;
     }
 
-    internal static unsafe void dwb(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay) {
+    internal static unsafe void RelativeFrequencyLinePlotDispSetFlgGridClassDisplay(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         m.FlgGridClassDisplay = flgGridClassDisplay;
     }
 
-    internal static unsafe short dwc(CRelativeFrequencyLinePlotDispProxy* o) {
+    internal static unsafe short RelativeFrequencyLinePlotDispGetAxisColor(CRelativeFrequencyLinePlotDispProxy* o) {
         var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
         return m.AxisColor;
     }

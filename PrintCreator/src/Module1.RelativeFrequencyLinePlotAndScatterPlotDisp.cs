@@ -216,7 +216,7 @@ internal unsafe partial class Module1
         // Builds the managed string from the native string's buffer and its length, passing the
         // length explicitly rather than scanning for a terminator, so embedded characters up to
         // that count are kept.
-        String result = bdz( eun( (ATL.ah*)classAxisUnit ), (UInt32)euo( (ATL.ah*)classAxisUnit ) );
+        String result = AnsiToString( CStringGetString( (ATL.ah*)classAxisUnit ), (UInt32)CStringGetLength( (ATL.ah*)classAxisUnit ) );
         // An empty native string becomes an empty managed string rather than null.
         TargetOf( o ).ClassAxisUnit = result;
     }
@@ -372,10 +372,10 @@ internal unsafe partial class Module1
         uint nativeMem = (uint)(*(int*)((byte*)o + NativeBufferOffset));
         if( nativeMem != 0 )
         {
-            // The pointer is passed to bdj as a uint, so this path assumes 32-bit native
+            // The pointer is passed to SharedPtrDecrementReference as a uint, so this path assumes 32-bit native
             // addresses; on a 64-bit layout the offset and width read here would not match the
             // object.
-            bdj( nativeMem );
+            SharedPtrDecrementReference( nativeMem );
         }
     }
 
@@ -388,7 +388,7 @@ internal unsafe partial class Module1
         uint nativeMem = (uint)(*(int*)((byte*)o + NativeBufferOffset));
         if( nativeMem != 0 )
         {
-            bdj( nativeMem );
+            SharedPtrDecrementReference( nativeMem );
         }
     }
 

@@ -90,7 +90,7 @@ internal partial class Module1
     internal static unsafe void VerticalAxisUnit(Statistics.CScatterPlotDispProxy* o, ATL.CString* verticalAxisUnit)
     {
         // ネイティブ→マネージ
-        string __verticalAxisUnit = bdz(eun((ATL.ah*)verticalAxisUnit), (uint)euo((ATL.ah*)verticalAxisUnit));
+        string __verticalAxisUnit = AnsiToString(CStringGetString((ATL.ah*)verticalAxisUnit), (uint)CStringGetLength((ATL.ah*)verticalAxisUnit));
         ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisUnit = __verticalAxisUnit;
     }
 
@@ -172,7 +172,7 @@ internal partial class Module1
     internal static unsafe void HorizontalAxisUnit(Statistics.CScatterPlotDispProxy* o, ATL.CString* horizontalAxisUnit)
     {
         // ネイティブ→マネージ
-        string __horizontalAxisUnit = bdz(eun((ATL.ah*)horizontalAxisUnit), (uint)euo((ATL.ah*)horizontalAxisUnit));
+        string __horizontalAxisUnit = AnsiToString(CStringGetString((ATL.ah*)horizontalAxisUnit), (uint)CStringGetLength((ATL.ah*)horizontalAxisUnit));
         ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisUnit = __horizontalAxisUnit;
     }
 
@@ -309,7 +309,7 @@ internal partial class Module1
     internal static unsafe void FileName(SprUploader.CSprFileInfoProxy* o, ATL.CString* fileName)
     {
         // ネイティブ→マネージ
-        string __fileName = bdz(eun((ATL.ah*)fileName), (uint)euo((ATL.ah*)fileName));
+        string __fileName = AnsiToString(CStringGetString((ATL.ah*)fileName), (uint)CStringGetLength((ATL.ah*)fileName));
         ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).FileName = __fileName;
     }
 
@@ -317,7 +317,7 @@ internal partial class Module1
     internal static unsafe void FolderName(SprUploader.CSprFileInfoProxy* o, ATL.CString* folderName)
     {
         // ネイティブ→マネージ
-        string __folderName = bdz(eun((ATL.ah*)folderName), (uint)euo((ATL.ah*)folderName));
+        string __folderName = AnsiToString(CStringGetString((ATL.ah*)folderName), (uint)CStringGetLength((ATL.ah*)folderName));
         ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).FolderName = __folderName;
     }
 
@@ -325,7 +325,7 @@ internal partial class Module1
     internal static unsafe void TempFileName(SprUploader.CSprFileInfoProxy* o, ATL.CString* tempFileName)
     {
         // ネイティブ→マネージ
-        string __tempFileName = bdz(eun((ATL.ah*)tempFileName), (uint)euo((ATL.ah*)tempFileName));
+        string __tempFileName = AnsiToString(CStringGetString((ATL.ah*)tempFileName), (uint)CStringGetLength((ATL.ah*)tempFileName));
         ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).TempFileName = __tempFileName;
     }
 
@@ -456,7 +456,7 @@ internal partial class Module1
     internal static unsafe void CmdName(Statistics.CStatisticsCommonObjectDataProxy* o, ATL.CString* cmdName)
     {
         // ネイティブ→マネージ
-        string __cmdName = bdz(eun((ATL.ah*)cmdName), (uint)euo((ATL.ah*)cmdName));
+        string __cmdName = AnsiToString(CStringGetString((ATL.ah*)cmdName), (uint)CStringGetLength((ATL.ah*)cmdName));
         ((Statistics.StatisticsCommonObjectData)GetObject((GcRoot*)((nint)o + 4))).CmdName = __cmdName;
     }
 

@@ -10,10 +10,10 @@ internal partial class Module1
 {
     /// <summary>
     /// Appends r to the list o, whose words are begin at 0, last at 4 and end of storage at 8. With
-    /// spare room it builds the element at the last position and returns that slot. Otherwise ehg
+    /// spare room it builds the element at the last position and returns that slot. Otherwise SharedPtrVectorEmplaceReallocate
     /// handles the full-list case.
     /// </summary>
-    internal static unsafe std.lt* egv(std.ls* o, std.lt* r)
+    internal static unsafe std.lt* FontSizePairPtrVectorEmplaceBack(std.ls* o, std.lt* r)
     {
         std.ls* last;
         std.lt** lastSlot;
@@ -25,60 +25,60 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.lt**)last;
-            ehh((std.lt*)*(int*)lastSlot, r);
+            SharedPtrCopyConstruct((std.lt*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
             return (std.lt*)result;
         }
-        return ehg(o, end, r);
+        return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
 
     /// <summary>
-    /// Frees the list held through the pointer at offset 12, first its elements via ehm, then the
+    /// Frees the list held through the pointer at offset 12, first its elements via SharedPtrVectorTidy, then the
     /// 12-byte header. A null pointer does nothing.
     /// </summary>
-    internal static unsafe void eha(std.ly* o)
+    internal static unsafe void DestroyFontSizePairPtrVectorHolder(std.ly* o)
     {
         std.ls* vector;
         vector = (std.ls*)*(int*)((nint)o + (nint)12);
         if (vector != null)
         {
-            ehm(vector);
+            SharedPtrVectorTidy(vector);
             // The size 12 matches the three-word header of begin, last and end.
             delete((void*)vector, (uint)12);
         }
     }
 
     /// <summary>
-    /// Same cleanup as eha, but the list pointer sits at offset 0 of o.
+    /// Same cleanup as DestroyFontSizePairPtrVectorHolder, but the list pointer sits at offset 0 of o.
     /// </summary>
-    internal static unsafe void ehb(std.lz* o)
+    internal static unsafe void DestroyFontSizePairPtrVectorPointer(std.lz* o)
     {
         std.ls* vector;
         vector = (std.ls*)*(int*)o;
         if (vector != null)
         {
-            ehm(vector);
+            SharedPtrVectorTidy(vector);
             delete((void*)vector, (uint)12);
         }
     }
 
-    internal static unsafe void ehd(std.lw* o)
+    internal static unsafe void DestroyTrivial(std.lw* o)
     {
     }
 
-    internal static unsafe void ehf(std.ly* o)
+    internal static unsafe void DestroyTrivial(std.ly* o)
     {
     }
 
-    internal static unsafe uint eho(std.ls* o, uint _Newsize)
+    internal static unsafe uint FontSizePairPtrVectorCalculateGrowth(std.ls* o, uint _Newsize)
     {
         // Capacity is counted in 8-byte elements, measured from the first word (begin) to the
         // third word (end of storage).
         uint capacity = (uint)((*(int*)((nint)o + (nint)8) - *(int*)o) >> 3);
         uint grown, half;
-        uint maxSize = ehp(o);
+        uint maxSize = FontSizePairPtrVectorMaxSize(o);
         half = capacity >> 1;
         // Guards the addition below. Once capacity plus half of it would pass the maximum, the
         // maximum is returned instead of a wrapped value.
@@ -91,7 +91,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint ehp(std.ls* o)
+    internal static unsafe uint FontSizePairPtrVectorMaxSize(std.ls* o)
     {
         // Element limit for 8-byte elements: 536870911 * 8 = 4294967288 bytes, which still fits in
         // a 32-bit unsigned size.
@@ -102,7 +102,7 @@ internal partial class Module1
     /// Moves the two words of r into the slot at the list's last position. The caller must already
     /// have checked there is room, because nothing here compares against the end of storage.
     /// </summary>
-    internal static unsafe void ehq(std.mb* o, std.lt* r)
+    internal static unsafe void FontSizePairPtrVectorMoveToEnd(std.mb* o, std.lt* r)
     {
         std.lt* slot;
         slot = (std.lt*)*(int*)((nint)o + (nint)4);
@@ -116,10 +116,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Walks every 8-byte element from begin to last and passes each nonzero second word to bdj.
+    /// Walks every 8-byte element from begin to last and passes each nonzero second word to SharedPtrDecrementReference.
     /// The storage block itself is left alone.
     /// </summary>
-    internal static unsafe void ehr(std.mb* o)
+    internal static unsafe void FontSizePairPtrVectorDestroyRange(std.mb* o)
     {
         std.lt* current;
         uint counter;
@@ -133,18 +133,18 @@ internal partial class Module1
             {
                 counter = (uint)(*(int*)((nint)current + (nint)4));
                 // Zero second words are skipped, so empty or moved-from elements are not passed to
-                // bdj.
-                if (counter != 0) bdj(counter);
+                // SharedPtrDecrementReference.
+                if (counter != 0) SharedPtrDecrementReference(counter);
                 current = (std.lt*)((nint)current + (nint)8);
             } while ((nint)current != (nint)end);
         }
     }
 
-    internal static unsafe std.lt* ehs(std.ma* o, uint _Count)
+    internal static unsafe std.lt* FontSizePairPtrVectorAllocate(std.ma* o, uint _Count)
     {
-        // Counts above the 8-byte element limit go to cea before the shift below, so _Count << 3
+        // Counts above the 8-byte element limit go to ThrowVectorTooLong before the shift below, so _Count << 3
         // cannot overflow 32 bits.
-        if (_Count > 536870911) cea();
+        if (_Count > 536870911) ThrowVectorTooLong();
         uint n = _Count << 3;
         void* p;
         // A zero count returns null without allocating. Requests of 4096 bytes or more go through
@@ -157,7 +157,7 @@ internal partial class Module1
     /// The proxy keeps the managed handler at offset 4. Adding and removing go through that same
     /// stored delegate, so a later removal matches this subscription.
     /// </summary>
-    internal static unsafe void ehy(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
+    internal static unsafe void StatisticsMainBaseAddCalcValue(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
         System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + (nint)4)));
         ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue += handler;
@@ -167,47 +167,47 @@ internal partial class Module1
     /// Removal matches only if the proxy still holds the delegate used when subscribing. Otherwise
     /// the event keeps the old handler.
     /// </summary>
-    internal static unsafe void ehz(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
+    internal static unsafe void StatisticsMainBaseRemoveCalcValue(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
         System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + (nint)4)));
         ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue -= handler;
     }
 
-    internal static unsafe void eia(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
+    internal static unsafe void StatisticsMainBaseAddCalcValue2Cols(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
         System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
         ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue2Cols += handler;
     }
 
-    internal static unsafe void eib(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
+    internal static unsafe void StatisticsMainBaseRemoveCalcValue2Cols(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
         System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
         ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue2Cols -= handler;
     }
 
-    internal static unsafe void eic(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
+    internal static unsafe void StatisticsMainBaseAddLoadExistingData(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
         System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + (nint)4)));
         ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).LoadExistingData += handler;
     }
 
-    internal static unsafe void eid(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
+    internal static unsafe void StatisticsMainBaseRemoveLoadExistingData(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
         System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + (nint)4)));
         ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).LoadExistingData -= handler;
     }
 
     /// <summary>
-    /// Passes the second word to bdj only when it is nonzero, so an empty holder is a no-op.
+    /// Passes the second word to SharedPtrDecrementReference only when it is nonzero, so an empty holder is a no-op.
     /// </summary>
-    internal static unsafe void eif(std.mc* o)
+    internal static unsafe void DestroySharedPtr(std.mc* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void eik(std.md* o)
+    internal static unsafe void DestroyTrivial(std.md* o)
     {
     }
 
@@ -215,7 +215,7 @@ internal partial class Module1
     /// Assigns by delegating to the managed-object base copy, then returns o so assignments can be
     /// chained.
     /// </summary>
-    internal static unsafe CStatisticsMainProxy* eim(CStatisticsMainProxy* o, CStatisticsMainProxy* r)
+    internal static unsafe CStatisticsMainProxy* StatisticsMainAssign(CStatisticsMainProxy* o, CStatisticsMainProxy* r)
     {
         ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
@@ -225,7 +225,7 @@ internal partial class Module1
     /// Shows the dialog owned by the native window. It returns 1 only when the dialog result is
     /// true, and 2 when it is false or has no value.
     /// </summary>
-    internal static unsafe uint eip(CStatisticsMainProxy* o, HWND__* hwndOwner)
+    internal static unsafe uint StatisticsMainShowDialog(CStatisticsMainProxy* o, HWND__* hwndOwner)
     {
         bool expected;
         expected = true;
@@ -239,7 +239,7 @@ internal partial class Module1
         return 2;
     }
 
-    internal static unsafe int eiq(CStatisticsMainProxy* o)
+    internal static unsafe int StatisticsMainGetType(CStatisticsMainProxy* o)
     {
         return ((StatisticsMain)GetObject((p*)((nint)o + (nint)4))).Type;
     }
@@ -247,12 +247,12 @@ internal partial class Module1
     /// <summary>
     /// Converts the managed bool to the native 0/1 convention.
     /// </summary>
-    internal static unsafe int eiw(CStatisticsObjectBaseDataProxy* o)
+    internal static unsafe int StatisticsObjectBaseDataGetFlgAutoValidate(CStatisticsObjectBaseDataProxy* o)
     {
         return (((StatisticsObjectBaseData)GetObject((p*)((nint)o + (nint)4))).FlgAutoValidate) ? 1 : 0;
     }
 
-    internal static unsafe void eix(CStatisticsObjectBaseDataProxy* o, int flgAutoValidate)
+    internal static unsafe void StatisticsObjectBaseDataSetFlgAutoValidate(CStatisticsObjectBaseDataProxy* o, int flgAutoValidate)
     {
         byte flag;
         // Any nonzero native value counts as true, for example 5 becomes 1.
@@ -261,32 +261,32 @@ internal partial class Module1
         ((StatisticsObjectBaseData)GetObject((p*)((nint)o + (nint)4))).FlgAutoValidate = value != 0;
     }
 
-    internal static unsafe void ejb(std.mg* o)
+    internal static unsafe void DestroySharedPtr(std.mg* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void ejc(std.mf* o)
+    internal static unsafe void DestroySharedPtr(std.mf* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void ejd(std.mi* o)
+    internal static unsafe void DestroySharedPtr(std.mi* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
     /// <summary>
-    /// Same append as egv for the list type mh. It builds in place with ejw when there is room and
-    /// hands off to ejv when the list is full.
+    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type mh. It builds in place with SharedPtrCopyConstruct when there is room and
+    /// hands off to SharedPtrVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe std.mi* ejf(std.mh* o, std.mi* r)
+    internal static unsafe std.mi* StatsDataPtrVectorEmplaceBack(std.mh* o, std.mi* r)
     {
         std.mh* last;
         std.mi** lastSlot;
@@ -297,62 +297,62 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.mi**)last;
-            ejw((std.mi*)*(int*)lastSlot, r);
+            SharedPtrCopyConstruct((std.mi*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
             return (std.mi*)result;
         }
-        return ejv(o, end, r);
+        return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
 
     /// <summary>
-    /// Frees the mh list at offset 12 through ekb, then its 12-byte header. A null pointer does
+    /// Frees the mh list at offset 12 through SharedPtrVectorTidy, then its 12-byte header. A null pointer does
     /// nothing.
     /// </summary>
-    internal static unsafe void ejn(std.mp* o)
+    internal static unsafe void DestroyStatsDataPtrVectorHolder(std.mp* o)
     {
         std.mh* vector;
         vector = (std.mh*)*(int*)((nint)o + (nint)12);
         if (vector != null)
         {
-            ekb(vector);
+            SharedPtrVectorTidy(vector);
             delete((void*)vector, (uint)12);
         }
     }
 
-    internal static unsafe void ejo(std.mq* o)
+    internal static unsafe void DestroyStatsDataPtrVectorPointer(std.mq* o)
     {
         std.mh* vector;
         vector = (std.mh*)*(int*)o;
         if (vector != null)
         {
-            ekb(vector);
+            SharedPtrVectorTidy(vector);
             delete((void*)vector, (uint)12);
         }
     }
 
-    internal static unsafe void ejq(std.ml* o)
+    internal static unsafe void DestroyTrivial(std.ml* o)
     {
     }
 
-    internal static unsafe void ejs(std.mn* o)
+    internal static unsafe void DestroyTrivial(std.mn* o)
     {
     }
 
-    internal static unsafe void eju(std.mp* o)
+    internal static unsafe void DestroyTrivial(std.mp* o)
     {
     }
 
     /// <summary>
-    /// Same growth rule as eho: capacity plus half of it, clamped to the maximum, but at least
+    /// Same growth rule as FontSizePairPtrVectorCalculateGrowth: capacity plus half of it, clamped to the maximum, but at least
     /// _Newsize.
     /// </summary>
-    internal static unsafe uint ekd(std.mh* o, uint _Newsize)
+    internal static unsafe uint StatsDataPtrVectorCalculateGrowth(std.mh* o, uint _Newsize)
     {
         uint capacity = (uint)((*(int*)((nint)o + (nint)8) - *(int*)o) >> 3);
         uint grown, half;
-        uint maxSize = eke(o);
+        uint maxSize = StatsDataPtrVectorMaxSize(o);
         half = capacity >> 1;
         if (capacity > maxSize - half) return maxSize;
         grown = half + capacity;
@@ -361,7 +361,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint eke(std.mh* o)
+    internal static unsafe uint StatsDataPtrVectorMaxSize(std.mh* o)
     {
         return 536870911;
     }
@@ -369,7 +369,7 @@ internal partial class Module1
     /// <summary>
     /// Moves r into the last slot and zeroes r. The caller guarantees there is room.
     /// </summary>
-    internal static unsafe void ekf(std.ms* o, std.mi* r)
+    internal static unsafe void StatsDataPtrVectorMoveToEnd(std.ms* o, std.mi* r)
     {
         std.mi* slot;
         slot = (std.mi*)*(int*)((nint)o + (nint)4);
@@ -383,9 +383,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Passes each nonzero second word to bdj. The storage block is kept.
+    /// Passes each nonzero second word to SharedPtrDecrementReference. The storage block is kept.
     /// </summary>
-    internal static unsafe void ekg(std.ms* o)
+    internal static unsafe void StatsDataPtrVectorDestroyRange(std.ms* o)
     {
         std.mi* current;
         uint counter;
@@ -397,18 +397,18 @@ internal partial class Module1
             do
             {
                 counter = (uint)(*(int*)((nint)current + (nint)4));
-                if (counter != 0) bdj(counter);
+                if (counter != 0) SharedPtrDecrementReference(counter);
                 current = (std.mi*)((nint)current + (nint)8);
             } while ((nint)current != (nint)end);
         }
     }
 
     /// <summary>
-    /// Same allocation split and overflow check as ehs.
+    /// Same allocation split and overflow check as FontSizePairPtrVectorAllocate.
     /// </summary>
-    internal static unsafe std.mi* ekh(std.mr* o, uint _Count)
+    internal static unsafe std.mi* StatsDataPtrVectorAllocate(std.mr* o, uint _Count)
     {
-        if (_Count > 536870911) cea();
+        if (_Count > 536870911) ThrowVectorTooLong();
         uint n = _Count << 3;
         void* p;
         if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
@@ -419,31 +419,31 @@ internal partial class Module1
     /// Builds a managed string from the native string's buffer and length, passing both, then
     /// stores it.
     /// </summary>
-    internal static unsafe void ekk(CStatsDataProxy* o, ATL.k* statsDataName)
+    internal static unsafe void StatsDataSetStatsDataName(CStatsDataProxy* o, ATL.k* statsDataName)
     {
         string value;
-        value = bdz(eun((ATL.ah*)statsDataName), (uint)euo((ATL.ah*)statsDataName));
+        value = AnsiToString(CStringGetString((ATL.ah*)statsDataName), (uint)CStringGetLength((ATL.ah*)statsDataName));
         ((StatsData)GetObject((p*)((nint)o + (nint)4))).StatsDataName = value;
     }
 
-    internal static unsafe void ekr(std.mu* o)
+    internal static unsafe void DestroySharedPtr(std.mu* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void ekt(std.mt* o)
+    internal static unsafe void DestroySharedPtr(std.mt* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
     /// <summary>
-    /// Same append as egv for the list type mv, using elg in place or elf when the list is full.
+    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type mv, using SharedPtrCopyConstruct in place or SharedPtrVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe std.hf* eku(std.mv* o, std.hf* r)
+    internal static unsafe std.hf* VariateDatasPtrVectorEmplaceBack(std.mv* o, std.hf* r)
     {
         std.mv* last;
         std.hf** lastSlot;
@@ -454,57 +454,57 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.hf**)last;
-            elg((std.hf*)*(int*)lastSlot, r);
+            SharedPtrCopyConstruct((std.hf*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
             return (std.hf*)result;
         }
-        return elf(o, end, r);
+        return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
 
     /// <summary>
-    /// Frees the mv list at offset 12 through ell, then the 12-byte header. A null pointer does
+    /// Frees the mv list at offset 12 through SharedPtrVectorTidy, then the 12-byte header. A null pointer does
     /// nothing.
     /// </summary>
-    internal static unsafe void ekw(std.my* o)
+    internal static unsafe void DestroyVariateDatasPtrVectorHolder(std.my* o)
     {
         std.mv* vector;
         vector = (std.mv*)*(int*)((nint)o + (nint)12);
         if (vector != null)
         {
-            ell(vector);
+            SharedPtrVectorTidy(vector);
             delete((void*)vector, (uint)12);
         }
     }
 
-    internal static unsafe void ekx(std.mz* o)
+    internal static unsafe void DestroyVariateDatasPtrVectorPointer(std.mz* o)
     {
         std.mv* vector;
         vector = (std.mv*)*(int*)o;
         if (vector != null)
         {
-            ell(vector);
+            SharedPtrVectorTidy(vector);
             delete((void*)vector, (uint)12);
         }
     }
 
-    internal static unsafe void elc(std.my* o)
+    internal static unsafe void DestroyTrivial(std.my* o)
     {
     }
 
-    internal static unsafe void ele(std.na* o)
+    internal static unsafe void DestroyTrivial(std.na* o)
     {
     }
 
     /// <summary>
-    /// Same growth rule as eho for the list type mv.
+    /// Same growth rule as FontSizePairPtrVectorCalculateGrowth for the list type mv.
     /// </summary>
-    internal static unsafe uint eln(std.mv* o, uint _Newsize)
+    internal static unsafe uint VariateDatasPtrVectorCalculateGrowth(std.mv* o, uint _Newsize)
     {
         uint capacity = (uint)((*(int*)((nint)o + (nint)8) - *(int*)o) >> 3);
         uint grown, half;
-        uint maxSize = elo(o);
+        uint maxSize = VariateDatasPtrVectorMaxSize(o);
         half = capacity >> 1;
         if (capacity > maxSize - half) return maxSize;
         grown = half + capacity;
@@ -513,7 +513,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint elo(std.mv* o)
+    internal static unsafe uint VariateDatasPtrVectorMaxSize(std.mv* o)
     {
         return 536870911;
     }
@@ -521,7 +521,7 @@ internal partial class Module1
     /// <summary>
     /// Moves r into the last slot, zeroes r, then advances last by 8. There is no room check here.
     /// </summary>
-    internal static unsafe void elp(std.nd* o, std.hf* r)
+    internal static unsafe void VariateDatasPtrVectorMoveToEnd(std.nd* o, std.hf* r)
     {
         std.hf* slot;
         slot = (std.hf*)*(int*)((nint)o + (nint)4);
@@ -535,9 +535,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Passes each nonzero second word to bdj.
+    /// Passes each nonzero second word to SharedPtrDecrementReference.
     /// </summary>
-    internal static unsafe void elq(std.nd* o)
+    internal static unsafe void VariateDatasPtrVectorDestroyRange(std.nd* o)
     {
         std.hf* current;
         uint counter;
@@ -549,40 +549,40 @@ internal partial class Module1
             do
             {
                 counter = (uint)(*(int*)((nint)current + (nint)4));
-                if (counter != 0) bdj(counter);
+                if (counter != 0) SharedPtrDecrementReference(counter);
                 current = (std.hf*)((nint)current + (nint)8);
             } while ((nint)current != (nint)end);
         }
     }
 
     /// <summary>
-    /// Same allocation split and overflow check as ehs.
+    /// Same allocation split and overflow check as FontSizePairPtrVectorAllocate.
     /// </summary>
-    internal static unsafe std.hf* elr(std.nc* o, uint _Count)
+    internal static unsafe std.hf* VariateDatasPtrVectorAllocate(std.nc* o, uint _Count)
     {
-        if (_Count > 536870911) cea();
+        if (_Count > 536870911) ThrowVectorTooLong();
         uint n = _Count << 3;
         void* p;
         if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
         return (std.hf*)p;
     }
 
-    internal static unsafe short elt(CStatsFontProxy* o)
+    internal static unsafe short StatsFontGetFontNumber(CStatsFontProxy* o)
     {
         return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontNumber;
     }
 
-    internal static unsafe void elu(CStatsFontProxy* o, short fontNumber)
+    internal static unsafe void StatsFontSetFontNumber(CStatsFontProxy* o, short fontNumber)
     {
         ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontNumber = fontNumber;
     }
 
-    internal static unsafe float elv(CStatsFontProxy* o)
+    internal static unsafe float StatsFontGetFontSize(CStatsFontProxy* o)
     {
         return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontSize;
     }
 
-    internal static unsafe void elw(CStatsFontProxy* o, float fontSize)
+    internal static unsafe void StatsFontSetFontSize(CStatsFontProxy* o, float fontSize)
     {
         ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontSize = fontSize;
     }
@@ -591,47 +591,47 @@ internal partial class Module1
     /// U1 marshals the bool as a single byte, matching a native one-byte bool.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elx(CStatsFontProxy* o)
+    internal static unsafe bool StatsFontGetFlgBold(CStatsFontProxy* o)
     {
         return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgBold;
     }
 
-    internal static unsafe void ely(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBold)
+    internal static unsafe void StatsFontSetFlgBold(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBold)
     {
         ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgBold = flgBold;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool elz(CStatsFontProxy* o)
+    internal static unsafe bool StatsFontGetFlgItalic(CStatsFontProxy* o)
     {
         return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgItalic;
     }
 
-    internal static unsafe void ema(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgItalic)
+    internal static unsafe void StatsFontSetFlgItalic(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgItalic)
     {
         ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgItalic = flgItalic;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool emb(CStatsFontProxy* o)
+    internal static unsafe bool StatsFontGetFlgUnderline(CStatsFontProxy* o)
     {
         return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgUnderline;
     }
 
-    internal static unsafe void emc(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgUnderline)
+    internal static unsafe void StatsFontSetFlgUnderline(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgUnderline)
     {
         ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgUnderline = flgUnderline;
     }
 
     /// <summary>
-    /// Registers eme with _atexit_m so it runs when the module shuts down.
+    /// Registers DestroyStaticObjectAtExit with _atexit_m so it runs when the module shuts down.
     /// </summary>
-    internal static unsafe void emd()
+    internal static unsafe void RegisterStaticDestructorAtExit()
     {
-        _atexit_m(&eme);
+        _atexit_m(&DestroyStaticObjectAtExit);
     }
 
-    internal static unsafe CTemplateSelector* emg(CTemplateSelector* o, CTemplateSelector* r)
+    internal static unsafe CTemplateSelector* TemplateSelectorAssign(CTemplateSelector* o, CTemplateSelector* r)
     {
         ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
@@ -640,7 +640,7 @@ internal partial class Module1
     /// <summary>
     /// Returns 1 only for a true dialog result, and 2 for false or no result.
     /// </summary>
-    internal static unsafe uint emj(CTemplateSelector* o, HWND__* hwndOwner)
+    internal static unsafe uint TemplateSelectorShowDialog(CTemplateSelector* o, HWND__* hwndOwner)
     {
         bool expected;
         expected = true;
@@ -655,238 +655,238 @@ internal partial class Module1
     /// <summary>
     /// Converts the managed bool to the native 0/1 convention.
     /// </summary>
-    internal static unsafe int emm(CTemplateSelector* o)
+    internal static unsafe int TemplateSelectorPriorDefaultTile(CTemplateSelector* o)
     {
         return (((TemplateSelectorMain)GetObject((p*)((nint)o + (nint)4))).PriorDefaultTile()) ? 1 : 0;
     }
 
-    internal static unsafe void emp(CValueList2ColsProxy* o, ATL.k* covariance)
+    internal static unsafe void ValueList2ColsSetCovariance(CValueList2ColsProxy* o, ATL.k* covariance)
     {
         string value;
-        value = bdz(eun((ATL.ah*)covariance), (uint)euo((ATL.ah*)covariance));
+        value = AnsiToString(CStringGetString((ATL.ah*)covariance), (uint)CStringGetLength((ATL.ah*)covariance));
         ((ValueList2Cols)GetObject((p*)((nint)o + (nint)4))).Covariance = value;
     }
 
-    internal static unsafe void emr(CValueList2ColsProxy* o, ATL.k* correlationCoefficient)
+    internal static unsafe void ValueList2ColsSetCorrelationCoefficient(CValueList2ColsProxy* o, ATL.k* correlationCoefficient)
     {
         string value;
-        value = bdz(eun((ATL.ah*)correlationCoefficient), (uint)euo((ATL.ah*)correlationCoefficient));
+        value = AnsiToString(CStringGetString((ATL.ah*)correlationCoefficient), (uint)CStringGetLength((ATL.ah*)correlationCoefficient));
         ((ValueList2Cols)GetObject((p*)((nint)o + (nint)4))).CorrelationCoefficient = value;
     }
 
     /// <summary>
-    /// Fills the native list from the managed Frequence through eod. The native list is the target.
+    /// Fills the native list from the managed Frequence through IntVectorAssignFromList. The native list is the target.
     /// </summary>
-    internal static unsafe void emt(CValueListProxy* o, std.gm* frequence)
+    internal static unsafe void ValueListGetFrequence(CValueListProxy* o, std.gm* frequence)
     {
         ValueList valueList;
         valueList = (ValueList)GetObject((p*)((nint)o + (nint)4));
-        eod(frequence, valueList.Frequence);
+        IntVectorAssignFromList(frequence, valueList.Frequence);
     }
 
     /// <summary>
-    /// Replaces the managed Frequence with a value built from the native list by eoe.
+    /// Replaces the managed Frequence with a value built from the native list by IntVectorToList.
     /// </summary>
-    internal static unsafe void emu(CValueListProxy* o, std.gm* frequence)
+    internal static unsafe void ValueListSetFrequence(CValueListProxy* o, std.gm* frequence)
     {
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Frequence = eoe(frequence);
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Frequence = IntVectorToList(frequence);
     }
 
     /// <summary>
-    /// Fills the native list from the managed RelativeFrequence through eof.
+    /// Fills the native list from the managed RelativeFrequence through DoubleVectorAssignFromList.
     /// </summary>
-    internal static unsafe void emv(CValueListProxy* o, std.ks* relativeFrequence)
+    internal static unsafe void ValueListGetRelativeFrequence(CValueListProxy* o, std.ks* relativeFrequence)
     {
         ValueList valueList;
         valueList = (ValueList)GetObject((p*)((nint)o + (nint)4));
-        eof(relativeFrequence, valueList.RelativeFrequence);
+        DoubleVectorAssignFromList(relativeFrequence, valueList.RelativeFrequence);
     }
 
     /// <summary>
-    /// Replaces the managed RelativeFrequence with a value built from the native list by eog.
+    /// Replaces the managed RelativeFrequence with a value built from the native list by DoubleVectorToList.
     /// </summary>
-    internal static unsafe void emw(CValueListProxy* o, std.ks* relativeFrequence)
+    internal static unsafe void ValueListSetRelativeFrequence(CValueListProxy* o, std.ks* relativeFrequence)
     {
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).RelativeFrequence = eog(relativeFrequence);
+        ((ValueList)GetObject((p*)((nint)o + (nint)4))).RelativeFrequence = DoubleVectorToList(relativeFrequence);
     }
 
-    internal static unsafe void emy(CValueListProxy* o, ATL.k* q1)
+    internal static unsafe void ValueListSetQ1(CValueListProxy* o, ATL.k* q1)
     {
         string value;
-        value = bdz(eun((ATL.ah*)q1), (uint)euo((ATL.ah*)q1));
+        value = AnsiToString(CStringGetString((ATL.ah*)q1), (uint)CStringGetLength((ATL.ah*)q1));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q1 = value;
     }
 
-    internal static unsafe void ena(CValueListProxy* o, ATL.k* q2)
+    internal static unsafe void ValueListSetQ2(CValueListProxy* o, ATL.k* q2)
     {
         string value;
-        value = bdz(eun((ATL.ah*)q2), (uint)euo((ATL.ah*)q2));
+        value = AnsiToString(CStringGetString((ATL.ah*)q2), (uint)CStringGetLength((ATL.ah*)q2));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q2 = value;
     }
 
-    internal static unsafe void enc(CValueListProxy* o, ATL.k* q3)
+    internal static unsafe void ValueListSetQ3(CValueListProxy* o, ATL.k* q3)
     {
         string value;
-        value = bdz(eun((ATL.ah*)q3), (uint)euo((ATL.ah*)q3));
+        value = AnsiToString(CStringGetString((ATL.ah*)q3), (uint)CStringGetLength((ATL.ah*)q3));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q3 = value;
     }
 
-    internal static unsafe void ene(CValueListProxy* o, ATL.k* meanValue)
+    internal static unsafe void ValueListSetMeanValue(CValueListProxy* o, ATL.k* meanValue)
     {
         string value;
-        value = bdz(eun((ATL.ah*)meanValue), (uint)euo((ATL.ah*)meanValue));
+        value = AnsiToString(CStringGetString((ATL.ah*)meanValue), (uint)CStringGetLength((ATL.ah*)meanValue));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).MeanValue = value;
     }
 
-    internal static unsafe void eng(CValueListProxy* o, ATL.k* medianValue)
+    internal static unsafe void ValueListSetMedianValue(CValueListProxy* o, ATL.k* medianValue)
     {
         string value;
-        value = bdz(eun((ATL.ah*)medianValue), (uint)euo((ATL.ah*)medianValue));
+        value = AnsiToString(CStringGetString((ATL.ah*)medianValue), (uint)CStringGetLength((ATL.ah*)medianValue));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).MedianValue = value;
     }
 
-    internal static unsafe void eni(CValueListProxy* o, ATL.k* modeValue)
+    internal static unsafe void ValueListSetModeValue(CValueListProxy* o, ATL.k* modeValue)
     {
         string value;
-        value = bdz(eun((ATL.ah*)modeValue), (uint)euo((ATL.ah*)modeValue));
+        value = AnsiToString(CStringGetString((ATL.ah*)modeValue), (uint)CStringGetLength((ATL.ah*)modeValue));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).ModeValue = value;
     }
 
-    internal static unsafe void enk(CValueListProxy* o, ATL.k* minimumValue)
+    internal static unsafe void ValueListSetMinimumValue(CValueListProxy* o, ATL.k* minimumValue)
     {
         string value;
-        value = bdz(eun((ATL.ah*)minimumValue), (uint)euo((ATL.ah*)minimumValue));
+        value = AnsiToString(CStringGetString((ATL.ah*)minimumValue), (uint)CStringGetLength((ATL.ah*)minimumValue));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).MinimumValue = value;
     }
 
-    internal static unsafe void enm(CValueListProxy* o, ATL.k* maximumValue)
+    internal static unsafe void ValueListSetMaximumValue(CValueListProxy* o, ATL.k* maximumValue)
     {
         string value;
-        value = bdz(eun((ATL.ah*)maximumValue), (uint)euo((ATL.ah*)maximumValue));
+        value = AnsiToString(CStringGetString((ATL.ah*)maximumValue), (uint)CStringGetLength((ATL.ah*)maximumValue));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).MaximumValue = value;
     }
 
-    internal static unsafe void eno(CValueListProxy* o, ATL.k* interquartileRange)
+    internal static unsafe void ValueListSetInterquartileRange(CValueListProxy* o, ATL.k* interquartileRange)
     {
         string value;
-        value = bdz(eun((ATL.ah*)interquartileRange), (uint)euo((ATL.ah*)interquartileRange));
+        value = AnsiToString(CStringGetString((ATL.ah*)interquartileRange), (uint)CStringGetLength((ATL.ah*)interquartileRange));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).InterquartileRange = value;
     }
 
-    internal static unsafe void enq(CValueListProxy* o, ATL.k* interquartileDistance)
+    internal static unsafe void ValueListSetInterquartileDistance(CValueListProxy* o, ATL.k* interquartileDistance)
     {
         string value;
-        value = bdz(eun((ATL.ah*)interquartileDistance), (uint)euo((ATL.ah*)interquartileDistance));
+        value = AnsiToString(CStringGetString((ATL.ah*)interquartileDistance), (uint)CStringGetLength((ATL.ah*)interquartileDistance));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).InterquartileDistance = value;
     }
 
-    internal static unsafe void ens(CValueListProxy* o, ATL.k* summation)
+    internal static unsafe void ValueListSetSummation(CValueListProxy* o, ATL.k* summation)
     {
         string value;
-        value = bdz(eun((ATL.ah*)summation), (uint)euo((ATL.ah*)summation));
+        value = AnsiToString(CStringGetString((ATL.ah*)summation), (uint)CStringGetLength((ATL.ah*)summation));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Summation = value;
     }
 
-    internal static unsafe void enu(CValueListProxy* o, ATL.k* range)
+    internal static unsafe void ValueListSetRange(CValueListProxy* o, ATL.k* range)
     {
         string value;
-        value = bdz(eun((ATL.ah*)range), (uint)euo((ATL.ah*)range));
+        value = AnsiToString(CStringGetString((ATL.ah*)range), (uint)CStringGetLength((ATL.ah*)range));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Range = value;
     }
 
-    internal static unsafe void enw(CValueListProxy* o, ATL.k* outliers)
+    internal static unsafe void ValueListSetOutliers(CValueListProxy* o, ATL.k* outliers)
     {
         string value;
-        value = bdz(eun((ATL.ah*)outliers), (uint)euo((ATL.ah*)outliers));
+        value = AnsiToString(CStringGetString((ATL.ah*)outliers), (uint)CStringGetLength((ATL.ah*)outliers));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Outliers = value;
     }
 
-    internal static unsafe void eny(CValueListProxy* o, ATL.k* variance)
+    internal static unsafe void ValueListSetVariance(CValueListProxy* o, ATL.k* variance)
     {
         string value;
-        value = bdz(eun((ATL.ah*)variance), (uint)euo((ATL.ah*)variance));
+        value = AnsiToString(CStringGetString((ATL.ah*)variance), (uint)CStringGetLength((ATL.ah*)variance));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Variance = value;
     }
 
-    internal static unsafe void eoa(CValueListProxy* o, ATL.k* magnitude)
+    internal static unsafe void ValueListSetMagnitude(CValueListProxy* o, ATL.k* magnitude)
     {
         string value;
-        value = bdz(eun((ATL.ah*)magnitude), (uint)euo((ATL.ah*)magnitude));
+        value = AnsiToString(CStringGetString((ATL.ah*)magnitude), (uint)CStringGetLength((ATL.ah*)magnitude));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).Magnitude = value;
     }
 
-    internal static unsafe void eoc(CValueListProxy* o, ATL.k* standardDeviation)
+    internal static unsafe void ValueListSetStandardDeviation(CValueListProxy* o, ATL.k* standardDeviation)
     {
         string value;
-        value = bdz(eun((ATL.ah*)standardDeviation), (uint)euo((ATL.ah*)standardDeviation));
+        value = AnsiToString(CStringGetString((ATL.ah*)standardDeviation), (uint)CStringGetLength((ATL.ah*)standardDeviation));
         ((ValueList)GetObject((p*)((nint)o + (nint)4))).StandardDeviation = value;
     }
 
     /// <summary>
-    /// Appends r to the double list. With spare room it uses eoj, and when last equals end it uses
-    /// eok with the current last.
+    /// Appends r to the double list. With spare room it uses DoubleVectorPushBackInPlace, and when last equals end it uses
+    /// DoubleVectorPushBackReallocate with the current last.
     /// </summary>
-    internal static unsafe double* eoh(std.ks* o, double* r)
+    internal static unsafe double* DoubleVectorPushBack(std.ks* o, double* r)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if ((int)n != *(int*)((nint)o + (nint)8)) return eoj(o, r);
-        return eok(o, n, r);
+        if ((int)n != *(int*)((nint)o + (nint)8)) return DoubleVectorPushBackInPlace(o, r);
+        return DoubleVectorPushBackReallocate(o, n, r);
     }
 
     /// <summary>
-    /// Same split as eoh for the int list, using eol with spare room and eom when the list is full.
+    /// Same split as DoubleVectorPushBack for the int list, using IntVectorEmplaceBackInPlace with spare room and IntVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe int* eoi(std.gm* o, int* r)
+    internal static unsafe int* IntVectorPushBack(std.gm* o, int* r)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if ((int)n != *(int*)((nint)o + (nint)8)) return eol(o, r);
-        return eom(o, n, r);
+        if ((int)n != *(int*)((nint)o + (nint)8)) return IntVectorEmplaceBackInPlace(o, r);
+        return IntVectorEmplaceReallocate(o, n, r);
     }
 
-    internal static unsafe double eoo(CVariateDataProxy* o)
+    internal static unsafe double VariateDataGetData(CVariateDataProxy* o)
     {
         return ((VariateData)GetObject((p*)((nint)o + (nint)4))).Data;
     }
 
-    internal static unsafe void eop(CVariateDataProxy* o, double data)
+    internal static unsafe void VariateDataSetData(CVariateDataProxy* o, double data)
     {
         ((VariateData)GetObject((p*)((nint)o + (nint)4))).Data = data;
     }
 
-    internal static unsafe void eos(CVariateDatasProxy* o, ATL.k* variateDatasName)
+    internal static unsafe void VariateDatasSetVariateDatasName(CVariateDatasProxy* o, ATL.k* variateDatasName)
     {
         string value;
-        value = bdz(eun((ATL.ah*)variateDatasName), (uint)euo((ATL.ah*)variateDatasName));
+        value = AnsiToString(CStringGetString((ATL.ah*)variateDatasName), (uint)CStringGetLength((ATL.ah*)variateDatasName));
         ((VariateDatas)GetObject((p*)((nint)o + (nint)4))).VariateDatasName = value;
     }
 
-    internal static unsafe void eou(CVariateDatasProxy* o, ATL.k* variateDatasUnit)
+    internal static unsafe void VariateDatasSetVariateDatasUnit(CVariateDatasProxy* o, ATL.k* variateDatasUnit)
     {
         string value;
-        value = bdz(eun((ATL.ah*)variateDatasUnit), (uint)euo((ATL.ah*)variateDatasUnit));
+        value = AnsiToString(CStringGetString((ATL.ah*)variateDatasUnit), (uint)CStringGetLength((ATL.ah*)variateDatasUnit));
         ((VariateDatas)GetObject((p*)((nint)o + (nint)4))).VariateDatasUnit = value;
     }
 
-    internal static unsafe void eoz(std.ne* o)
+    internal static unsafe void DestroySharedPtr(std.ne* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void epa(std.ng* o)
+    internal static unsafe void DestroySharedPtr(std.ng* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + (nint)4));
-        if (n != 0) bdj(n);
+        if (n != 0) SharedPtrDecrementReference(n);
     }
 
     /// <summary>
-    /// Same append as egv for the list type nf, using epo in place or epn when the list is full.
+    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type nf, using SharedPtrCopyConstruct in place or SharedPtrVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe std.ng* epc(std.nf* o, std.ng* r)
+    internal static unsafe std.ng* VariateDataPtrVectorEmplaceBack(std.nf* o, std.ng* r)
     {
         std.nf* last;
         std.ng** lastSlot;
@@ -897,49 +897,49 @@ internal partial class Module1
         if ((int)end != *(int*)((nint)o + (nint)8))
         {
             lastSlot = (std.ng**)last;
-            epo((std.ng*)*(int*)lastSlot, r);
+            SharedPtrCopyConstruct((std.ng*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
             return (std.ng*)result;
         }
-        return epn(o, end, r);
+        return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
 
     /// <summary>
-    /// Frees the nf list at offset 12 through ept, then the 12-byte header. A null pointer does
+    /// Frees the nf list at offset 12 through SharedPtrVectorTidy, then the 12-byte header. A null pointer does
     /// nothing.
     /// </summary>
-    internal static unsafe void eph(std.nl* o)
+    internal static unsafe void DestroyVariateDataPtrVectorHolder(std.nl* o)
     {
         std.nf* vector;
         vector = (std.nf*)*(int*)((nint)o + (nint)12);
         if (vector != null)
         {
-            ept(vector);
+            SharedPtrVectorTidy(vector);
             delete((void*)vector, (uint)12);
         }
     }
 
     /// <summary>
-    /// Same cleanup as eph, but the list pointer sits at offset 0.
+    /// Same cleanup as DestroyVariateDataPtrVectorHolder, but the list pointer sits at offset 0.
     /// </summary>
-    internal static unsafe void epi(std.nm* o)
+    internal static unsafe void DestroyVariateDataPtrVectorPointer(std.nm* o)
     {
         std.nf* vector;
         vector = (std.nf*)*(int*)o;
         if (vector != null)
         {
-            ept(vector);
+            SharedPtrVectorTidy(vector);
             delete((void*)vector, (uint)12);
         }
     }
 
-    internal static unsafe void epk(std.nj* o)
+    internal static unsafe void DestroyTrivial(std.nj* o)
     {
     }
 
-    internal static unsafe void epm(std.nl* o)
+    internal static unsafe void DestroyTrivial(std.nl* o)
     {
     }
 }

@@ -155,7 +155,7 @@ internal partial class Module1
 	internal static unsafe int get_FlgBoxPlotDisplay(CBoxPlotDispProxy* proxy, int* flgBoxPlotDisplay, int buffLength)
 	{
 		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
-		return Module1.cvp(flgBoxPlotDisplay, buffLength, boxPlotDisp.FlgBoxPlotDisplay);
+		return Module1.CopyBoolArrayToBuffer(flgBoxPlotDisplay, buffLength, boxPlotDisp.FlgBoxPlotDisplay);
 	}
 
 	internal static unsafe void set_FlgBoxPlotDisplay(CBoxPlotDispProxy* proxy, int* flgBoxPlotDisplay, int length)
@@ -166,7 +166,7 @@ internal partial class Module1
 	internal static unsafe int get_BoxPlotLineColor(CBoxPlotDispProxy* proxy, short* boxPlotLineColor, int buffLength)
 	{
 		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
-		return Module1.bhh(boxPlotLineColor, buffLength, boxPlotDisp.BoxPlotLineColor);
+		return Module1.CopyShortArrayToBuffer(boxPlotLineColor, buffLength, boxPlotDisp.BoxPlotLineColor);
 	}
 
 	/// <summary>
@@ -181,7 +181,7 @@ internal partial class Module1
 	internal static unsafe int get_BoxPlotLineStyle(CBoxPlotDispProxy* proxy, int* boxPlotLineStyle, int buffLength)
 	{
 		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
-		return Module1.bhj(boxPlotLineStyle, buffLength, boxPlotDisp.BoxPlotLineStyle);
+		return Module1.CopyIntArrayToBuffer(boxPlotLineStyle, buffLength, boxPlotDisp.BoxPlotLineStyle);
 	}
 
 	internal static unsafe void set_BoxPlotLineStyle(CBoxPlotDispProxy* proxy, int* boxPlotLineStyle, int length)
@@ -192,7 +192,7 @@ internal partial class Module1
 	internal static unsafe int get_BoxPlotMeshColor(CBoxPlotDispProxy* proxy, short* boxPlotMeshColor, int buffLength)
 	{
 		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
-		return Module1.bhh(boxPlotMeshColor, buffLength, boxPlotDisp.BoxPlotMeshColor);
+		return Module1.CopyShortArrayToBuffer(boxPlotMeshColor, buffLength, boxPlotDisp.BoxPlotMeshColor);
 	}
 
 	internal static unsafe void set_BoxPlotMeshColor(CBoxPlotDispProxy* proxy, short* boxPlotMeshColor, int length)
@@ -203,7 +203,7 @@ internal partial class Module1
 	internal static unsafe int get_BoxPlotMeshStyle(CBoxPlotDispProxy* proxy, int* boxPlotMeshStyle, int buffLength)
 	{
 		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
-		return Module1.bhj(boxPlotMeshStyle, buffLength, boxPlotDisp.BoxPlotMeshStyle);
+		return Module1.CopyIntArrayToBuffer(boxPlotMeshStyle, buffLength, boxPlotDisp.BoxPlotMeshStyle);
 	}
 
 	internal static unsafe void set_BoxPlotMeshStyle(CBoxPlotDispProxy* proxy, int* boxPlotMeshStyle, int length)
@@ -437,7 +437,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void set_ClassAxisUnit(CBoxPlotDispProxy* proxy, ATL.k* classAxisUnit)
 	{
-		string text = Module1.bdz(Module1.eun((ATL.ah*)classAxisUnit), (uint)Module1.euo((ATL.ah*)classAxisUnit));
+		string text = Module1.AnsiToString(Module1.CStringGetString((ATL.ah*)classAxisUnit), (uint)Module1.CStringGetLength((ATL.ah*)classAxisUnit));
 		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisUnit = text;
 	}
 
@@ -556,12 +556,12 @@ internal partial class Module1
 
 	internal static unsafe void FreeMarshalContext(msclr.interop.details.m* context)
 	{
-		Module1.eup(*(int*)context);
+		Module1.DeleteArray(*(int*)context);
 	}
 
 	internal static unsafe void FreeMarshalContext(msclr.interop.details.n* context)
 	{
-		Module1.eup(*(int*)context);
+		Module1.DeleteArray(*(int*)context);
 	}
 
 	internal static unsafe void ReleaseStorage(std.l* storage)
@@ -571,7 +571,7 @@ internal partial class Module1
 		uint buffer = (uint)(*(int*)((byte*)storage + 4));
 		if (buffer != 0U)
 		{
-			Module1.bdj(buffer);
+			Module1.SharedPtrDecrementReference(buffer);
 		}
 	}
 

@@ -65,7 +65,7 @@ namespace NativeHost
 
 			// ネイティブのハンドララッパーとブリッジを作り、ハンドラのプロキシをグルーで SearchMain のイベントに付ける
 			gj* imageWrapper = Native.HandlerWrapper<gj, std.gl>(OnCreateImage, &G.SetHandler);
-			gu* textWrapper = Native.HandlerWrapper<gu, std.gw>(OnCreateText, &G.chs);
+			gu* textWrapper = Native.HandlerWrapper<gu, std.gw>(OnCreateText, &G.CreateTextEventHandlerBaseSetHandler);
 			gi imageBridge = new gi(imageWrapper);
 			gt textBridge = new gt(textWrapper);
 			CCreateImageEventHandlerProxy* ih = Native.Proxy<CCreateImageEventHandlerProxy>(new EventHandler<CreateImageEventArgs>(imageBridge.Handler));
@@ -112,8 +112,8 @@ namespace NativeHost
 		{
 			CCreateTextEventArgsProxy* tp = (CCreateTextEventArgsProxy*)args;
 			string data = ((CreateTextEventArgs)Native.Target(args)).QuestionDataPath;
-			G.chj(tp, Native.CStr("question of " + data));
-			G.chl(tp, Native.CStr("explanation of " + data));
+			G.CreateTextEventArgsSetQuestionText(tp, Native.CStr("question of " + data));
+			G.CreateTextEventArgsSetExplanationText(tp, Native.CStr("explanation of " + data));
 		}
 
 		/// <summary>
@@ -145,8 +145,8 @@ namespace NativeHost
 		{
 			CImageSelector* ip = Native.Proxy<CImageSelector>(new ImageSelectorMain());
 			CTemplateSelector* tp = Native.Proxy<CTemplateSelector>(new TemplateSelectorMain());
-			uint image = G.ImageSelectorShowDialog(ip, null), template = G.emj(tp, null);
-			int capture = G.ImageSelectorCanCapture(ip), prior = G.emm(tp);
+			uint image = G.ImageSelectorShowDialog(ip, null), template = G.TemplateSelectorShowDialog(tp, null);
+			int capture = G.ImageSelectorCanCapture(ip), prior = G.TemplateSelectorPriorDefaultTile(tp);
 			Result("selectors: ImageSelectorShowDialog=" + image + " ImageSelectorCanCapture=" + capture + " TemplateSelector ShowDialog=" + template + " PriorDefaultTile=" + prior + " (2: cancelled)",
 				image == 2 && template == 2 && capture == 0 && prior == 0);
 
@@ -251,8 +251,8 @@ namespace NativeHost
 			List<decimal[]> classes = hasClasses ? Calculator.CreateClasses(classData.ClassMinVal, classData.ClassMaxVal, classData.ClassRange, classData.Discrete) : null;
 			StatsData stats = new StatsData();
 			FrequencyData frequencyData = new FrequencyData();
-			G.ekk(Native.Proxy<CStatsDataProxy>(stats), Native.CStr(name));
-			G.cpy(Native.Proxy<CFrequencyDataProxy>(frequencyData), Native.CStr(name));
+			G.StatsDataSetStatsDataName(Native.Proxy<CStatsDataProxy>(stats), Native.CStr(name));
+			G.FrequencyDataSetFrequencyDataName(Native.Proxy<CFrequencyDataProxy>(frequencyData), Native.CStr(name));
 			List<int[]> made = new List<int[]>();
 			foreach (List<string> column in columns)
 			{
@@ -260,13 +260,13 @@ namespace NativeHost
 				if (!frequencyMode)
 				{
 					VariateDatas variate = CreateCalcValueEventArgs(column, classData).Param.VariateDatas;
-					G.eos(Native.Proxy<CVariateDatasProxy>(variate), Native.CStr(column[0]));
+					G.VariateDatasSetVariateDatasName(Native.Proxy<CVariateDatasProxy>(variate), Native.CStr(column[0]));
 					stats.StatsVariateDatas.Add(variate);
 					Represent r = Calculator.Calc(variate.VariateDataList.Select(v => v.Data).ToList(), DialogCommonParam.CalcValueType.CurriculumGuidLines, classes, classData.Discrete);
 					if (!hasClasses || r == null) continue;
 					frequencies = new Frequencies { FrequenciesDatas = r.Frequence.Select(f => new Frequency(f)).ToList() };
 				}
-				G.coq(Native.Proxy<CFrequenciesProxy>(frequencies), Native.CStr(column[0]));
+				G.FrequenciesSetFrequenciesName(Native.Proxy<CFrequenciesProxy>(frequencies), Native.CStr(column[0]));
 				frequencyData.FrequencyDatas.Add(frequencies);
 				made.Add(frequencies.FrequenciesDatas.Select(f => f.FrequenciesData).ToArray());
 			}
@@ -286,15 +286,15 @@ namespace NativeHost
 			FontSizePair pair = new FontSizePair();
 			CStatsFontProxy* font = Native.Proxy<CStatsFontProxy>(new StatsFont());
 			CFontSizePairProxy* pp = Native.Proxy<CFontSizePairProxy>(pair);
-			G.elw(font, 10.5f);
-			G.col(pp, Native.CStr("10.5"));
-			G.con(pp, 10.5f);
-			Result("stats fonts: StatsFont FontSize=" + G.elv(font).ToString(Inv) + " FontSizePair DispSize=" + pair.DispSize + " Value=" + G.com(pp).ToString(Inv), G.elv(font) == 10.5f && pair.DispSize == "10.5" && G.com(pp) == 10.5f);
+			G.StatsFontSetFontSize(font, 10.5f);
+			G.FontSizePairSetDispSize(pp, Native.CStr("10.5"));
+			G.FontSizePairSetValue(pp, 10.5f);
+			Result("stats fonts: StatsFont FontSize=" + G.StatsFontGetFontSize(font).ToString(Inv) + " FontSizePair DispSize=" + pair.DispSize + " Value=" + G.FontSizePairGetValue(pp).ToString(Inv), G.StatsFontGetFontSize(font) == 10.5f && pair.DispSize == "10.5" && G.FontSizePairGetValue(pp) == 10.5f);
 
 			// OK の後: 描くために作成データを読む(名前は書く関数しか無いので管理側を読み、度数と相対度数の指定はグルーで読む)
 			RelativeFrequencyLinePlotObjectData data = objectData;
-			List<int[]> read = data.FrequencyData.FrequencyDatas.Select(f => f.FrequenciesDatas.Select(x => G.cra(Native.Proxy<CFrequencyProxy>(x))).ToArray()).ToList();
-			bool input = G.dtr(Native.Proxy<CRelativeFrequencyDataProxy>(data.RelativeFrequencyData));
+			List<int[]> read = data.FrequencyData.FrequencyDatas.Select(f => f.FrequenciesDatas.Select(x => G.FrequencyGetFrequenciesData(Native.Proxy<CFrequencyProxy>(x))).ToArray()).ToList();
+			bool input = G.RelativeFrequencyDataGetFlgInputRelativeFrequency(Native.Proxy<CRelativeFrequencyDataProxy>(data.RelativeFrequencyData));
 			string frequencyLine = hasClasses ? string.Join(" ", read.Select((f, i) => data.FrequencyData.FrequencyDatas[i].FrequenciesName + "=" + Join(f))) : "(no class settings, no frequencies)";
 			string[] variates = data.StatsDatas.SelectMany(d => d.StatsVariateDatas).Select(v => v.VariateDatasName).ToArray();
 			Result("stats after OK: StatsData=" + Join(data.StatsDatas.Select(d => d.StatsDataName)) + " VariateDatas=" + Join(variates) + " FrequencyData=" + data.FrequencyData.FrequencyDataName
@@ -323,7 +323,7 @@ namespace NativeHost
 			G.PdfSettingsSetUserPassword((CPdfSettings*)ps, Native.CStr(set[5]));
 			// 件名 +8、キーワード +16、作成者 +20、PDF 作成 +24、オーナーパスワード +28、ユーザーパスワード +32
 			string[] got = new[] { 8, 16, 20, 24, 28, 32 }.Select(offset => Native.Str((ATL.k*)(ps + offset))).ToArray();
-			for (int offset = 0; offset <= 32; offset += 4) G.eum((ATL.k*)(ps + offset));
+			for (int offset = 0; offset <= 32; offset += 4) G.CStringDestroy((ATL.k*)(ps + offset));
 			Result("pdf settings rest: Subject=" + got[0] + " Keywords=" + got[1] + " Creator=" + got[2] + " Producer=" + got[3] + " OwnerPassword=(" + got[4].Length + " chars) UserPassword=(" + got[5].Length + " chars)", got.SequenceEqual(set));
 
 			// しおり(16 バイト: 題名 +0、ページ +4、子の一覧の shared_ptr +8)を列ごとに作り、グルーの emplace_back で一覧に足す
@@ -345,7 +345,7 @@ namespace NativeHost
 			foreach (IntPtr item in own)
 			{
 				// 代役の制御ブロックはデストラクタを知らないので、しおりを壊して(解放はしない)から最後の参照を放す
-				G.dex((CPdfBookmark*)(*(int*)item), 0);
+				G.BookmarkDestroy((CPdfBookmark*)(*(int*)item), 0);
 				G.DestroySharedPtr((std.kg*)item);
 			}
 			Result("pdf bookmark list: " + Join(marks), marks.SequenceEqual(columns.Select((c, i) => c[0] + ":" + (i + 1))));

@@ -101,7 +101,7 @@ namespace NativeHost
 		/// </summary>
 		public static string Str(ATL.k* slot)
 		{
-			return G.bdz(G.eun((ATL.ah*)slot), (uint)G.euo((ATL.ah*)slot));
+			return G.AnsiToString(G.CStringGetString((ATL.ah*)slot), (uint)G.CStringGetLength((ATL.ah*)slot));
 		}
 
 		public static short* Shorts(short[] values)
@@ -148,7 +148,7 @@ namespace NativeHost
 		public static std.gm* IntVector(IEnumerable<int> values)
 		{
 			std.gm* vector = (std.gm*)Zeroed(12);
-			G.eod(vector, values.ToList());
+			G.IntVectorAssignFromList(vector, values.ToList());
 			return vector;
 		}
 
@@ -158,7 +158,7 @@ namespace NativeHost
 		public static std.ks* DoubleVector(IEnumerable<double> values)
 		{
 			std.ks* vector = (std.ks*)Zeroed(12);
-			G.eof(vector, values.ToList());
+			G.DoubleVectorAssignFromList(vector, values.ToList());
 			return vector;
 		}
 
@@ -170,7 +170,7 @@ namespace NativeHost
 			foreach (KeyValuePair<IntPtr, int> block in blocks)
 			{
 				if (block.Value == ProxyBlock) G.DisposePtr((p*)((byte*)block.Key + 4));
-				if (block.Value == CStringSlot) G.eum((ATL.k*)block.Key);
+				if (block.Value == CStringSlot) G.CStringDestroy((ATL.k*)block.Key);
 				G.@delete((void*)block.Key);
 			}
 			blocks.Clear();

@@ -183,16 +183,16 @@ namespace NativeHost
 
 			FrequencyTableDisp freq = new FrequencyTableDisp();
 			CFrequencyTableDispProxy* fp = Native.Proxy<CFrequencyTableDispProxy>(freq);
-			G.cri(fp, 5);
-			G.ctk(fp, Native.Shorts(colors), colors.Length);
-			G.cru(fp, Native.CStr("class"));
-			Disp("FrequencyTableDisp", "ClassRange", G.crh(fp), 5.0, "FrequencyColor", Native.ReadShorts((b, n) => G.ctj(fp, b, n)), colors, "ClassColName", freq.ClassColName, "class");
+			G.FrequencyTableDispSetClassRange(fp, 5);
+			G.FrequencyTableDispSetFrequencyColor(fp, Native.Shorts(colors), colors.Length);
+			G.FrequencyTableDispSetClassColName(fp, Native.CStr("class"));
+			Disp("FrequencyTableDisp", "ClassRange", G.FrequencyTableDispGetClassRange(fp), 5.0, "FrequencyColor", Native.ReadShorts((b, n) => G.FrequencyTableDispGetFrequencyColor(fp, b, n)), colors, "ClassColName", freq.ClassColName, "class");
 
 			DataDisp data = new DataDisp();
 			CDataDispProxy* dp = Native.Proxy<CDataDispProxy>(data);
-			G.cja(dp, 2);
-			G.cjc(dp, Native.Ints(digits), digits.Length);
-			Disp("DataDisp", "DataTextAlign", G.ciz(dp), 2, "DataFractionalDigit", Native.ReadInts((b, n) => G.cjb(dp, b, n)), digits, null, null, null);
+			G.DataDispSetDataTextAlign(dp, 2);
+			G.DataDispSetDataFractionalDigit(dp, Native.Ints(digits), digits.Length);
+			Disp("DataDisp", "DataTextAlign", G.DataDispGetDataTextAlign(dp), 2, "DataFractionalDigit", Native.ReadInts((b, n) => G.DataDispGetDataFractionalDigit(dp, b, n)), digits, null, null, null);
 
 			ScatterPlotDisp scatter = new ScatterPlotDisp();
 			CScatterPlotDispProxy* sp = Native.Proxy<CScatterPlotDispProxy>(scatter);
@@ -203,10 +203,10 @@ namespace NativeHost
 
 			RelativeFrequencyLinePlotDisp rflp = new RelativeFrequencyLinePlotDisp();
 			CRelativeFrequencyLinePlotDispProxy* rp = Native.Proxy<CRelativeFrequencyLinePlotDispProxy>(rflp);
-			G.dvh(rp, 20);
-			G.dvn(rp, Native.Shorts(colors), colors.Length);
+			G.RelativeFrequencyLinePlotDispSetClassRange(rp, 20);
+			G.RelativeFrequencyLinePlotDispSetLinePlotColor(rp, Native.Shorts(colors), colors.Length);
 			G.SetClassAxisUnit(rp, Native.CStr("s"));
-			Disp("RelativeFrequencyLinePlotDisp", "ClassRange", G.dvg(rp), 20.0, "LinePlotColor", Native.ReadShorts((b, n) => G.dvm(rp, b, n)), colors, "ClassAxisUnit", rflp.ClassAxisUnit, "s");
+			Disp("RelativeFrequencyLinePlotDisp", "ClassRange", G.RelativeFrequencyLinePlotDispGetClassRange(rp), 20.0, "LinePlotColor", Native.ReadShorts((b, n) => G.RelativeFrequencyLinePlotDispGetLinePlotColor(rp, b, n)), colors, "ClassAxisUnit", rflp.ClassAxisUnit, "s");
 		}
 
 		/// <summary>
@@ -295,7 +295,7 @@ namespace NativeHost
 		/// </summary>
 		private static void CalcValue(CalcValueEventArgs e, string name, ExistingClassData classData)
 		{
-			aw* wrapper = Native.HandlerWrapper<aw, std.bg>(OnCalcValue, &NS.buk);
+			aw* wrapper = Native.HandlerWrapper<aw, std.bg>(OnCalcValue, &NS.CalcValueEventHandlerBaseSetHandler);
 			al bridge = new al(wrapper);
 			bridge.Handler("NativeHost", e);
 			bridge.Detach();
@@ -312,7 +312,7 @@ namespace NativeHost
 			CalcValue2ColsEventArgs e = new CalcValue2ColsEventArgs();
 			e.Args1 = CreateCalcValueEventArgs(column1, noClass);
 			e.Args2 = CreateCalcValueEventArgs(column2, noClass);
-			ax* wrapper = Native.HandlerWrapper<ax, std.bi>(OnCalcValue2Cols, &NS.buc);
+			ax* wrapper = Native.HandlerWrapper<ax, std.bi>(OnCalcValue2Cols, &NS.CalcValue2ColsEventHandlerBaseSetHandler);
 			am bridge = new am(wrapper);
 			bridge.Handler("NativeHost", e);
 			bridge.Detach();
@@ -346,13 +346,13 @@ namespace NativeHost
 			e.Args1.Values = Answer(e.Args1, out x);
 			e.Args2.Values = Answer(e.Args2, out y);
 			if (e.Args1.Values == null || e.Args2.Values == null) return;
-			int digit = G.ckz(Native.Proxy<CDialogCommonParamProxy>(e.Args1.Param));
+			int digit = G.DialogCommonParamGetDecimalDigit(Native.Proxy<CDialogCommonParamProxy>(e.Args1.Param));
 			double[] result = Calculator.Calc2Cols(x, y);
 			ValueList2Cols values = new ValueList2Cols();
 			CValueList2ColsProxy* vp = Native.Proxy<CValueList2ColsProxy>(values);
 			// 組にならない(個数が違う)ときは "-"
-			G.emp(vp, Native.CStr(result == null ? "-" : Calculator.Cut(result[0], digit)));
-			G.emr(vp, Native.CStr(result == null ? "-" : Calculator.Cut(result[1], digit)));
+			G.ValueList2ColsSetCovariance(vp, Native.CStr(result == null ? "-" : Calculator.Cut(result[0], digit)));
+			G.ValueList2ColsSetCorrelationCoefficient(vp, Native.CStr(result == null ? "-" : Calculator.Cut(result[1], digit)));
 			e.Values = values;
 		}
 
@@ -362,52 +362,52 @@ namespace NativeHost
 		private static ValueList Answer(CalcValueEventArgs e, out double[] data)
 		{
 			CDialogCommonParamProxy* pp = Native.Proxy<CDialogCommonParamProxy>(e.Param);
-			int digit = G.ckz(pp);
-			DialogCommonParam.CalcValueType calcType = (DialogCommonParam.CalcValueType)G.clb(pp);
+			int digit = G.DialogCommonParamGetDecimalDigit(pp);
+			DialogCommonParam.CalcValueType calcType = (DialogCommonParam.CalcValueType)G.DialogCommonParamGetCalcType(pp);
 
 			CExistingClassDataProxy* cp = Native.Proxy<CExistingClassDataProxy>(e.Param.ClassData);
-			bool discrete = G.cmu(cp);
+			bool discrete = G.ExistingClassDataGetDiscrete(cp);
 			List<decimal[]> classes;
 			if (e.Param.VariateDatas == null)
 			{
 				// 度数の入力: 階級と度数をプロキシ経由で読み、各階級にその度数だけ階級値(離散は値そのもの)があるとみなす
 				classes = e.Param.ClassDatas.ClassDataList.Select(c => new[] { (decimal)G.GetClassDataStart(Native.Proxy<CClassDataProxy>(c)), (decimal)G.GetClassDataEnd(Native.Proxy<CClassDataProxy>(c)) }).ToList();
-				IEnumerable<int> counts = e.Param.Frequencies.FrequenciesDatas.Select(f => G.cra(Native.Proxy<CFrequencyProxy>(f)));
+				IEnumerable<int> counts = e.Param.Frequencies.FrequenciesDatas.Select(f => G.FrequencyGetFrequenciesData(Native.Proxy<CFrequencyProxy>(f)));
 				data = classes.Zip(counts, (c, n) => Enumerable.Repeat((double)(discrete ? c[0] : (c[0] + c[1]) / 2), Math.Max(n, 0))).SelectMany(v => v).ToArray();
 			}
 			else
 			{
 				// 階級の全項目が double.MaxValue なら階級の指定なし
-				classes = G.cmo(cp) == double.MaxValue ? null : Calculator.CreateClasses(G.cmo(cp), G.cmq(cp), G.cms(cp), discrete);
-				data = e.Param.VariateDatas.VariateDataList.Select(v => G.eoo(Native.Proxy<CVariateDataProxy>(v))).ToArray();
+				classes = G.ExistingClassDataGetClassMinVal(cp) == double.MaxValue ? null : Calculator.CreateClasses(G.ExistingClassDataGetClassMinVal(cp), G.ExistingClassDataGetClassMaxVal(cp), G.ExistingClassDataGetClassRange(cp), discrete);
+				data = e.Param.VariateDatas.VariateDataList.Select(v => G.VariateDataGetData(Native.Proxy<CVariateDataProxy>(v))).ToArray();
 			}
 			Represent r = Calculator.Calc(data, calcType, classes, discrete);
 			if (r == null) return null;
 
 			ValueList values = new ValueList();
 			CValueListProxy* vp = Native.Proxy<CValueListProxy>(values);
-			G.eoa(vp, Native.CStr(r.Size.ToString(Inv)));
-			G.ens(vp, Native.CStr(Calculator.Cut(r.Sum, digit)));
-			G.ene(vp, Native.CStr(Calculator.Cut(r.Mean, digit)));
-			G.eng(vp, Native.CStr(Calculator.Cut(r.Median, digit)));
-			G.eni(vp, Native.CStr(Calculator.CutList(r.Modes, digit)));
-			G.enk(vp, Native.CStr(Calculator.Cut(r.Min, digit)));
-			G.enm(vp, Native.CStr(Calculator.Cut(r.Max, digit)));
-			G.enu(vp, Native.CStr(Calculator.Cut(r.Range, digit)));
-			G.emy(vp, Native.CStr(Calculator.Cut(r.Q1, digit)));
-			G.ena(vp, Native.CStr(Calculator.Cut(r.Median, digit)));
-			G.enc(vp, Native.CStr(Calculator.Cut(r.Q3, digit)));
-			G.eno(vp, Native.CStr(Calculator.Cut(r.InterquartileRange, digit)));
-			G.enq(vp, Native.CStr(Calculator.Cut(r.InterquartileDistance, digit)));
-			G.enw(vp, Native.CStr(Calculator.CutList(r.Outliers, digit)));
-			G.eny(vp, Native.CStr(Calculator.Cut(r.Variance, digit)));
-			G.eoc(vp, Native.CStr(Calculator.Cut(r.StandardDeviation, digit)));
+			G.ValueListSetMagnitude(vp, Native.CStr(r.Size.ToString(Inv)));
+			G.ValueListSetSummation(vp, Native.CStr(Calculator.Cut(r.Sum, digit)));
+			G.ValueListSetMeanValue(vp, Native.CStr(Calculator.Cut(r.Mean, digit)));
+			G.ValueListSetMedianValue(vp, Native.CStr(Calculator.Cut(r.Median, digit)));
+			G.ValueListSetModeValue(vp, Native.CStr(Calculator.CutList(r.Modes, digit)));
+			G.ValueListSetMinimumValue(vp, Native.CStr(Calculator.Cut(r.Min, digit)));
+			G.ValueListSetMaximumValue(vp, Native.CStr(Calculator.Cut(r.Max, digit)));
+			G.ValueListSetRange(vp, Native.CStr(Calculator.Cut(r.Range, digit)));
+			G.ValueListSetQ1(vp, Native.CStr(Calculator.Cut(r.Q1, digit)));
+			G.ValueListSetQ2(vp, Native.CStr(Calculator.Cut(r.Median, digit)));
+			G.ValueListSetQ3(vp, Native.CStr(Calculator.Cut(r.Q3, digit)));
+			G.ValueListSetInterquartileRange(vp, Native.CStr(Calculator.Cut(r.InterquartileRange, digit)));
+			G.ValueListSetInterquartileDistance(vp, Native.CStr(Calculator.Cut(r.InterquartileDistance, digit)));
+			G.ValueListSetOutliers(vp, Native.CStr(Calculator.CutList(r.Outliers, digit)));
+			G.ValueListSetVariance(vp, Native.CStr(Calculator.Cut(r.Variance, digit)));
+			G.ValueListSetStandardDeviation(vp, Native.CStr(Calculator.Cut(r.StandardDeviation, digit)));
 			std.gm* frequence = Native.IntVector(r.Frequence);
 			std.ks* relativeFrequence = Native.DoubleVector(r.RelativeFrequence.Select(v => double.Parse(Calculator.Cut(v, digit), Inv)));
-			G.emu(vp, frequence);
-			G.emw(vp, relativeFrequence);
-			G.cgg(frequence);
-			G.dua(relativeFrequence);
+			G.ValueListSetFrequence(vp, frequence);
+			G.ValueListSetRelativeFrequence(vp, relativeFrequence);
+			G.IntVectorTidy(frequence);
+			G.DoubleVectorTidy(relativeFrequence);
 			return values;
 		}
 
@@ -462,7 +462,7 @@ namespace NativeHost
 		}
 
 		/// <summary>
-		/// 既存データ要求: ダイアログの前と同じに StatisticsMainBase へ空の一覧を渡し、LoadExistingData をグルー(eic)で購読して、
+		/// 既存データ要求: ダイアログの前と同じに StatisticsMainBase へ空の一覧を渡し、LoadExistingData をグルー(StatisticsMainBaseAddLoadExistingData)で購読して、
 		/// 作成画面と同じに要求を出す。答えた一覧を buttonReuse_Click と同じに読む
 		/// </summary>
 		private static void LoadExistingData(string name, List<List<string>> columns, ExistingClassData classData, bool frequencyMode)
@@ -476,25 +476,25 @@ namespace NativeHost
 				ExistingData existing = new ExistingData();
 				CExistingDataProxy* ep = Native.Proxy<CExistingDataProxy>(existing);
 				bool noClass = classData.ClassMinVal == double.MaxValue;
-				G.coe(ep, (int)(frequencyMode ? ConstMembers.DataType.Frequency : noClass ? ConstMembers.DataType.Statsdata : ConstMembers.DataType.FreqDataByData));
-				G.cog(ep, Native.CStr(name));
+				G.ExistingDataSetDataType(ep, (int)(frequencyMode ? ConstMembers.DataType.Frequency : noClass ? ConstMembers.DataType.Statsdata : ConstMembers.DataType.FreqDataByData));
+				G.ExistingDataSetObjectName(ep, Native.CStr(name));
 				CExistingClassDataProxy* cp = Native.Proxy<CExistingClassDataProxy>(existing.ExistClassData);
-				G.cmp(cp, classData.ClassMinVal);
-				G.cmr(cp, classData.ClassMaxVal);
-				G.cmt(cp, classData.ClassRange);
-				G.cmv(cp, classData.Discrete);
+				G.ExistingClassDataSetClassMinVal(cp, classData.ClassMinVal);
+				G.ExistingClassDataSetClassMaxVal(cp, classData.ClassMaxVal);
+				G.ExistingClassDataSetClassRange(cp, classData.ClassRange);
+				G.ExistingClassDataSetDiscrete(cp, classData.Discrete);
 				// グルーに関数の無いもの
 				existing.StatsDatas = frequencyMode ? new List<StatsData>() : new List<StatsData> { CreateStatsData(name, columns) };
 				existing.FrequencyData = frequencyMode ? CreateFrequencyData(name, columns, classData) : null;
 				existingDatas.Add(existing);
 			};
-			ay* wrapper = Native.HandlerWrapper<ay, std.bk>(answer, &NS.btu);
+			ay* wrapper = Native.HandlerWrapper<ay, std.bk>(answer, &NS.LoadExistingDataEventHandlerBaseSetHandler);
 			an bridge = new an(wrapper);
 			CLoadExistingDataEventHandlerProxy* hp = Native.Proxy<CLoadExistingDataEventHandlerProxy>(new EventHandler<LoadExistingDataEventArgs>(bridge.Handler));
-			G.eic(mp, hp);
+			G.StatisticsMainBaseAddLoadExistingData(mp, hp);
 			// 作成画面の要求が届く先(InitializeWindow が購読する)
 			typeof(StatisticsMainBase).GetMethod("window_LoadExistingData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, new object[] { main, new LoadExistingDataEventArgs() });
-			G.eid(mp, hp);
+			G.StatisticsMainBaseRemoveLoadExistingData(mp, hp);
 			bridge.Detach();
 			Native.DestroyWrapper(wrapper);
 
@@ -527,12 +527,12 @@ namespace NativeHost
 			// 作成画面が渡す作成データ: 表示設定に階級の設定(無ければ double.MaxValue のまま)
 			double min = classData.ClassMinVal, max = classData.ClassMaxVal, width = classData.ClassRange;
 			bool discrete = classData.Discrete;
-			Check<DataTableObjectData, CDataTableCheckCommandEventArgsProxy, az, std.bm>(new DataTableObjectData { StatsDatas = statsDatas, DispData = new DataDisp() }, &NS.btl, w => new ao((az*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<FrequencyTableObjectData, CFrequencyTableCheckCommandEventArgsProxy, ba, std.bo>(new FrequencyTableObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new FrequencyTableDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.btd, w => new ap((ba*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<HistogramObjectData, CHistogramCheckCommandEventArgsProxy, bb, std.bq>(new HistogramObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, HistogramDispData = new HistogramDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsv, w => new aq((bb*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<RelativeFrequencyLinePlotObjectData, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy, bc, std.bs>(new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, RelativeFrequencyData = new RelativeFrequencyData(), DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsn, w => new at((bc*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<BoxPlotObjectData, CBoxPlotCheckCommandEventArgsProxy, bd, std.bu>(new BoxPlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new BoxPlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.bsf, w => new au((bd*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<ScatterPlotObjectData, CScatterPlotCheckCommandEventArgsProxy, be, std.bw>(new ScatterPlotObjectData { StatsDatas = statsDatas, DispData = new ScatterPlotDisp() }, &NS.brx, w => new av((be*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<DataTableObjectData, CDataTableCheckCommandEventArgsProxy, az, std.bm>(new DataTableObjectData { StatsDatas = statsDatas, DispData = new DataDisp() }, &NS.DataTableCheckCommandEventHandlerBaseSetHandler, w => new ao((az*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<FrequencyTableObjectData, CFrequencyTableCheckCommandEventArgsProxy, ba, std.bo>(new FrequencyTableObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new FrequencyTableDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.FrequencyTableCheckCommandEventHandlerBaseSetHandler, w => new ap((ba*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<HistogramObjectData, CHistogramCheckCommandEventArgsProxy, bb, std.bq>(new HistogramObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, HistogramDispData = new HistogramDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.HistogramCheckCommandEventHandlerBaseSetHandler, w => new aq((bb*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<RelativeFrequencyLinePlotObjectData, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy, bc, std.bs>(new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, RelativeFrequencyData = new RelativeFrequencyData(), DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.RelativeFrequencyLinePlotCheckCommandEventHandlerBaseSetHandler, w => new at((bc*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<BoxPlotObjectData, CBoxPlotCheckCommandEventArgsProxy, bd, std.bu>(new BoxPlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new BoxPlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.BoxPlotCheckCommandEventHandlerBaseSetHandler, w => new au((bd*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<ScatterPlotObjectData, CScatterPlotCheckCommandEventArgsProxy, be, std.bw>(new ScatterPlotObjectData { StatsDatas = statsDatas, DispData = new ScatterPlotDisp() }, &NS.ScatterPlotCheckCommandEventHandlerBaseSetHandler, w => new av((be*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
 		}
 
 		/// <summary>
@@ -596,15 +596,15 @@ namespace NativeHost
 		{
 			CProblemInfoProxy* info = (CProblemInfoProxy*)Native.Zeroed(64);
 			CProblemInfoProxy* copy = (CProblemInfoProxy*)Native.Zeroed(64);
-			G.drt(info);
-			G.drx(info, Native.CStr(title));
-			G.dsr(info, Native.CStr("NativeHost"));
-			G.dsj(info, 7);
-			G.drq(copy, info);
-			string got = Native.Str(G.drw(copy));
-			string author = Native.Str(G.dsq(copy));
-			Result("problem info: Title=" + got + " Author=" + author + " OldIndex=" + G.dsi(copy) + " FileType=" + (int)G.dru(copy) + " IsEmpty=" + G.dsw(copy),
-				got == title && author == "NativeHost" && G.dsi(copy) == 7 && (int)G.dru(copy) == 3 && !G.dsw(copy));
+			G.ProblemInfoClear(info);
+			G.ProblemInfoSetTitle(info, Native.CStr(title));
+			G.ProblemInfoSetAuthor(info, Native.CStr("NativeHost"));
+			G.ProblemInfoSetOldIndex(info, 7);
+			G.ProblemInfoAssign(copy, info);
+			string got = Native.Str(G.ProblemInfoGetTitle(copy));
+			string author = Native.Str(G.ProblemInfoGetAuthor(copy));
+			Result("problem info: Title=" + got + " Author=" + author + " OldIndex=" + G.ProblemInfoGetOldIndex(copy) + " FileType=" + (int)G.ProblemInfoGetProblemFileType(copy) + " IsEmpty=" + G.ProblemInfoIsEmpty(copy),
+				got == title && author == "NativeHost" && G.ProblemInfoGetOldIndex(copy) == 7 && (int)G.ProblemInfoGetProblemFileType(copy) == 3 && !G.ProblemInfoIsEmpty(copy));
 		}
 
 		/// <summary>
@@ -634,15 +634,15 @@ namespace NativeHost
 					}
 				}
 				CProblemReaderProxy* rp = Native.Proxy<CProblemReaderProxy>(new ProblemReader());
-				G.dtd(rp, Native.CStr(Path.GetDirectoryName(zip)));
-				G.dtf(rp, Native.CStr(Path.GetFileNameWithoutExtension(zip)));
-				G.dth(rp, Native.CStr(entry));
-				G.dtj(rp, Native.CStr(Path.Combine(work, "extract")));
-				bool isZip = G.dtm(rp);
-				G.dtn(rp);
-				bool exists = G.dto(rp);
-				G.dtp(rp);
-				bool after = G.dto(rp);
+				G.ProblemReaderSetIdxBasePath(rp, Native.CStr(Path.GetDirectoryName(zip)));
+				G.ProblemReaderSetPathName(rp, Native.CStr(Path.GetFileNameWithoutExtension(zip)));
+				G.ProblemReaderSetFileName(rp, Native.CStr(entry));
+				G.ProblemReaderSetExtractDataDirectory(rp, Native.CStr(Path.Combine(work, "extract")));
+				bool isZip = G.ProblemReaderIsZipIdx(rp);
+				G.ProblemReaderExtract(rp);
+				bool exists = G.ProblemReaderExistsFile(rp);
+				G.ProblemReaderDeleteExtractedFiles(rp);
+				bool after = G.ProblemReaderExistsFile(rp);
 				Result("problem reader: " + Path.GetFileName(zip) + " IsZipIdx=" + isZip + " ExistsFile(" + entry + ")=" + exists + " after DeleteExtractedFiles=" + after, isZip && exists && !after);
 			}
 			finally
@@ -657,14 +657,14 @@ namespace NativeHost
 		private static void PrintXml(int problems)
 		{
 			CPrintXMLControllerProxy* cp = Native.Proxy<CPrintXMLControllerProxy>(new PrintController());
-			G.dri(cp);
-			int footer = G.drj(cp);
+			G.PrintXMLControllerClearHeaders(cp);
+			int footer = G.PrintXMLControllerAddFooter(cp);
 			List<int> added = new List<int>();
-			for (int i = 0; i < problems; i++) added.Add(G.drl(cp));
-			int pageBreak = G.drm(cp);
-			G.drk(cp);
-			G.dro(cp);
-			int again = G.drl(cp);
+			for (int i = 0; i < problems; i++) added.Add(G.PrintXMLControllerAddProblem(cp));
+			int pageBreak = G.PrintXMLControllerAddBreak(cp);
+			G.PrintXMLControllerClearFooters(cp);
+			G.PrintXMLControllerClearProblems(cp);
+			int again = G.PrintXMLControllerAddProblem(cp);
 			Result("print xml: AddFooter=" + footer + " AddProblem=" + Join(added) + " AddBreak=" + pageBreak + " AddProblem after ClearProblems=" + again,
 				footer == 0 && pageBreak == problems && again == 0);
 		}
@@ -710,9 +710,9 @@ namespace NativeHost
 
 			CreateTextEventArgs text = new CreateTextEventArgs();
 			CCreateTextEventArgsProxy* tp = Native.Proxy<CCreateTextEventArgsProxy>(text);
-			G.chh(tp, Native.CStr(name));
-			G.chj(tp, Native.CStr("question"));
-			G.chl(tp, Native.CStr("explanation"));
+			G.CreateTextEventArgsSetQuestionDataPath(tp, Native.CStr(name));
+			G.CreateTextEventArgsSetQuestionText(tp, Native.CStr("question"));
+			G.CreateTextEventArgsSetExplanationText(tp, Native.CStr("explanation"));
 			Result("search text args: QuestionDataPath=" + text.QuestionDataPath + " QuestionText=" + text.QuestionText + " ExplanationText=" + text.ExplanationText,
 				text.QuestionDataPath == name && text.QuestionText == "question" && text.ExplanationText == "explanation");
 		}
@@ -732,7 +732,7 @@ namespace NativeHost
 			{
 				std.gm* vector = Native.IntVector(nums);
 				G.ProblemNums(ip, (std.IntVector*)vector);
-				G.cgg(vector);
+				G.IntVectorTidy(vector);
 				problemNums = Join(info.ProblemNums);
 			}
 			Result("spr file info: FileName=" + info.FileName + " FolderName=" + info.FolderName + " ProblemNums=" + problemNums,

@@ -18,14 +18,14 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// 管理配列を buffLength 要素のバッファへ写し、写した要素数を返す (配列が null なら 0)。
 	/// </summary>
-	internal static int bhh(short* buffer, int buffLength, short[] values) => CopyOut(buffer, buffLength, values);
+	internal static int CopyShortArrayToBuffer(short* buffer, int buffLength, short[] values) => CopyOut(buffer, buffLength, values);
 
-	internal static int bhj(int* buffer, int buffLength, int[] values) => CopyOut(buffer, buffLength, values);
+	internal static int CopyIntArrayToBuffer(int* buffer, int buffLength, int[] values) => CopyOut(buffer, buffLength, values);
 
 	/// <summary>
 	/// bool 配列は 1 要素 4 バイトの BOOL (1/0) として写す。
 	/// </summary>
-	internal static int cvp(int* buffer, int buffLength, bool[] values)
+	internal static int CopyBoolArrayToBuffer(int* buffer, int buffLength, bool[] values)
 	{
 		int count = values == null ? 0 : Math.Min(buffLength, values.Length);
 		for (int i = 0; i < count; i++)
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// std::_Ref_count_base::_Decref()。
 	/// </summary>
-	internal static void bdj(uint ctrl)
+	internal static void SharedPtrDecrementReference(uint ctrl)
 	{
 		byte* block = (byte*)ctrl;
 		if (Interlocked.Decrement(ref *(int*)(block + 4)) == 0)
@@ -84,20 +84,20 @@ internal unsafe partial class Module1
 		uint ctrl = *(uint*)(slot + 4);
 		if (ctrl != 0)
 		{
-			bdj(ctrl);
+			SharedPtrDecrementReference(ctrl);
 		}
 	}
 
 	/// <summary>
 	/// shared_ptr のコピー代入 (CPdfBookmark の子リスト)。
 	/// </summary>
-	internal static std.kd* den(std.kd* dst, std.kd* src)
+	internal static std.kd* SharedPtrAssign(std.kd* dst, std.kd* src)
 	{
 		uint old = *(uint*)((byte*)dst + 4);
 		SharedPtrCopy((byte*)dst, (byte*)src);
 		if (old != 0)
 		{
-			bdj(old);
+			SharedPtrDecrementReference(old);
 		}
 		return dst;
 	}
@@ -106,10 +106,10 @@ internal unsafe partial class Module1
 	/// CPdfBookmark のスカラー削除デストラクタ: 題名 (+0) と子リストの shared_ptr (+8) を壊し、flags の
 	/// ビット 0 が立っていれば 16 バイトの本体も解放する。
 	/// </summary>
-	internal static void* dex(CPdfBookmark* o, uint flags)
+	internal static void* BookmarkDestroy(CPdfBookmark* o, uint flags)
 	{
 		SharedPtrRelease((byte*)o + 8);
-		eum((ATL.k*)o);
+		CStringDestroy((ATL.k*)o);
 		if ((flags & 1) != 0)
 		{
 			@delete(o, 16);
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
 		uint count = (uint)(last - first) / size;
 		if (count == max)
 		{
-			cea();
+			ThrowVectorTooLong();
 		}
 		uint capacity = (uint)(end - first) / size;
 		uint grown = capacity > max - capacity / 2 ? max : Math.Max(capacity + capacity / 2, count + 1);
@@ -210,76 +210,76 @@ internal unsafe partial class Module1
 
 	#region vector<shared_ptr<…>> (8 バイトの要素)
 
-	internal static void cdh(std.fw* slot, std.fw* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void cnq(std.hs* slot, std.hs* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void cpk(std.ie* slot, std.ie* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void cqn(std.hh* slot, std.hh* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void dcw(std.jr* slot, std.jr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void dfe(std.kg* slot, std.kg* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void ehh(std.lt* slot, std.lt* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void ejw(std.mi* slot, std.mi* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void elg(std.hf* slot, std.hf* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void epo(std.ng* slot, std.ng* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.fw* slot, std.fw* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.hs* slot, std.hs* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.ie* slot, std.ie* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.hh* slot, std.hh* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.jr* slot, std.jr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.kg* slot, std.kg* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.lt* slot, std.lt* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.mi* slot, std.mi* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.hf* slot, std.hf* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.ng* slot, std.ng* value) => SharedPtrCopy((byte*)slot, (byte*)value);
 
-	internal static std.fw* cdg(std.fv* o, uint where, std.fw* value) => (std.fw*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.hs* cnp(std.hr* o, uint where, std.hs* value) => (std.hs*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.ie* cpj(std.id* o, uint where, std.ie* value) => (std.ie*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.hh* cqm(std.iq* o, uint where, std.hh* value) => (std.hh*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.jr* dcv(std.jq* o, uint where, std.jr* value) => (std.jr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.kg* dfc(std.kf* o, uint where, std.kg* value) => (std.kg*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.lt* ehg(std.ls* o, uint where, std.lt* value) => (std.lt*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.mi* ejv(std.mh* o, uint where, std.mi* value) => (std.mi*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.hf* elf(std.mv* o, uint where, std.hf* value) => (std.hf*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.ng* epn(std.nf* o, uint where, std.ng* value) => (std.ng*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.fw* SharedPtrVectorEmplaceReallocate(std.fv* o, uint where, std.fw* value) => (std.fw*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.hs* SharedPtrVectorEmplaceReallocate(std.hr* o, uint where, std.hs* value) => (std.hs*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.ie* SharedPtrVectorEmplaceReallocate(std.id* o, uint where, std.ie* value) => (std.ie*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.hh* SharedPtrVectorEmplaceReallocate(std.iq* o, uint where, std.hh* value) => (std.hh*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.jr* SharedPtrVectorEmplaceReallocate(std.jq* o, uint where, std.jr* value) => (std.jr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.kg* BookmarkPtrVectorEmplaceReallocate(std.kf* o, uint where, std.kg* value) => (std.kg*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.lt* SharedPtrVectorEmplaceReallocate(std.ls* o, uint where, std.lt* value) => (std.lt*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.mi* SharedPtrVectorEmplaceReallocate(std.mh* o, uint where, std.mi* value) => (std.mi*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.hf* SharedPtrVectorEmplaceReallocate(std.mv* o, uint where, std.hf* value) => (std.hf*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.ng* SharedPtrVectorEmplaceReallocate(std.nf* o, uint where, std.ng* value) => (std.ng*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
 
-	internal static void cdm(std.fv* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void cnv(std.hr* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void cpp(std.id* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void cqs(std.iq* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void ddb(std.jq* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void dfj(std.kf* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void ehm(std.ls* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void ekb(std.mh* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void ell(std.mv* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void ept(std.nf* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.fv* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.hr* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.id* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.iq* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.jq* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void BookmarkPtrVectorTidy(std.kf* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.ls* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.mh* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.mv* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.nf* o) => Tidy(o, 8, &SharedPtrRelease);
 
 	#endregion
 
 	#region vector<CString>
 
-	static void CStringCopy(byte* slot, byte* value) => euu((ATL.k*)slot, (ATL.k*)value);
+	static void CStringCopy(byte* slot, byte* value) => CStringCopyConstruct((ATL.k*)slot, (ATL.k*)value);
 
-	static void CStringDestroy(byte* slot) => eum((ATL.k*)slot);
+	static void CStringDestroy(byte* slot) => CStringDestroy((ATL.k*)slot);
 
-	internal static ATL.k* dbo(std.jj* o, uint where, ATL.k* value) => (ATL.k*)EmplaceReallocate(o, (byte*)where, value, 4, &CStringCopy);
+	internal static ATL.k* StringVectorEmplaceReallocate(std.jj* o, uint where, ATL.k* value) => (ATL.k*)EmplaceReallocate(o, (byte*)where, value, 4, &CStringCopy);
 
-	internal static void dbt(std.jj* o) => Tidy(o, 4, &CStringDestroy);
+	internal static void StringVectorTidy(std.jj* o) => Tidy(o, 4, &CStringDestroy);
 
 	#endregion
 
 	#region vector<int>・vector<double>・vector<vector<double>>
 
-	internal static void cgg(std.gm* o) => Tidy(o, 4, null);
+	internal static void IntVectorTidy(std.gm* o) => Tidy(o, 4, null);
 
-	internal static int* eol(std.gm* o, int* value) => (int*)ConstructAtEnd(o, value, 4);
+	internal static int* IntVectorEmplaceBackInPlace(std.gm* o, int* value) => (int*)ConstructAtEnd(o, value, 4);
 
-	internal static int* eom(std.gm* o, uint where, int* value) => (int*)EmplaceReallocate(o, (byte*)where, value, 4, null);
+	internal static int* IntVectorEmplaceReallocate(std.gm* o, uint where, int* value) => (int*)EmplaceReallocate(o, (byte*)where, value, 4, null);
 
-	internal static void dua(std.ks* o) => Tidy(o, 8, null);
+	internal static void DoubleVectorTidy(std.ks* o) => Tidy(o, 8, null);
 
-	internal static double* dud(std.ks* o, double* value) => (double*)ConstructAtEnd(o, value, 8);
+	internal static double* DoubleVectorEmplaceBackInPlace(std.ks* o, double* value) => (double*)ConstructAtEnd(o, value, 8);
 
-	internal static double* eoj(std.ks* o, double* value) => dud(o, value);
+	internal static double* DoubleVectorPushBackInPlace(std.ks* o, double* value) => DoubleVectorEmplaceBackInPlace(o, value);
 
-	internal static double* due(std.ks* o, double* where, double* value) => (double*)EmplaceReallocate(o, (byte*)where, value, 8, null);
+	internal static double* DoubleVectorEmplaceReallocate(std.ks* o, double* where, double* value) => (double*)EmplaceReallocate(o, (byte*)where, value, 8, null);
 
-	internal static double* eok(std.ks* o, uint where, double* value) => due(o, (double*)where, value);
+	internal static double* DoubleVectorPushBackReallocate(std.ks* o, uint where, double* value) => DoubleVectorEmplaceReallocate(o, (double*)where, value);
 
 	/// <summary>
 	/// vector&lt;double&gt;::_Construct_n: count 要素の領域を確保し、[*first, *last) を写す (first・last は
 	/// 元の vector の枠を指す)。
 	/// </summary>
-	internal static void dux(std.ks* o, uint count, double** first, double** last)
+	internal static void DoubleVectorConstructFromRange(std.ks* o, uint count, double** first, double** last)
 	{
 		if (count == 0)
 		{
@@ -287,7 +287,7 @@ internal unsafe partial class Module1
 		}
 		if (count > 536870911u)
 		{
-			cea();
+			ThrowVectorTooLong();
 		}
 		byte* storage = AllocateBytes(count * 8);
 		byte* from = Slot(first);
@@ -306,40 +306,40 @@ internal unsafe partial class Module1
 		SetSlot(slot, null);
 		SetSlot(slot + 4, null);
 		SetSlot(slot + 8, null);
-		dux((std.ks*)slot, (uint)(Slot(value + 4) - Slot(value)) / 8, (double**)value, (double**)(value + 4));
+		DoubleVectorConstructFromRange((std.ks*)slot, (uint)(Slot(value + 4) - Slot(value)) / 8, (double**)value, (double**)(value + 4));
 	}
 
-	internal static std.ks* duc(std.kq* o, std.ks* where, std.ks* value) => (std.ks*)EmplaceReallocate(o, (byte*)where, value, 12, &DoubleVectorCopy);
+	internal static std.ks* DoubleVectorVectorEmplaceReallocate(std.kq* o, std.ks* where, std.ks* value) => (std.ks*)EmplaceReallocate(o, (byte*)where, value, 12, &DoubleVectorCopy);
 
 	/// <summary>
 	/// List&lt;int&gt; → std::vector&lt;int&gt;: 中身を空にしてから順に push_back する。
 	/// </summary>
-	internal static void eod(std.gm* o, List<int> values)
+	internal static void IntVectorAssignFromList(std.gm* o, List<int> values)
 	{
 		SetSlot((byte*)o + 4, Slot(o));
 		foreach (int value in values)
 		{
 			int item = value;
-			eoi(o, &item);
+			IntVectorPushBack(o, &item);
 		}
 	}
 
 	/// <summary>
 	/// std::vector&lt;int&gt; → 新しい List&lt;int&gt;。
 	/// </summary>
-	internal static List<int> eoe(std.gm* o) => ReadVector<int>(o);
+	internal static List<int> IntVectorToList(std.gm* o) => ReadVector<int>(o);
 
-	internal static void eof(std.ks* o, List<double> values)
+	internal static void DoubleVectorAssignFromList(std.ks* o, List<double> values)
 	{
 		SetSlot((byte*)o + 4, Slot(o));
 		foreach (double value in values)
 		{
 			double item = value;
-			eoh(o, &item);
+			DoubleVectorPushBack(o, &item);
 		}
 	}
 
-	internal static List<double> eog(std.ks* o) => ReadVector<double>(o);
+	internal static List<double> DoubleVectorToList(std.ks* o) => ReadVector<double>(o);
 
 	/// <summary>
 	/// std::vector&lt;T&gt; の [first, last) を新しい List&lt;T&gt; に写す。

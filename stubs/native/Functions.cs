@@ -65,20 +65,20 @@ internal unsafe partial class Module1
 	internal static void HandlerDestroy(void* o)
 	{
 		FunctionTidy((byte*)o + 16);
-		ddt((CManagedObjectProxy*)((byte*)o + 8));
+		ManagedObjectDestroy((CManagedObjectProxy*)((byte*)o + 8));
 	}
 
 	#endregion
 
 	// CreateImage / CreateText
-	internal static std.gl* cft(std.gl* dst, std.gl* src) => (std.gl*)FunctionAssign(dst, src);
-	internal static std.gw* chp(std.gw* dst, std.gw* src) => (std.gw*)FunctionAssign(dst, src);
-	internal static void cgb(std.gn* f) => FunctionTidy(f);
-	internal static void chv(std.gx* f) => FunctionTidy(f);
-	internal static void cgd(std.gn* f, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args) => FunctionInvoke(f, sender, args);
-	internal static void chx(std.gx* f, CManagedObjectProxy* sender, CCreateTextEventArgsProxy* args) => FunctionInvoke(f, sender, args);
-	internal static void cfx(gj* o) => HandlerDestroy(o);
-	internal static void cht(gu* o) => HandlerDestroy(o);
+	internal static std.gl* CreateImageFunctionAssign(std.gl* dst, std.gl* src) => (std.gl*)FunctionAssign(dst, src);
+	internal static std.gw* CreateTextFunctionAssign(std.gw* dst, std.gw* src) => (std.gw*)FunctionAssign(dst, src);
+	internal static void CreateImageFunctionTidy(std.gn* f) => FunctionTidy(f);
+	internal static void CreateTextFunctionTidy(std.gx* f) => FunctionTidy(f);
+	internal static void CreateImageFunctionInvoke(std.gn* f, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args) => FunctionInvoke(f, sender, args);
+	internal static void CreateTextFunctionInvoke(std.gx* f, CManagedObjectProxy* sender, CCreateTextEventArgsProxy* args) => FunctionInvoke(f, sender, args);
+	internal static void CreateImageEventHandlerBaseDestroy(gj* o) => HandlerDestroy(o);
+	internal static void CreateTextEventHandlerBaseDestroy(gu* o) => HandlerDestroy(o);
 }
 
 namespace Dorlania.CYTETEC.PrintCreator
@@ -92,42 +92,42 @@ namespace Dorlania.CYTETEC.PrintCreator
 	internal unsafe partial class Module1
 	{
 		// 代入
-		internal static std.bq* bss(std.bq* dst, std.bq* src) => (std.bq*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bs* bsk(std.bs* dst, std.bs* src) => (std.bs*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bu* bsc(std.bu* dst, std.bu* src) => (std.bu*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bw* bru(std.bw* dst, std.bw* src) => (std.bw*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bo* bta(std.bo* dst, std.bo* src) => (std.bo*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bm* bti(std.bm* dst, std.bm* src) => (std.bm*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bk* btr(std.bk* dst, std.bk* src) => (std.bk*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bi* btz(std.bi* dst, std.bi* src) => (std.bi*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bg* buh(std.bg* dst, std.bg* src) => (std.bg*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bq* HistogramCheckCommandFunctionAssign(std.bq* dst, std.bq* src) => (std.bq*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bs* RelativeFrequencyLinePlotCheckCommandFunctionAssign(std.bs* dst, std.bs* src) => (std.bs*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bu* BoxPlotCheckCommandFunctionAssign(std.bu* dst, std.bu* src) => (std.bu*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bw* ScatterPlotCheckCommandFunctionAssign(std.bw* dst, std.bw* src) => (std.bw*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bo* FrequencyTableCheckCommandFunctionAssign(std.bo* dst, std.bo* src) => (std.bo*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bm* DataTableCheckCommandFunctionAssign(std.bm* dst, std.bm* src) => (std.bm*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bk* LoadExistingDataFunctionAssign(std.bk* dst, std.bk* src) => (std.bk*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bi* CalcValue2ColsFunctionAssign(std.bi* dst, std.bi* src) => (std.bi*)global::Module1.FunctionAssign(dst, src);
+		internal static std.bg* CalcValueFunctionAssign(std.bg* dst, std.bg* src) => (std.bg*)global::Module1.FunctionAssign(dst, src);
 
 		// 破棄
-		internal static void bvn(std.cc* f) => global::Module1.FunctionTidy(f);
-		internal static void bvi(std.cb* f) => global::Module1.FunctionTidy(f);
-		internal static void bvd(std.ca* f) => global::Module1.FunctionTidy(f);
-		internal static void buy(std.bz* f) => global::Module1.FunctionTidy(f);
-		internal static void bvs(std.cd* f) => global::Module1.FunctionTidy(f);
-		internal static void bvx(std.ce* f) => global::Module1.FunctionTidy(f);
-		internal static void bwc(std.cf* f) => global::Module1.FunctionTidy(f);
-		internal static void bwh(std.cg* f) => global::Module1.FunctionTidy(f);
-		internal static void bwm(std.ch* f) => global::Module1.FunctionTidy(f);
+		internal static void HistogramCheckCommandFunctionTidy(std.cc* f) => global::Module1.FunctionTidy(f);
+		internal static void RelativeFrequencyLinePlotCheckCommandFunctionTidy(std.cb* f) => global::Module1.FunctionTidy(f);
+		internal static void BoxPlotCheckCommandFunctionTidy(std.ca* f) => global::Module1.FunctionTidy(f);
+		internal static void ScatterPlotCheckCommandFunctionTidy(std.bz* f) => global::Module1.FunctionTidy(f);
+		internal static void FrequencyTableCheckCommandFunctionTidy(std.cd* f) => global::Module1.FunctionTidy(f);
+		internal static void DataTableCheckCommandFunctionTidy(std.ce* f) => global::Module1.FunctionTidy(f);
+		internal static void LoadExistingDataFunctionTidy(std.cf* f) => global::Module1.FunctionTidy(f);
+		internal static void CalcValue2ColsFunctionTidy(std.cg* f) => global::Module1.FunctionTidy(f);
+		internal static void CalcValueFunctionTidy(std.ch* f) => global::Module1.FunctionTidy(f);
 
 		// 呼び出し
-		internal static void bvp(std.cc* f, CManagedObjectProxy* sender, CHistogramCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bvk(std.cb* f, CManagedObjectProxy* sender, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bvf(std.ca* f, CManagedObjectProxy* sender, CBoxPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bva(std.bz* f, CManagedObjectProxy* sender, CScatterPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bvu(std.cd* f, CManagedObjectProxy* sender, CFrequencyTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bvz(std.ce* f, CManagedObjectProxy* sender, CDataTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bwe(std.cf* f, CManagedObjectProxy* sender, CLoadExistingDataEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bwj(std.cg* f, CManagedObjectProxy* sender, CCalcValue2ColsEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void bwo(std.ch* f, CManagedObjectProxy* sender, CCalcValueEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void HistogramCheckCommandFunctionInvoke(std.cc* f, CManagedObjectProxy* sender, CHistogramCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void RelativeFrequencyLinePlotCheckCommandFunctionInvoke(std.cb* f, CManagedObjectProxy* sender, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void BoxPlotCheckCommandFunctionInvoke(std.ca* f, CManagedObjectProxy* sender, CBoxPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void ScatterPlotCheckCommandFunctionInvoke(std.bz* f, CManagedObjectProxy* sender, CScatterPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void FrequencyTableCheckCommandFunctionInvoke(std.cd* f, CManagedObjectProxy* sender, CFrequencyTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void DataTableCheckCommandFunctionInvoke(std.ce* f, CManagedObjectProxy* sender, CDataTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void LoadExistingDataFunctionInvoke(std.cf* f, CManagedObjectProxy* sender, CLoadExistingDataEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void CalcValue2ColsFunctionInvoke(std.cg* f, CManagedObjectProxy* sender, CCalcValue2ColsEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void CalcValueFunctionInvoke(std.ch* f, CManagedObjectProxy* sender, CCalcValueEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
 
 		// ハンドララッパー基底のデストラクタ
-		internal static void bsw(bb* o) => global::Module1.HandlerDestroy(o);
-		internal static void bso(bc* o) => global::Module1.HandlerDestroy(o);
-		internal static void bsg(bd* o) => global::Module1.HandlerDestroy(o);
-		internal static void bry(be* o) => global::Module1.HandlerDestroy(o);
+		internal static void HistogramCheckCommandEventHandlerBaseDestroy(bb* o) => global::Module1.HandlerDestroy(o);
+		internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerBaseDestroy(bc* o) => global::Module1.HandlerDestroy(o);
+		internal static void BoxPlotCheckCommandEventHandlerBaseDestroy(bd* o) => global::Module1.HandlerDestroy(o);
+		internal static void ScatterPlotCheckCommandEventHandlerBaseDestroy(be* o) => global::Module1.HandlerDestroy(o);
 	}
 }

@@ -108,7 +108,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// operator delete[] (msclr char_buffer の解放)。ポインタは 4 バイトの値で渡る。
 	/// </summary>
-	internal static void eup(int pointer)
+	internal static void DeleteArray(int pointer)
 	{
 		@delete((void*)(uint)pointer);
 	}
@@ -139,7 +139,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// std::_Xlength_error("vector too long"): 戻らない。
 	/// </summary>
-	internal static void cea()
+	internal static void ThrowVectorTooLong()
 	{
 		throw new InvalidOperationException("vector too long");
 	}
@@ -177,9 +177,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// emd が _atexit_m に登録する静的オブジェクトのデストラクタ。そのオブジェクトはグルーに無く、壊すものが無い。
+	/// RegisterStaticDestructorAtExit が _atexit_m に登録する静的オブジェクトのデストラクタ。そのオブジェクトはグルーに無く、壊すものが無い。
 	/// </summary>
-	internal static void eme()
+	internal static void DestroyStaticObjectAtExit()
 	{
 	}
 
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CManagedObjectProxy のデストラクタ: +4 の gcroot が持つ GCHandle を解放して枠を 0 にする。
 	/// </summary>
-	internal static void ddt(CManagedObjectProxy* o)
+	internal static void ManagedObjectDestroy(CManagedObjectProxy* o)
 	{
 		p* root = (p*)((byte*)o + 4);
 		if (*(int*)root != 0)

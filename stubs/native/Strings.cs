@@ -41,7 +41,7 @@ internal unsafe partial class Module1
 	/// msclr::interop::details::InternalAnsiToStringHelper: 長さ付きの ANSI バイト列を String にする。
 	/// UTF-16 のバッファは char_buffer (m) に持たせ、FreeMarshalContext で解放する。
 	/// </summary>
-	internal static string bdz(sbyte* chars, uint count)
+	internal static string AnsiToString(sbyte* chars, uint count)
 	{
 		uint size = GetWideLength(chars, count);
 		uint buffer = (uint)@new(size * 2);
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CSimpleStringT::GetString(): 文字データへのポインタ (空なら null)。
 	/// </summary>
-	internal static sbyte* eun(ATL.ah* s)
+	internal static sbyte* CStringGetString(ATL.ah* s)
 	{
 		return (sbyte*)*(uint*)s;
 	}
@@ -67,7 +67,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CSimpleStringT::GetLength(): CStringData ヘッダの nDataLength。
 	/// </summary>
-	internal static int euo(ATL.ah* s)
+	internal static int CStringGetLength(ATL.ah* s)
 	{
 		uint data = *(uint*)s;
 		return data == 0 ? 0 : *(int*)(data - 12);
@@ -107,11 +107,11 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CStringT::operator=(const CStringT&amp;)。
 	/// </summary>
-	internal static ATL.k* eut(ATL.k* dst, ATL.k* src)
+	internal static ATL.k* CStringAssign(ATL.k* dst, ATL.k* src)
 	{
 		if (*(uint*)dst != *(uint*)src)
 		{
-			CStringSetString(dst, eun((ATL.ah*)src), euo((ATL.ah*)src));
+			CStringSetString(dst, CStringGetString((ATL.ah*)src), CStringGetLength((ATL.ah*)src));
 		}
 		return dst;
 	}
@@ -119,16 +119,16 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CStringT のコピーコンストラクタ (vector&lt;CString&gt; の空き枠に作る)。
 	/// </summary>
-	internal static void euu(ATL.k* slot, ATL.k* src)
+	internal static void CStringCopyConstruct(ATL.k* slot, ATL.k* src)
 	{
 		*(uint*)slot = 0;
-		CStringSetString(slot, eun((ATL.ah*)src), euo((ATL.ah*)src));
+		CStringSetString(slot, CStringGetString((ATL.ah*)src), CStringGetLength((ATL.ah*)src));
 	}
 
 	/// <summary>
 	/// CStringT のデストラクタ。
 	/// </summary>
-	internal static void eum(ATL.k* s)
+	internal static void CStringDestroy(ATL.k* s)
 	{
 		CStringRelease(*(uint*)s);
 		*(uint*)s = 0;
@@ -137,8 +137,8 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CSimpleStringT::Empty()。
 	/// </summary>
-	internal static void evk(ATL.ah* s)
+	internal static void CStringEmpty(ATL.ah* s)
 	{
-		eum((ATL.k*)s);
+		CStringDestroy((ATL.k*)s);
 	}
 }
