@@ -15,18 +15,18 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsCallable(std.bi* o)
     {
-        return *(int*)((nint)o + (nint)36) != 0;
+        return *(int*)((nint)o + 36) != 0;
     }
 
     internal static unsafe void DetachHandler(bf* o)
     {
-        ((al)GetObject((p*)((nint)o + (nint)4))).Detach();
+        ((al)GetObject((p*)((nint)o + ManagedObjectOffset))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsCallable(std.bg* o)
     {
-        return *(int*)((nint)o + (nint)36) != 0;
+        return *(int*)((nint)o + 36) != 0;
     }
 
     internal static unsafe void Destruct(std.ci* o)
@@ -43,7 +43,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseReference(std.em* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -56,7 +56,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.eq* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -65,7 +65,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.ep* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -82,7 +82,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.ex* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -91,7 +91,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.ew* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -111,152 +111,152 @@ internal partial class Module1
     {
         // The managed object behind each proxy is reached through the handle stored at offset 4.
         // The cast must match the proxy type, or it throws an invalid cast exception.
-        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CDataTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CDataTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CDataTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CFrequencyTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CFrequencyTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CFrequencyTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CFrequencyTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CHistogramCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CHistogramCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CHistogramCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CHistogramCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o,
         [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow =
+        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow =
             calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CBoxPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CBoxPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CBoxPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CBoxPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CScatterPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CScatterPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CScatterPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed;
+        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CScatterPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + (nint)4))).Successed = successed;
+        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     internal static unsafe void ReleaseReference(std.fg* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -265,7 +265,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.ff* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -274,7 +274,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.fe* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -283,7 +283,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.fd* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -292,7 +292,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.fc* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -321,27 +321,27 @@ internal partial class Module1
 
     internal static unsafe double GetClassDataStart(CClassDataProxy* o)
     {
-        return ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataStart;
+        return ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataStart;
     }
 
     internal static unsafe void SetClassDataStart(CClassDataProxy* o, double classDataStart)
     {
-        ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataStart = classDataStart;
+        ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataStart = classDataStart;
     }
 
     internal static unsafe double GetClassDataEnd(CClassDataProxy* o)
     {
-        return ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataEnd;
+        return ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataEnd;
     }
 
     internal static unsafe void SetClassDataEnd(CClassDataProxy* o, double classDataEnd)
     {
-        ((ClassData)GetObject((p*)((nint)o + (nint)4))).ClassDataEnd = classDataEnd;
+        ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataEnd = classDataEnd;
     }
 
     internal static unsafe void ReleaseReference(std.fu* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -350,7 +350,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseReference(std.fw* o)
     {
-        uint num = (uint)(*(int*)((nint)o + (nint)4));
+        uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
         {
             SharedPtrDecrementReference(num);
@@ -364,11 +364,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.fw* PushBack(std.fv* o, std.fw* r)
     {
-        std.fv* obj = (std.fv*)((nint)o + (nint)4);
+        std.fv* obj = (std.fv*)((nint)o + 4);
         uint num = (uint)(*(int*)obj);
         // The last pointer at offset 4 equals the end-of-storage pointer at offset 8 exactly when
         // the storage is full.
-        if ((int)num != *(int*)((nint)o + (nint)8))
+        if ((int)num != *(int*)((nint)o + 8))
         {
             std.fw** ptr = (std.fw**)obj;
             SharedPtrCopyConstruct(*ptr, r);
@@ -387,7 +387,7 @@ internal partial class Module1
     {
         // In this type the vector pointer is held at offset 12, unlike the variant below, which
         // holds it at offset 0.
-        std.fv* ptr = *(std.fv**)((nint)o + (nint)12);
+        std.fv* ptr = *(std.fv**)((nint)o + 12);
         if (ptr != null)
         {
             SharedPtrVectorTidy(ptr);
@@ -422,7 +422,7 @@ internal partial class Module1
     {
         // Capacity in elements is the byte distance from the first slot to the end of storage,
         // divided by 8, the element size.
-        uint num = (uint)(*(int*)((nint)o + (nint)8) - *(int*)o >> 3);
+        uint num = (uint)(*(int*)((nint)o + 8) - *(int*)o >> 3);
         uint num2 = MaxSize(o);
         uint num3 = num >> 1;
         // This is checked as num <= max - num/2 rather than num + num/2 <= max, so the test itself
@@ -451,14 +451,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void EmplaceBack(std.ge* o, std.fw* r)
     {
-        std.fw* ptr = *(std.fw**)((nint)o + (nint)4);
+        std.fw* ptr = *(std.fw**)((nint)o + 4);
         *(int*)ptr = 0;
-        *(int*)((nint)ptr + (nint)4) = 0;
+        *(int*)((nint)ptr + 4) = 0;
         *(int*)ptr = *(int*)r;
-        *(int*)((nint)ptr + (nint)4) = *(int*)((nint)r + (nint)4);
+        *(int*)((nint)ptr + 4) = *(int*)((nint)r + 4);
         *(int*)r = 0;
-        *(int*)((nint)r + (nint)4) = 0;
-        *(int*)((nint)o + (nint)4) += 8;
+        *(int*)((nint)r + 4) = 0;
+        *(int*)((nint)o + 4) += 8;
     }
 
     /// <summary>
@@ -467,10 +467,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseElements(std.ge* o)
     {
-        std.fw* ptr = *(std.fw**)((nint)o + (nint)4);
+        std.fw* ptr = *(std.fw**)((nint)o + 4);
         for (std.fw* ptr2 = *(std.fw**)o; ptr2 != ptr; ptr2 = (std.fw*)((nint)ptr2 + 8))
         {
-            uint num = (uint)(*(int*)((nint)ptr2 + (nint)4));
+            uint num = (uint)(*(int*)((nint)ptr2 + 4));
             if (num != 0)
             {
                 SharedPtrDecrementReference(num);
@@ -560,22 +560,22 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CCreateImageEventHandler* Assign(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
-        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
-        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
+        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + 8), (CManagedObjectProxy*)((nint)other + 8));
+        CreateImageFunctionAssign((std.gl*)((nint)o + 16), (std.gl*)((nint)other + 16));
         return o;
     }
 
     internal static unsafe gj* Assign(gj* o, gj* other)
     {
-        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
-        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
+        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + 8), (CManagedObjectProxy*)((nint)other + 8));
+        CreateImageFunctionAssign((std.gl*)((nint)o + 16), (std.gl*)((nint)other + 16));
         return o;
     }
 
     internal static unsafe CCreateImageEventHandler* CopyFrom(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
-        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + (nint)8), (CManagedObjectProxy*)((nint)other + (nint)8));
-        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), (std.gl*)((nint)other + (nint)16));
+        ManagedObjectAssign((CManagedObjectProxy*)((nint)o + 8), (CManagedObjectProxy*)((nint)other + 8));
+        CreateImageFunctionAssign((std.gl*)((nint)o + 16), (std.gl*)((nint)other + 16));
         return o;
     }
 
@@ -605,65 +605,65 @@ internal partial class Module1
         // Builds a managed string from the native string's buffer and its explicit length, so
         // embedded nulls are kept and no terminator is required.
         string text = AnsiToString(CStringGetString((ATL.ah*)questionDataPath), (uint)CStringGetLength((ATL.ah*)questionDataPath));
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionDataPath = text;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionDataPath = text;
     }
 
     internal static unsafe void SetQuestionImagePath(CCreateImageEventArgsProxy* o, ATL.k* questionImagePath)
     {
         string text = AnsiToString(CStringGetString((ATL.ah*)questionImagePath), (uint)CStringGetLength((ATL.ah*)questionImagePath));
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionImagePath = text;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionImagePath = text;
     }
 
     internal static unsafe void SetExplanationImagePath(CCreateImageEventArgsProxy* o, ATL.k* explanationImagePath)
     {
         string text = AnsiToString(CStringGetString((ATL.ah*)explanationImagePath), (uint)CStringGetLength((ATL.ah*)explanationImagePath));
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ExplanationImagePath = text;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ExplanationImagePath = text;
     }
 
     internal static unsafe int GetImageWidth(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ImageWidth;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ImageWidth;
     }
 
     internal static unsafe void SetImageWidth(CCreateImageEventArgsProxy* o, int imageWidth)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ImageWidth = imageWidth;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ImageWidth = imageWidth;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetQuestionVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionVisible;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionVisible;
     }
 
     internal static unsafe void SetQuestionVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool questionVisible)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).QuestionVisible = questionVisible;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionVisible = questionVisible;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetAnswerVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).AnswerVisible;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).AnswerVisible;
     }
 
     internal static unsafe void SetAnswerVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool answerVisible)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).AnswerVisible = answerVisible;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).AnswerVisible = answerVisible;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetExplanationVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ExplanationVisible;
+        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ExplanationVisible;
     }
 
     internal static unsafe void SetExplanationVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool explanationVisible)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + (nint)4))).ExplanationVisible = explanationVisible;
+        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ExplanationVisible = explanationVisible;
     }
 
     internal static unsafe void Destruct(std.gn* o)
@@ -683,7 +683,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Invoke(gj* o, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args)
     {
-        gj* ptr = (gj*)((nint)o + (nint)16);
+        gj* ptr = (gj*)((nint)o + 16);
         if (IsCallable((std.gl*)ptr))
         {
             CreateImageFunctionInvoke((std.gn*)ptr, sender, args);
@@ -692,7 +692,7 @@ internal partial class Module1
 
     internal static unsafe void SetHandler(gj* o, std.gl* eventHandler)
     {
-        CreateImageFunctionAssign((std.gl*)((nint)o + (nint)16), eventHandler);
+        CreateImageFunctionAssign((std.gl*)((nint)o + 16), eventHandler);
     }
 
     internal static unsafe void Destruct(std.gm* o)
@@ -702,13 +702,13 @@ internal partial class Module1
 
     internal static unsafe void DetachHandler(gk* o)
     {
-        ((gi)GetObject((p*)((nint)o + (nint)4))).Detach();
+        ((gi)GetObject((p*)((nint)o + ManagedObjectOffset))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsCallable(std.gl* o)
     {
-        return *(int*)((nint)o + (nint)36) != 0;
+        return *(int*)((nint)o + 36) != 0;
     }
 
     /// <summary>
@@ -732,8 +732,8 @@ internal partial class Module1
     {
         int* ptr = Allocate((std.go*)o, _Newcapacity);
         *(int**)o = ptr;
-        *(int**)((nint)o + (nint)4) = ptr;
-        *(int**)((nint)o + (nint)8) = (int*)((int)_Newcapacity * 4 + (nint)ptr);
+        *(int**)((nint)o + 4) = ptr;
+        *(int**)((nint)o + 8) = (int*)((int)_Newcapacity * 4 + (nint)ptr);
     }
 
     /// <summary>

@@ -67,19 +67,19 @@ internal partial class Module1
     internal static unsafe void CreateTextEventArgsSetQuestionDataPath(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionDataPath)
     {
         string text = AnsiToString(CStringGetString((ATL.ah*)questionDataPath), (uint)CStringGetLength((ATL.ah*)questionDataPath));
-        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).QuestionDataPath = text;
+        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).QuestionDataPath = text;
     }
 
     internal static unsafe void CreateTextEventArgsSetQuestionText(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* questionText)
     {
         string text = AnsiToString(CStringGetString((ATL.ah*)questionText), (uint)CStringGetLength((ATL.ah*)questionText));
-        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).QuestionText = text;
+        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).QuestionText = text;
     }
 
     internal static unsafe void CreateTextEventArgsSetExplanationText(Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* o, ATL.k* ExplanationText)
     {
         string text = AnsiToString(CStringGetString((ATL.ah*)ExplanationText), (uint)CStringGetLength((ATL.ah*)ExplanationText));
-        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + 4))).ExplanationText = text;
+        ((Dorlania.CYTETEC.PrintCreator.Search.CreateTextEventArgs)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ExplanationText = text;
     }
 
     internal static unsafe void CreateTextFunctionBaseDestroy(std.gx* o)
@@ -117,7 +117,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CreateTextEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.gv* o)
     {
-        ((Dorlania.CYTETEC.Common.Proxy.gt)GetObject((p*)((IntPtr)o + 4))).Detach();
+        ((Dorlania.CYTETEC.Common.Proxy.gt)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -145,97 +145,97 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DataDispGetFlgTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTitleDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgTitleDisplay;
     }
 
     internal static unsafe void DataDispSetFlgTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTitleDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTitleDisplay = flgTitleDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgTitleDisplay = flgTitleDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DataDispGetFlgVerticalDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgVerticalDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgVerticalDisplay;
     }
 
     internal static unsafe void DataDispSetFlgVerticalDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgVerticalDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgVerticalDisplay = flgVerticalDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgVerticalDisplay = flgVerticalDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DataDispGetFlgTableWrap(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTableWrap;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgTableWrap;
     }
 
     internal static unsafe void DataDispSetFlgTableWrap(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableWrap)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgTableWrap = flgTableWrap;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgTableWrap = flgTableWrap;
     }
 
     internal static unsafe int DataDispGetVariateDataNumberPerTable(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataNumberPerTable;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).VariateDataNumberPerTable;
     }
 
     internal static unsafe void DataDispSetVariateDataNumberPerTable(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataNumberPerTable)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataNumberPerTable = variateDataNumberPerTable;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).VariateDataNumberPerTable = variateDataNumberPerTable;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DataDispGetFlgAllHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgAllHeadDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgAllHeadDisplay;
     }
 
     internal static unsafe void DataDispSetFlgAllHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgAllHeadDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgAllHeadDisplay = flgAllHeadDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgAllHeadDisplay = flgAllHeadDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DataDispGetFlgHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgHeadDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgHeadDisplay;
     }
 
     internal static unsafe void DataDispSetFlgHeadDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHeadDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgHeadDisplay = flgHeadDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgHeadDisplay = flgHeadDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool DataDispGetFlgLabelDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgLabelDisplay;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgLabelDisplay;
     }
 
     internal static unsafe void DataDispSetFlgLabelDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgLabelDisplay)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgLabelDisplay = flgLabelDisplay;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgLabelDisplay = flgLabelDisplay;
     }
 
     internal static unsafe short DataDispGetHeadLabelTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextColor;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).HeadLabelTextColor;
     }
 
     internal static unsafe void DataDispSetHeadLabelTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short headLabelTextColor)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextColor = headLabelTextColor;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).HeadLabelTextColor = headLabelTextColor;
     }
 
     internal static unsafe int DataDispGetHeadLabelTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextAlign;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).HeadLabelTextAlign;
     }
 
     internal static unsafe void DataDispSetHeadLabelTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headLabelTextAlign)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadLabelTextAlign = headLabelTextAlign;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).HeadLabelTextAlign = headLabelTextAlign;
     }
 
     /// <summary>
@@ -244,7 +244,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DataDispGetFlgDataDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset));
         bool[] flgDataDisplay2 = dataDisp.FlgDataDisplay;
         return CopyBoolArrayToBuffer(flgDataDisplay, buffLength, flgDataDisplay2);
     }
@@ -255,7 +255,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DataDispSetFlgDataDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgDataDisplay, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgDataDisplay = ToBoolArray(flgDataDisplay, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgDataDisplay = ToBoolArray(flgDataDisplay, length);
     }
 
     /// <summary>
@@ -263,24 +263,24 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DataDispGetDataTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset));
         short[] dataTextColor2 = dataDisp.DataTextColor;
         return CopyShortArrayToBuffer(dataTextColor, buffLength, dataTextColor2);
     }
 
     internal static unsafe void DataDispSetDataTextColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short* dataTextColor, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextColor = CalcValuePtr(dataTextColor, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DataTextColor = CalcValuePtr(dataTextColor, length);
     }
 
     internal static unsafe int DataDispGetDataTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextAlign;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DataTextAlign;
     }
 
     internal static unsafe void DataDispSetDataTextAlign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataTextAlign)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataTextAlign = dataTextAlign;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DataTextAlign = dataTextAlign;
     }
 
     /// <summary>
@@ -288,138 +288,138 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DataDispGetDataFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset));
         int[] dataFractionalDigit2 = dataDisp.DataFractionalDigit;
         return CopyIntArrayToBuffer(dataFractionalDigit, buffLength, dataFractionalDigit2);
     }
 
     internal static unsafe void DataDispSetDataFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* dataFractionalDigit, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataFractionalDigit = CalcValuePtr(dataFractionalDigit, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DataFractionalDigit = CalcValuePtr(dataFractionalDigit, length);
     }
 
     internal static unsafe int DataDispGetFlgPlusSymbolDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset));
         bool[] flgPlusSymbolDisplay2 = dataDisp.FlgPlusSymbolDisplay;
         return CopyBoolArrayToBuffer(flgPlusSymbolDisplay, buffLength, flgPlusSymbolDisplay2);
     }
 
     internal static unsafe void DataDispSetFlgPlusSymbolDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* flgPlusSymbolDisplay, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FlgPlusSymbolDisplay = ToBoolArray(flgPlusSymbolDisplay, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FlgPlusSymbolDisplay = ToBoolArray(flgPlusSymbolDisplay, length);
     }
 
     internal static unsafe int DataDispGetLabelDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).LabelDataLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).LabelDataLineStyle;
     }
 
     internal static unsafe void DataDispSetLabelDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int labelDataLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).LabelDataLineStyle = labelDataLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).LabelDataLineStyle = labelDataLineStyle;
     }
 
     internal static unsafe int DataDispGetHeadDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadDataLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).HeadDataLineStyle;
     }
 
     internal static unsafe void DataDispSetHeadDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int headDataLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).HeadDataLineStyle = headDataLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).HeadDataLineStyle = headDataLineStyle;
     }
 
     internal static unsafe int DataDispGetDataSeriesLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataSeriesLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DataSeriesLineStyle;
     }
 
     internal static unsafe void DataDispSetDataSeriesLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int dataSeriesLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).DataSeriesLineStyle = dataSeriesLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DataSeriesLineStyle = dataSeriesLineStyle;
     }
 
     internal static unsafe int DataDispGetVariateDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).VariateDataLineStyle;
     }
 
     internal static unsafe void DataDispSetVariateDataLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int variateDataLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).VariateDataLineStyle = variateDataLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).VariateDataLineStyle = variateDataLineStyle;
     }
 
     internal static unsafe int DataDispGetOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OutLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).OutLineStyle;
     }
 
     internal static unsafe void DataDispSetOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int outLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OutLineStyle = outLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).OutLineStyle = outLineStyle;
     }
 
     internal static unsafe int DataDispGetOverOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OverOutLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).OverOutLineStyle;
     }
 
     internal static unsafe void DataDispSetOverOutLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int overOutLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).OverOutLineStyle = overOutLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).OverOutLineStyle = overOutLineStyle;
     }
 
     internal static unsafe short DataDispGetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleLineColor;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).RuleLineColor;
     }
 
     internal static unsafe void DataDispSetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short ruleLineColor)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleLineColor = ruleLineColor;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).RuleLineColor = ruleLineColor;
     }
 
     internal static unsafe int DataDispGetFrameLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameLineStyle;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FrameLineStyle;
     }
 
     internal static unsafe void DataDispSetFrameLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int frameLineStyle)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameLineStyle = frameLineStyle;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FrameLineStyle = frameLineStyle;
     }
 
     internal static unsafe short DataDispGetFrameColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameColor;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FrameColor;
     }
 
     internal static unsafe void DataDispSetFrameColor(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, short frameColor)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).FrameColor = frameColor;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).FrameColor = frameColor;
     }
 
     internal static unsafe int DataDispGetRuleFrameLineMode(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleFrameLineMode;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).RuleFrameLineMode;
     }
 
     internal static unsafe void DataDispSetRuleFrameLineMode(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int ruleFrameLineMode)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).RuleFrameLineMode = ruleFrameLineMode;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).RuleFrameLineMode = ruleFrameLineMode;
     }
 
     internal static unsafe int DataDispGetAddCellInfo(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int buffLength)
     {
-        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4));
+        Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp dataDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset));
         int[] addCellInfo2 = dataDisp.AddCellInfo;
         return CopyIntArrayToBuffer(addCellInfo, buffLength, addCellInfo2);
     }
 
     internal static unsafe void DataDispSetAddCellInfo(Dorlania.CYTETEC.PrintCreator.Statistics.CDataDispProxy* o, int* addCellInfo, int length)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + 4))).AddCellInfo = CalcValuePtr(addCellInfo, length);
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataDisp)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).AddCellInfo = CalcValuePtr(addCellInfo, length);
     }
 
     internal static unsafe Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* DataTableMainAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* r)
@@ -438,7 +438,7 @@ internal partial class Module1
         // The native HWND is wrapped as an IntPtr so that the managed ShowDialog overload can
         // parent the window to it.
         IntPtr owner = new IntPtr((void*)hwndOwner);
-        bool? dialogResult = ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).ShowDialog(owner);
+        bool? dialogResult = ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ShowDialog(owner);
         uint result;
         if (dialogResult.HasValue && dialogResult.Value == expected)
         {
@@ -457,14 +457,14 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DataTableMainAddCheckCommand(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
-        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + 4));
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).CheckCommand += value;
+        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + ManagedObjectOffset));
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).CheckCommand += value;
     }
 
     internal static unsafe void DataTableMainRemoveCheckCommand(Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
-        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + 4));
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + 4))).CheckCommand -= value;
+        EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>> value = (EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.DataTableObjectData>>)GetObject((p*)((IntPtr)checkCommandEventHandler + ManagedObjectOffset));
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DataTableMain)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).CheckCommand -= value;
     }
 
     /// <summary>
@@ -486,24 +486,24 @@ internal partial class Module1
 
     internal static unsafe int DialogCommonParamGetDecimalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).DecimalDigit;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DecimalDigit;
     }
 
     internal static unsafe void DialogCommonParamSetDecimalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int decimalDigit)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).DecimalDigit = decimalDigit;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).DecimalDigit = decimalDigit;
     }
 
     internal static unsafe int DialogCommonParamGetCalcType(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o)
     {
         // The enum crosses the boundary as its int value; DialogCommonParamSetCalcType casts back without range checking,
         // so values outside the enum are stored as they are.
-        return (int)((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).CalcType;
+        return (int)((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).CalcType;
     }
 
     internal static unsafe void DialogCommonParamSetCalcType(Dorlania.CYTETEC.PrintCreator.Statistics.CDialogCommonParamProxy* o, int calcType)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + 4))).CalcType = (Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam.CalcValueType)calcType;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).CalcType = (Dorlania.CYTETEC.PrintCreator.Statistics.DialogCommonParam.CalcValueType)calcType;
     }
 
     internal static unsafe void DestroySharedPtr(std.hh* o)
@@ -564,43 +564,43 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double ExistingClassDataGetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMinVal;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ClassMinVal;
     }
 
     internal static unsafe void ExistingClassDataSetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMinVal)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMinVal = classMinVal;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ClassMinVal = classMinVal;
     }
 
     internal static unsafe double ExistingClassDataGetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMaxVal;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ClassMaxVal;
     }
 
     internal static unsafe void ExistingClassDataSetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classMaxVal)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassMaxVal = classMaxVal;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ClassMaxVal = classMaxVal;
     }
 
     internal static unsafe double ExistingClassDataGetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassRange;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ClassRange;
     }
 
     internal static unsafe void ExistingClassDataSetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, double classRange)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).ClassRange = classRange;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ExistingClassDataGetDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o)
     {
-        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).Discrete;
+        return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).Discrete;
     }
 
     internal static unsafe void ExistingClassDataSetDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingClassDataProxy* o, [MarshalAs(UnmanagedType.U1)] bool discrete)
     {
-        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + 4))).Discrete = discrete;
+        ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingClassData)GetObject((p*)((IntPtr)o + ManagedObjectOffset))).Discrete = discrete;
     }
 
     internal static unsafe void DestroySharedPtr(std.hq* o)

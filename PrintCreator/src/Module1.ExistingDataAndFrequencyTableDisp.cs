@@ -38,12 +38,12 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int ExistingDataGetDataType(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).DataType;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + ManagedObjectOffset))).DataType;
 	}
 
 	internal unsafe static void ExistingDataSetDataType(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, int dataType)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).DataType = dataType;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + ManagedObjectOffset))).DataType = dataType;
 	}
 
 	internal unsafe static void ExistingDataSetObjectName(Dorlania.CYTETEC.PrintCreator.Statistics.CExistingDataProxy* o, ATL.k* objectName)
@@ -51,29 +51,29 @@ internal partial class Module1
 		// The managed string is built from the native string's pointer (CStringGetString) and its length (CStringGetLength),
 		// so embedded content is copied as is and not cut at the first zero.
 		string value = AnsiToString(CStringGetString((ATL.ah*)objectName), (uint)CStringGetLength((ATL.ah*)objectName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + 4))).ObjectName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.ExistingData)GetObject((p*)((byte*)o + ManagedObjectOffset))).ObjectName = value;
 	}
 
 	internal unsafe static void FontSizePairSetDispSize(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, ATL.k* dispSize)
 	{
 		string value = AnsiToString(CStringGetString((ATL.ah*)dispSize), (uint)CStringGetLength((ATL.ah*)dispSize));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).DispSize = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + ManagedObjectOffset))).DispSize = value;
 	}
 
 	internal unsafe static float FontSizePairGetValue(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).Value;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + ManagedObjectOffset))).Value;
 	}
 
 	internal unsafe static void FontSizePairSetValue(Dorlania.CYTETEC.PrintCreator.Statistics.CFontSizePairProxy* o, float value)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + 4))).Value = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FontSizePair)GetObject((p*)((byte*)o + ManagedObjectOffset))).Value = value;
 	}
 
 	internal unsafe static void FrequenciesSetFrequenciesName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequenciesProxy* o, ATL.k* frequenciesName)
 	{
 		string value = AnsiToString(CStringGetString((ATL.ah*)frequenciesName), (uint)CStringGetLength((ATL.ah*)frequenciesName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequencies)GetObject((p*)((byte*)o + 4))).FrequenciesName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequencies)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequenciesName = value;
 	}
 
 	/// <summary>
@@ -263,7 +263,7 @@ internal partial class Module1
 	internal unsafe static void FrequencyDataSetFrequencyDataName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyDataProxy* o, ATL.k* frequencyDataName)
 	{
 		string value = AnsiToString(CStringGetString((ATL.ah*)frequencyDataName), (uint)CStringGetLength((ATL.ah*)frequencyDataName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyData)GetObject((p*)((byte*)o + 4))).FrequencyDataName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyData)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyDataName = value;
 	}
 
 	/// <summary>
@@ -427,12 +427,12 @@ internal partial class Module1
 
 	internal unsafe static int FrequencyGetFrequenciesData(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + 4))).FrequenciesData;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequenciesData;
 	}
 
 	internal unsafe static void FrequencySetFrequenciesData(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyProxy* o, int frequenciesData)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + 4))).FrequenciesData = frequenciesData;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.Frequency)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequenciesData = frequenciesData;
 	}
 
 	/// <summary>
@@ -441,32 +441,32 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static double FrequencyTableDispGetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMinVal;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassMinVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMinVal)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMinVal = classMinVal;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMinVal = classMinVal;
 	}
 
 	internal unsafe static double FrequencyTableDispGetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMaxVal;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassMaxVal(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classMaxVal)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassMaxVal = classMaxVal;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMaxVal = classMaxVal;
 	}
 
 	internal unsafe static double FrequencyTableDispGetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassRange;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassRange;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassRange(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, double classRange)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassRange = classRange;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassRange = classRange;
 	}
 
 	/// <summary>
@@ -476,54 +476,54 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgDiscrete;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgDiscrete(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgDiscrete = flgDiscrete;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgDiscrete = flgDiscrete;
 	}
 
 	internal unsafe static int FrequencyTableDispGetMajorLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MajorLineStyle;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).MajorLineStyle;
 	}
 
 	internal unsafe static void FrequencyTableDispSetMajorLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int majorLineStyle)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MajorLineStyle = majorLineStyle;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).MajorLineStyle = majorLineStyle;
 	}
 
 	internal unsafe static int FrequencyTableDispGetMidLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MidLineStyle;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).MidLineStyle;
 	}
 
 	internal unsafe static void FrequencyTableDispSetMidLineStyle(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int midLineStyle)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).MidLineStyle = midLineStyle;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).MidLineStyle = midLineStyle;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgTableTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgTableTitleDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgTableTitleDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgTableTitleDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgTableTitleDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgTableTitleDisplay = flgTableTitleDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgTableTitleDisplay = flgTableTitleDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgClassUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassUnitDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassUnitDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgClassUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassUnitDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassUnitDisplay = flgClassUnitDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassUnitDisplay = flgClassUnitDisplay;
 	}
 
 	/// <summary>
@@ -533,113 +533,113 @@ internal partial class Module1
 	internal unsafe static void FrequencyTableDispSetClassColName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColName)
 	{
 		string value = AnsiToString(CStringGetString((ATL.ah*)classColName), (uint)CStringGetLength((ATL.ah*)classColName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassColName = value;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassColUnit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* classColUnit)
 	{
 		string value = AnsiToString(CStringGetString((ATL.ah*)classColUnit), (uint)CStringGetLength((ATL.ah*)classColUnit));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColUnit = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassColUnit = value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgClassValueDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgClassValueDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay = flgClassValueDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay = flgClassValueDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyDisplay = flgFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyDisplay = flgFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgFrequencyUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyUnitDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgFrequencyUnitDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyUnitDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyUnitDisplay = flgFrequencyUnitDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyUnitDisplay = flgFrequencyUnitDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgFrequencyNameDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyNameDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyNameDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgFrequencyNameDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyNameDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyNameDisplay = flgFrequencyNameDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyNameDisplay = flgFrequencyNameDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFrequencyColName(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColName)
 	{
 		string value = AnsiToString(CStringGetString((ATL.ah*)frequencyColName), (uint)CStringGetLength((ATL.ah*)frequencyColName));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColName = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyColName = value;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFrequencyColUnit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, ATL.k* frequencyColUnit)
 	{
 		string value = AnsiToString(CStringGetString((ATL.ah*)frequencyColUnit), (uint)CStringGetLength((ATL.ah*)frequencyColUnit));
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColUnit = value;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyColUnit = value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgRelativeFrequencyDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgRelativeFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgRelativeFrequencyDisplay = flgRelativeFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgRelativeFrequencyDisplay = flgRelativeFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgClassValXFrequency(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValXFrequency;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValXFrequency;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgClassValXFrequency(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValXFrequency)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgClassValXFrequency = flgClassValXFrequency;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValXFrequency = flgClassValXFrequency;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgCumulativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgCumulativeFrequencyDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgCumulativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeFrequencyDisplay = flgCumulativeFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgCumulativeFrequencyDisplay = flgCumulativeFrequencyDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FrequencyTableDispGetFlgCumulativeRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgCumulativeRelativeFrequencyDisplay;
 	}
 
 	internal unsafe static void FrequencyTableDispSetFlgCumulativeRelativeFrequencyDisplay(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulativeRelativeFrequencyDisplay)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FlgCumulativeRelativeFrequencyDisplay = flgCumulativeRelativeFrequencyDisplay;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgCumulativeRelativeFrequencyDisplay = flgCumulativeRelativeFrequencyDisplay;
 	}
 
 	/// <summary>
@@ -648,32 +648,32 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int FrequencyTableDispGetClassFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classFractionalDigit)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit = classFractionalDigit;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit = classFractionalDigit;
 	}
 
 	internal unsafe static int FrequencyTableDispGetClassValueFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValueFractionalDigit;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassValueFractionalDigit;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassValueFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int classValueFractionalDigit)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValueFractionalDigit = classValueFractionalDigit;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassValueFractionalDigit = classValueFractionalDigit;
 	}
 
 	internal unsafe static int FrequencyTableDispGetRelativeFrequencyFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).RelativeFrequencyFractionalDigit;
 	}
 
 	internal unsafe static void FrequencyTableDispSetRelativeFrequencyFractionalDigit(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, int relativeFrequencyFractionalDigit)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyFractionalDigit = relativeFrequencyFractionalDigit;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).RelativeFrequencyFractionalDigit = relativeFrequencyFractionalDigit;
 	}
 
 	/// <summary>
@@ -681,42 +681,42 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static short FrequencyTableDispGetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RuleLineColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).RuleLineColor;
 	}
 
 	internal unsafe static void FrequencyTableDispSetRuleLineColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short ruleLineColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RuleLineColor = ruleLineColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).RuleLineColor = ruleLineColor;
 	}
 
 	internal unsafe static short FrequencyTableDispGetHeadColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).HeadColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).HeadColor;
 	}
 
 	internal unsafe static void FrequencyTableDispSetHeadColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short headColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).HeadColor = headColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).HeadColor = headColor;
 	}
 
 	internal unsafe static short FrequencyTableDispGetClassColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassColor;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassColor = classColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassColor = classColor;
 	}
 
 	internal unsafe static short FrequencyTableDispGetClassValColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o)
 	{
-		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValColor;
+		return ((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassValColor;
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassValColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short classValColor)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValColor = classValColor;
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassValColor = classValColor;
 	}
 
 	/// <summary>
@@ -725,7 +725,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int FrequencyTableDispGetFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
 		return CopyShortArrayToBuffer(frequencyColor, buffLength, frequencyTableDisp.FrequencyColor);
 	}
 
@@ -735,7 +735,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void FrequencyTableDispSetFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* frequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).FrequencyColor = CalcValuePtr(frequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyColor = CalcValuePtr(frequencyColor, length);
 	}
 
 	/// <summary>
@@ -743,13 +743,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int FrequencyTableDispGetRelativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
 		return CopyShortArrayToBuffer(relativeFrequencyColor, buffLength, frequencyTableDisp.RelativeFrequencyColor);
 	}
 
 	internal unsafe static void FrequencyTableDispSetRelativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* relativeFrequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).RelativeFrequencyColor = CalcValuePtr(relativeFrequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).RelativeFrequencyColor = CalcValuePtr(relativeFrequencyColor, length);
 	}
 
 	/// <summary>
@@ -757,13 +757,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int FrequencyTableDispGetClassValXFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
 		return CopyShortArrayToBuffer(classValXFrequencyColor, buffLength, frequencyTableDisp.ClassValXFrequencyColor);
 	}
 
 	internal unsafe static void FrequencyTableDispSetClassValXFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* classValXFrequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).ClassValXFrequencyColor = CalcValuePtr(classValXFrequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassValXFrequencyColor = CalcValuePtr(classValXFrequencyColor, length);
 	}
 
 	/// <summary>
@@ -771,13 +771,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int FrequencyTableDispGetCumulativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
 		return CopyShortArrayToBuffer(cumulativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeFrequencyColor);
 	}
 
 	internal unsafe static void FrequencyTableDispSetCumulativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeFrequencyColor, int length)
 	{
-		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4))).CumulativeFrequencyColor = CalcValuePtr(cumulativeFrequencyColor, length);
+		((Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).CumulativeFrequencyColor = CalcValuePtr(cumulativeFrequencyColor, length);
 	}
 
 	/// <summary>
@@ -785,7 +785,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int FrequencyTableDispGetCumulativeRelativeFrequencyColor(Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableDispProxy* o, short* cumulativeRelativeFrequencyColor, int buffLength)
 	{
-		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + 4));
+		Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp frequencyTableDisp = (Dorlania.CYTETEC.PrintCreator.Statistics.FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
 		return CopyShortArrayToBuffer(cumulativeRelativeFrequencyColor, buffLength, frequencyTableDisp.CumulativeRelativeFrequencyColor);
 	}
 }

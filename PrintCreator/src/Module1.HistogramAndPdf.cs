@@ -16,76 +16,76 @@ internal partial class Module1
     {
         // The managed object is reached through the handle stored at offset 4 of the proxy. Every
         // accessor in this file relies on that layout.
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisRangeAutoCalc;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisRangeAutoCalc;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisRangeAutoCalc(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisRangeAutoCalc)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrequencyAxisRangeAutoCalc = flgFrequencyAxisRangeAutoCalc;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisRangeAutoCalc = flgFrequencyAxisRangeAutoCalc;
     }
 
     internal static unsafe int HistogramDispGetFrequencyAxisUpperSpace(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisUpperSpace;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUpperSpace;
     }
 
     internal static unsafe void HistogramDispSetFrequencyAxisUpperSpace(CHistogramDispProxy* o, int frequencyAxisUpperSpace)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrequencyAxisUpperSpace = frequencyAxisUpperSpace;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUpperSpace = frequencyAxisUpperSpace;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisDisplay = flgClassAxisDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisDisplay = flgClassAxisDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassValueDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassValueDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassValueDisplay = flgClassValueDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay = flgClassValueDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisScaleDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisScaleDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisScaleDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisScaleValDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisScaleValDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleValDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisScaleValDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleValDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
     }
 
     internal static unsafe int HistogramDispGetClassAxisScaleValInterval(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisScaleValInterval;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisScaleValInterval;
     }
 
     internal static unsafe void HistogramDispSetClassAxisScaleValInterval(CHistogramDispProxy* o, int classAxisScaleValInterval)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisScaleValInterval = classAxisScaleValInterval;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisScaleValInterval = classAxisScaleValInterval;
     }
 
     internal static unsafe void HistogramDispSetClassAxisUnit(CHistogramDispProxy* o, ATL.k* classAxisUnit)
@@ -93,69 +93,69 @@ internal partial class Module1
         // The ATL string is turned into a managed string from its buffer and length before it is
         // assigned.
         string s = AnsiToString(CStringGetString((ATL.ah*)classAxisUnit), (uint)CStringGetLength((ATL.ah*)classAxisUnit));
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisUnit = s;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisUnit = s;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisRangeAutoCalc(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisRangeAutoCalc;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisRangeAutoCalc(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisRangeAutoCalc)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
     }
 
     internal static unsafe int HistogramDispGetClassAxisLowerSpace(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisLowerSpace;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisLowerSpace;
     }
 
     internal static unsafe void HistogramDispSetClassAxisLowerSpace(CHistogramDispProxy* o, int classAxisLowerSpace)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisLowerSpace = classAxisLowerSpace;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisLowerSpace = classAxisLowerSpace;
     }
 
     internal static unsafe int HistogramDispGetClassAxisUpperSpace(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisUpperSpace;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisUpperSpace;
     }
 
     internal static unsafe void HistogramDispSetClassAxisUpperSpace(CHistogramDispProxy* o, int classAxisUpperSpace)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassAxisUpperSpace = classAxisUpperSpace;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisUpperSpace = classAxisUpperSpace;
     }
 
     internal static unsafe int HistogramDispGetClassFractionalDigit(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit;
     }
 
     internal static unsafe void HistogramDispSetClassFractionalDigit(CHistogramDispProxy* o, int classFractionalDigit)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).ClassFractionalDigit = classFractionalDigit;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit = classFractionalDigit;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrameDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrameDisplay;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrameDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FlgFrameDisplay = flgFrameDisplay;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
     }
 
     internal static unsafe short HistogramDispGetFrameColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrameColor;
+        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrameColor;
     }
 
     internal static unsafe void HistogramDispSetFrameColor(CHistogramDispProxy* o, short frameColor)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + 4))).FrameColor = frameColor;
+        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrameColor = frameColor;
     }
 
     internal static unsafe CHistogramMainProxy* HistogramMainAssign(CHistogramMainProxy* o, CHistogramMainProxy* obj)
@@ -170,7 +170,7 @@ internal partial class Module1
         // explicit true maps to 1.
         bool flag = true;
         IntPtr num = new IntPtr((void*)hwndOwner);
-        bool? boolValue = ((HistogramMain)GetObject((p*)((byte*)o + 4))).ShowDialog(num);
+        bool? boolValue = ((HistogramMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).ShowDialog(num);
         if (boolValue.HasValue && boolValue.Value == flag)
         {
             return 1u;
@@ -183,14 +183,14 @@ internal partial class Module1
     {
         // Removal only works if the proxy yields the same delegate instance that was added, or an
         // equal one.
-        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((p*)((byte*)checkCommandEventHandler + 4));
-        ((HistogramMain)GetObject((p*)((byte*)o + 4))).CheckCommand += value;
+        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((p*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
+        ((HistogramMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CheckCommand += value;
     }
 
     internal static unsafe void HistogramMainRemoveCheckCommand(CHistogramMainProxy* o, CHistogramCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
-        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((p*)((byte*)checkCommandEventHandler + 4));
-        ((HistogramMain)GetObject((p*)((byte*)o + 4))).CheckCommand -= value;
+        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((p*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
+        ((HistogramMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CheckCommand -= value;
     }
 
     internal static unsafe void DestroySharedPtr(std.jf* o)
@@ -219,7 +219,7 @@ internal partial class Module1
         // A null result and false both give 2. Only true gives 1.
         bool flag = true;
         IntPtr num = new IntPtr((void*)hwndOwner);
-        bool? boolValue = ((ImageSelectorMain)GetObject((p*)((byte*)o + 4))).ShowImageSelectorDialog(num);
+        bool? boolValue = ((ImageSelectorMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).ShowImageSelectorDialog(num);
         if (boolValue.HasValue && boolValue.Value == flag)
         {
             return 1u;
@@ -231,7 +231,7 @@ internal partial class Module1
     internal static unsafe int ImageSelectorCanCapture(CImageSelector* o)
     {
         // The bool result is returned to native callers as 1 or 0.
-        return ((ImageSelectorMain)GetObject((p*)((byte*)o + 4))).CanCapture() ? 1 : 0;
+        return ((ImageSelectorMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CanCapture() ? 1 : 0;
     }
 
     internal static unsafe CJPrintDataProxy* JPrintDataAssign(CJPrintDataProxy* o, CJPrintDataProxy* obj)
@@ -243,7 +243,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool JPrintDataIsCommon(CJPrintDataProxy* o)
     {
-        return ((JPrintData)GetObject((p*)((byte*)o + 4))).IsCommon;
+        return ((JPrintData)GetObject((p*)((byte*)o + ManagedObjectOffset))).IsCommon;
     }
 
     internal static unsafe void DestroySharedPtr(std.ji* o)
@@ -567,7 +567,7 @@ internal partial class Module1
         // The existing handle is retargeted rather than a new one being allocated. o keeps its own
         // handle, and both proxies then refer to the same managed object.
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)((byte*)o + 4));
-        gCHandle.Target = GetObject((p*)((byte*)obj + 4));
+        gCHandle.Target = GetObject((p*)((byte*)obj + ManagedObjectOffset));
         return o;
     }
 
@@ -575,7 +575,7 @@ internal partial class Module1
     {
         // Objects that are not IDisposable are left as they are, and the handle itself is not
         // freed here.
-        IDisposable disposable = GetObject((p*)((byte*)o + 4)) as IDisposable;
+        IDisposable disposable = GetObject((p*)((byte*)o + ManagedObjectOffset)) as IDisposable;
         if (disposable != null)
         {
             disposable.Dispose();
@@ -585,15 +585,15 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ManagedObjectEquals(CManagedObjectProxy* o, CManagedObjectProxy* obj)
     {
-        object obj2 = GetObject((p*)((byte*)obj + 4));
+        object obj2 = GetObject((p*)((byte*)obj + ManagedObjectOffset));
         // This throws if the target of o is null. Equality follows the managed type's Equals.
-        return GetObject((p*)((byte*)o + 4)).Equals(obj2);
+        return GetObject((p*)((byte*)o + ManagedObjectOffset)).Equals(obj2);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ManagedObjectIsNull(CManagedObjectProxy* o)
     {
-        object obj = GetObject((p*)((byte*)o + 4));
+        object obj = GetObject((p*)((byte*)o + ManagedObjectOffset));
         return obj == null;
     }
 

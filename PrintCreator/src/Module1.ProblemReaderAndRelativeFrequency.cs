@@ -12,27 +12,27 @@ internal partial class Module1 {
     /// fails if the object is of another type.
     /// </summary>
     internal static unsafe void PrintXMLControllerClearHeaders(CPrintXMLControllerProxy* o) {
-        ((PrintController)GetObject((p*)((byte*)o + 4))).ClearHeaders();
+        ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClearHeaders();
     }
 
     internal static unsafe int PrintXMLControllerAddFooter(CPrintXMLControllerProxy* o) {
-        return ((PrintController)GetObject((p*)((byte*)o + 4))).AddFooter();
+        return ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).AddFooter();
     }
 
     internal static unsafe void PrintXMLControllerClearFooters(CPrintXMLControllerProxy* o) {
-        ((PrintController)GetObject((p*)((byte*)o + 4))).ClearFooters();
+        ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClearFooters();
     }
 
     internal static unsafe int PrintXMLControllerAddProblem(CPrintXMLControllerProxy* o) {
-        return ((PrintController)GetObject((p*)((byte*)o + 4))).AddProblem();
+        return ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).AddProblem();
     }
 
     internal static unsafe int PrintXMLControllerAddBreak(CPrintXMLControllerProxy* o) {
-        return ((PrintController)GetObject((p*)((byte*)o + 4))).AddBreak();
+        return ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).AddBreak();
     }
 
     internal static unsafe void PrintXMLControllerClearProblems(CPrintXMLControllerProxy* o) {
-        ((PrintController)GetObject((p*)((byte*)o + 4))).ClearProblems();
+        ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClearProblems();
     }
 
     /// <summary>
@@ -214,59 +214,59 @@ internal partial class Module1 {
         // Builds a managed string from the native string's buffer and length, so embedded
         // characters are kept and no terminator is needed.
         var netStr = AnsiToString(CStringGetString((ATL.ah*)idxBasePath), (uint)CStringGetLength((ATL.ah*)idxBasePath));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.IdxBasePath = netStr;
     }
 
     internal static unsafe void ProblemReaderSetPathName(CProblemReaderProxy* o, ATL.k* pathName) {
         var netStr = AnsiToString(CStringGetString((ATL.ah*)pathName), (uint)CStringGetLength((ATL.ah*)pathName));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.PathName = netStr;
     }
 
     internal static unsafe void ProblemReaderSetFileName(CProblemReaderProxy* o, ATL.k* fileName) {
         var netStr = AnsiToString(CStringGetString((ATL.ah*)fileName), (uint)CStringGetLength((ATL.ah*)fileName));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.FileName = netStr;
     }
 
     internal static unsafe void ProblemReaderSetExtractDataDirectory(CProblemReaderProxy* o, ATL.k* extractDataDirictory) {
         var netStr = AnsiToString(CStringGetString((ATL.ah*)extractDataDirictory), (uint)CStringGetLength((ATL.ah*)extractDataDirictory));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.ExtractDataDirectory = netStr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProblemReaderIsZipIdx(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.IsZipIdx;
     }
 
     internal static unsafe void ProblemReaderExtract(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.Extract();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProblemReaderExistsFile(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.ExistsFile;
     }
 
     internal static unsafe void ProblemReaderDeleteExtractedFiles(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + 4));
+        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.DeleteExtractedFiles();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyDataGetFlgInputRelativeFrequency(CRelativeFrequencyDataProxy* o) {
-        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.FlgInputRelativeFrequency;
     }
 
     internal static unsafe void RelativeFrequencyDataSetFlgInputRelativeFrequency(CRelativeFrequencyDataProxy* o,
             [MarshalAs(UnmanagedType.U1)] bool flgInputRelativeFrequency) {
-        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.FlgInputRelativeFrequency = flgInputRelativeFrequency;
     }
 
@@ -525,54 +525,54 @@ internal partial class Module1 {
     }
 
     internal static unsafe double RelativeFrequencyLinePlotDispGetClassMinVal(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.ClassMinVal;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetClassMinVal(CRelativeFrequencyLinePlotDispProxy* o, double classMinVal) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.ClassMinVal = classMinVal;
     }
 
     internal static unsafe double RelativeFrequencyLinePlotDispGetClassMaxVal(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.ClassMaxVal;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetClassMaxVal(CRelativeFrequencyLinePlotDispProxy* o, double classMaxVal) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.ClassMaxVal = classMaxVal;
     }
 
     internal static unsafe double RelativeFrequencyLinePlotDispGetClassRange(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.ClassRange;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetClassRange(CRelativeFrequencyLinePlotDispProxy* o, double classRange) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgDiscrete(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.FlgDiscrete;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgDiscrete(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.FlgDiscrete = flgDiscrete;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgCumulative(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.FlgCumulative;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgCumulative(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.FlgCumulative = flgCumulative;
     }
 
@@ -581,90 +581,90 @@ internal partial class Module1 {
     /// count, which the caller should check against its buffer size.
     /// </summary>
     internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotColor(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return CopyShortArrayToBuffer(linePlotColor, buffLength, m.LinePlotColor);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotColor(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         // Replaces the color list with a new array built from length native values.
         m.LinePlotColor = CalcValuePtr(linePlotColor, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotStyle(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return CopyIntArrayToBuffer(linePlotStyle, buffLength, m.LinePlotStyle);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotStyle(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.LinePlotStyle = CalcValuePtr(linePlotStyle, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotMark(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return CopyIntArrayToBuffer(linePlotMark, buffLength, m.LinePlotMark);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotMark(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.LinePlotMark = CalcValuePtr(linePlotMark, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetFlgLinePlotDisplay(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return CopyBoolArrayToBuffer(flgLinePlotDisplay, buffLength, m.FlgLinePlotDisplay);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgLinePlotDisplay(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetGridLineStyle(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.GridLineStyle;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetGridLineStyle(CRelativeFrequencyLinePlotDispProxy* o, int gridLineStyle) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.GridLineStyle = gridLineStyle;
     }
 
     internal static unsafe short RelativeFrequencyLinePlotDispGetGridLineColor(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.GridLineColor;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetGridLineColor(CRelativeFrequencyLinePlotDispProxy* o, short gridLineColor) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.GridLineColor = gridLineColor;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgGridFrequencyDisplay(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.FlgGridFrequencyDisplay;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgGridFrequencyDisplay(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgGridClassDisplay(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.FlgGridClassDisplay;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgGridClassDisplay(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         m.FlgGridClassDisplay = flgGridClassDisplay;
     }
 
     internal static unsafe short RelativeFrequencyLinePlotDispGetAxisColor(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + 4));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
         return m.AxisColor;
     }
 }

@@ -19,10 +19,10 @@ internal partial class Module1
         std.lt** lastSlot;
         int position;
         uint end;
-        last = (std.ls*)((nint)o + (nint)4);
+        last = (std.ls*)((nint)o + 4);
         end = (uint)(*(int*)last);
         // Last equal to end means no spare slot, so the in-place path is skipped.
-        if ((int)end != *(int*)((nint)o + (nint)8))
+        if ((int)end != *(int*)((nint)o + 8))
         {
             lastSlot = (std.lt**)last;
             SharedPtrCopyConstruct((std.lt*)*(int*)lastSlot, r);
@@ -41,7 +41,7 @@ internal partial class Module1
     internal static unsafe void DestroyFontSizePairPtrVectorHolder(std.ly* o)
     {
         std.ls* vector;
-        vector = (std.ls*)*(int*)((nint)o + (nint)12);
+        vector = (std.ls*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -76,7 +76,7 @@ internal partial class Module1
     {
         // Capacity is counted in 8-byte elements, measured from the first word (begin) to the
         // third word (end of storage).
-        uint capacity = (uint)((*(int*)((nint)o + (nint)8) - *(int*)o) >> 3);
+        uint capacity = (uint)((*(int*)((nint)o + 8) - *(int*)o) >> 3);
         uint grown, half;
         uint maxSize = FontSizePairPtrVectorMaxSize(o);
         half = capacity >> 1;
@@ -105,14 +105,14 @@ internal partial class Module1
     internal static unsafe void FontSizePairPtrVectorMoveToEnd(std.mb* o, std.lt* r)
     {
         std.lt* slot;
-        slot = (std.lt*)*(int*)((nint)o + (nint)4);
+        slot = (std.lt*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
-        *(int*)((nint)slot + (nint)4) = 0;
+        *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
-        *(int*)((nint)slot + (nint)4) = *(int*)((nint)r + (nint)4);
+        *(int*)((nint)slot + 4) = *(int*)((nint)r + 4);
         *(int*)r = 0;
-        *(int*)((nint)r + (nint)4) = 0;
-        *(int*)((nint)o + (nint)4) = *(int*)((nint)o + (nint)4) + 8;
+        *(int*)((nint)r + 4) = 0;
+        *(int*)((nint)o + 4) = *(int*)((nint)o + 4) + 8;
     }
 
     /// <summary>
@@ -124,18 +124,18 @@ internal partial class Module1
         std.lt* current;
         uint counter;
         std.lt* end;
-        end = (std.lt*)*(int*)((nint)o + (nint)4);
+        end = (std.lt*)*(int*)((nint)o + 4);
         current = (std.lt*)*(int*)o;
         // An empty range, where begin equals last, skips the loop entirely.
         if ((nint)current != (nint)end)
         {
             do
             {
-                counter = (uint)(*(int*)((nint)current + (nint)4));
+                counter = (uint)(*(int*)((nint)current + 4));
                 // Zero second words are skipped, so empty or moved-from elements are not passed to
                 // SharedPtrDecrementReference.
                 if (counter != 0) SharedPtrDecrementReference(counter);
-                current = (std.lt*)((nint)current + (nint)8);
+                current = (std.lt*)((nint)current + 8);
             } while ((nint)current != (nint)end);
         }
     }
@@ -159,8 +159,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StatisticsMainBaseAddCalcValue(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
-        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + (nint)4)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue += handler;
+        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue += handler;
     }
 
     /// <summary>
@@ -169,32 +169,32 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StatisticsMainBaseRemoveCalcValue(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
-        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + (nint)4)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue -= handler;
+        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue -= handler;
     }
 
     internal static unsafe void StatisticsMainBaseAddCalcValue2Cols(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
-        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue2Cols += handler;
+        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue2Cols += handler;
     }
 
     internal static unsafe void StatisticsMainBaseRemoveCalcValue2Cols(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
-        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + (nint)4)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).CalcValue2Cols -= handler;
+        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue2Cols -= handler;
     }
 
     internal static unsafe void StatisticsMainBaseAddLoadExistingData(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
-        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + (nint)4)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).LoadExistingData += handler;
+        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).LoadExistingData += handler;
     }
 
     internal static unsafe void StatisticsMainBaseRemoveLoadExistingData(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
-        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + (nint)4)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + (nint)4))).LoadExistingData -= handler;
+        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).LoadExistingData -= handler;
     }
 
     /// <summary>
@@ -203,7 +203,7 @@ internal partial class Module1
     internal static unsafe void DestroySharedPtr(std.mc* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -232,7 +232,7 @@ internal partial class Module1
         System.IntPtr owner;
         owner = new System.IntPtr((void*)hwndOwner);
         System.Nullable<bool> result;
-        result = ((StatisticsMain)GetObject((p*)((nint)o + (nint)4))).ShowMainDialog(owner);
+        result = ((StatisticsMain)GetObject((p*)((nint)o + ManagedObjectOffset))).ShowMainDialog(owner);
         // A null result, where the dialog closed without a decision, falls through to 2 together
         // with false.
         if (result.HasValue && result.Value == expected) return 1;
@@ -241,7 +241,7 @@ internal partial class Module1
 
     internal static unsafe int StatisticsMainGetType(CStatisticsMainProxy* o)
     {
-        return ((StatisticsMain)GetObject((p*)((nint)o + (nint)4))).Type;
+        return ((StatisticsMain)GetObject((p*)((nint)o + ManagedObjectOffset))).Type;
     }
 
     /// <summary>
@@ -249,7 +249,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int StatisticsObjectBaseDataGetFlgAutoValidate(CStatisticsObjectBaseDataProxy* o)
     {
-        return (((StatisticsObjectBaseData)GetObject((p*)((nint)o + (nint)4))).FlgAutoValidate) ? 1 : 0;
+        return (((StatisticsObjectBaseData)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgAutoValidate) ? 1 : 0;
     }
 
     internal static unsafe void StatisticsObjectBaseDataSetFlgAutoValidate(CStatisticsObjectBaseDataProxy* o, int flgAutoValidate)
@@ -258,27 +258,27 @@ internal partial class Module1
         // Any nonzero native value counts as true, for example 5 becomes 1.
         if (flgAutoValidate == 0) flag = (byte)0; else flag = (byte)1;
         byte value = flag;
-        ((StatisticsObjectBaseData)GetObject((p*)((nint)o + (nint)4))).FlgAutoValidate = value != 0;
+        ((StatisticsObjectBaseData)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgAutoValidate = value != 0;
     }
 
     internal static unsafe void DestroySharedPtr(std.mg* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.mf* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.mi* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -292,9 +292,9 @@ internal partial class Module1
         std.mi** lastSlot;
         int position;
         uint end;
-        last = (std.mh*)((nint)o + (nint)4);
+        last = (std.mh*)((nint)o + 4);
         end = (uint)(*(int*)last);
-        if ((int)end != *(int*)((nint)o + (nint)8))
+        if ((int)end != *(int*)((nint)o + 8))
         {
             lastSlot = (std.mi**)last;
             SharedPtrCopyConstruct((std.mi*)*(int*)lastSlot, r);
@@ -313,7 +313,7 @@ internal partial class Module1
     internal static unsafe void DestroyStatsDataPtrVectorHolder(std.mp* o)
     {
         std.mh* vector;
-        vector = (std.mh*)*(int*)((nint)o + (nint)12);
+        vector = (std.mh*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -350,7 +350,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint StatsDataPtrVectorCalculateGrowth(std.mh* o, uint _Newsize)
     {
-        uint capacity = (uint)((*(int*)((nint)o + (nint)8) - *(int*)o) >> 3);
+        uint capacity = (uint)((*(int*)((nint)o + 8) - *(int*)o) >> 3);
         uint grown, half;
         uint maxSize = StatsDataPtrVectorMaxSize(o);
         half = capacity >> 1;
@@ -372,14 +372,14 @@ internal partial class Module1
     internal static unsafe void StatsDataPtrVectorMoveToEnd(std.ms* o, std.mi* r)
     {
         std.mi* slot;
-        slot = (std.mi*)*(int*)((nint)o + (nint)4);
+        slot = (std.mi*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
-        *(int*)((nint)slot + (nint)4) = 0;
+        *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
-        *(int*)((nint)slot + (nint)4) = *(int*)((nint)r + (nint)4);
+        *(int*)((nint)slot + 4) = *(int*)((nint)r + 4);
         *(int*)r = 0;
-        *(int*)((nint)r + (nint)4) = 0;
-        *(int*)((nint)o + (nint)4) = *(int*)((nint)o + (nint)4) + 8;
+        *(int*)((nint)r + 4) = 0;
+        *(int*)((nint)o + 4) = *(int*)((nint)o + 4) + 8;
     }
 
     /// <summary>
@@ -390,15 +390,15 @@ internal partial class Module1
         std.mi* current;
         uint counter;
         std.mi* end;
-        end = (std.mi*)*(int*)((nint)o + (nint)4);
+        end = (std.mi*)*(int*)((nint)o + 4);
         current = (std.mi*)*(int*)o;
         if ((nint)current != (nint)end)
         {
             do
             {
-                counter = (uint)(*(int*)((nint)current + (nint)4));
+                counter = (uint)(*(int*)((nint)current + 4));
                 if (counter != 0) SharedPtrDecrementReference(counter);
-                current = (std.mi*)((nint)current + (nint)8);
+                current = (std.mi*)((nint)current + 8);
             } while ((nint)current != (nint)end);
         }
     }
@@ -423,20 +423,20 @@ internal partial class Module1
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)statsDataName), (uint)CStringGetLength((ATL.ah*)statsDataName));
-        ((StatsData)GetObject((p*)((nint)o + (nint)4))).StatsDataName = value;
+        ((StatsData)GetObject((p*)((nint)o + ManagedObjectOffset))).StatsDataName = value;
     }
 
     internal static unsafe void DestroySharedPtr(std.mu* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.mt* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -449,9 +449,9 @@ internal partial class Module1
         std.hf** lastSlot;
         int position;
         uint end;
-        last = (std.mv*)((nint)o + (nint)4);
+        last = (std.mv*)((nint)o + 4);
         end = (uint)(*(int*)last);
-        if ((int)end != *(int*)((nint)o + (nint)8))
+        if ((int)end != *(int*)((nint)o + 8))
         {
             lastSlot = (std.hf**)last;
             SharedPtrCopyConstruct((std.hf*)*(int*)lastSlot, r);
@@ -470,7 +470,7 @@ internal partial class Module1
     internal static unsafe void DestroyVariateDatasPtrVectorHolder(std.my* o)
     {
         std.mv* vector;
-        vector = (std.mv*)*(int*)((nint)o + (nint)12);
+        vector = (std.mv*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -502,7 +502,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint VariateDatasPtrVectorCalculateGrowth(std.mv* o, uint _Newsize)
     {
-        uint capacity = (uint)((*(int*)((nint)o + (nint)8) - *(int*)o) >> 3);
+        uint capacity = (uint)((*(int*)((nint)o + 8) - *(int*)o) >> 3);
         uint grown, half;
         uint maxSize = VariateDatasPtrVectorMaxSize(o);
         half = capacity >> 1;
@@ -524,14 +524,14 @@ internal partial class Module1
     internal static unsafe void VariateDatasPtrVectorMoveToEnd(std.nd* o, std.hf* r)
     {
         std.hf* slot;
-        slot = (std.hf*)*(int*)((nint)o + (nint)4);
+        slot = (std.hf*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
-        *(int*)((nint)slot + (nint)4) = 0;
+        *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
-        *(int*)((nint)slot + (nint)4) = *(int*)((nint)r + (nint)4);
+        *(int*)((nint)slot + 4) = *(int*)((nint)r + 4);
         *(int*)r = 0;
-        *(int*)((nint)r + (nint)4) = 0;
-        *(int*)((nint)o + (nint)4) = *(int*)((nint)o + (nint)4) + 8;
+        *(int*)((nint)r + 4) = 0;
+        *(int*)((nint)o + 4) = *(int*)((nint)o + 4) + 8;
     }
 
     /// <summary>
@@ -542,15 +542,15 @@ internal partial class Module1
         std.hf* current;
         uint counter;
         std.hf* end;
-        end = (std.hf*)*(int*)((nint)o + (nint)4);
+        end = (std.hf*)*(int*)((nint)o + 4);
         current = (std.hf*)*(int*)o;
         if ((nint)current != (nint)end)
         {
             do
             {
-                counter = (uint)(*(int*)((nint)current + (nint)4));
+                counter = (uint)(*(int*)((nint)current + 4));
                 if (counter != 0) SharedPtrDecrementReference(counter);
-                current = (std.hf*)((nint)current + (nint)8);
+                current = (std.hf*)((nint)current + 8);
             } while ((nint)current != (nint)end);
         }
     }
@@ -569,22 +569,22 @@ internal partial class Module1
 
     internal static unsafe short StatsFontGetFontNumber(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontNumber;
+        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontNumber;
     }
 
     internal static unsafe void StatsFontSetFontNumber(CStatsFontProxy* o, short fontNumber)
     {
-        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontNumber = fontNumber;
+        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontNumber = fontNumber;
     }
 
     internal static unsafe float StatsFontGetFontSize(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontSize;
+        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontSize;
     }
 
     internal static unsafe void StatsFontSetFontSize(CStatsFontProxy* o, float fontSize)
     {
-        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FontSize = fontSize;
+        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontSize = fontSize;
     }
 
     /// <summary>
@@ -593,34 +593,34 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StatsFontGetFlgBold(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgBold;
+        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgBold;
     }
 
     internal static unsafe void StatsFontSetFlgBold(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBold)
     {
-        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgBold = flgBold;
+        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgBold = flgBold;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StatsFontGetFlgItalic(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgItalic;
+        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgItalic;
     }
 
     internal static unsafe void StatsFontSetFlgItalic(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgItalic)
     {
-        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgItalic = flgItalic;
+        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgItalic = flgItalic;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StatsFontGetFlgUnderline(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgUnderline;
+        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgUnderline;
     }
 
     internal static unsafe void StatsFontSetFlgUnderline(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgUnderline)
     {
-        ((StatsFont)GetObject((p*)((nint)o + (nint)4))).FlgUnderline = flgUnderline;
+        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgUnderline = flgUnderline;
     }
 
     /// <summary>
@@ -647,7 +647,7 @@ internal partial class Module1
         System.IntPtr owner;
         owner = new System.IntPtr((void*)hwndOwner);
         System.Nullable<bool> result;
-        result = ((TemplateSelectorMain)GetObject((p*)((nint)o + (nint)4))).ShowTemplateSelectorDialog(owner);
+        result = ((TemplateSelectorMain)GetObject((p*)((nint)o + ManagedObjectOffset))).ShowTemplateSelectorDialog(owner);
         if (result.HasValue && result.Value == expected) return 1;
         return 2;
     }
@@ -657,21 +657,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int TemplateSelectorPriorDefaultTile(CTemplateSelector* o)
     {
-        return (((TemplateSelectorMain)GetObject((p*)((nint)o + (nint)4))).PriorDefaultTile()) ? 1 : 0;
+        return (((TemplateSelectorMain)GetObject((p*)((nint)o + ManagedObjectOffset))).PriorDefaultTile()) ? 1 : 0;
     }
 
     internal static unsafe void ValueList2ColsSetCovariance(CValueList2ColsProxy* o, ATL.k* covariance)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)covariance), (uint)CStringGetLength((ATL.ah*)covariance));
-        ((ValueList2Cols)GetObject((p*)((nint)o + (nint)4))).Covariance = value;
+        ((ValueList2Cols)GetObject((p*)((nint)o + ManagedObjectOffset))).Covariance = value;
     }
 
     internal static unsafe void ValueList2ColsSetCorrelationCoefficient(CValueList2ColsProxy* o, ATL.k* correlationCoefficient)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)correlationCoefficient), (uint)CStringGetLength((ATL.ah*)correlationCoefficient));
-        ((ValueList2Cols)GetObject((p*)((nint)o + (nint)4))).CorrelationCoefficient = value;
+        ((ValueList2Cols)GetObject((p*)((nint)o + ManagedObjectOffset))).CorrelationCoefficient = value;
     }
 
     /// <summary>
@@ -680,7 +680,7 @@ internal partial class Module1
     internal static unsafe void ValueListGetFrequence(CValueListProxy* o, std.gm* frequence)
     {
         ValueList valueList;
-        valueList = (ValueList)GetObject((p*)((nint)o + (nint)4));
+        valueList = (ValueList)GetObject((p*)((nint)o + ManagedObjectOffset));
         IntVectorAssignFromList(frequence, valueList.Frequence);
     }
 
@@ -689,7 +689,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ValueListSetFrequence(CValueListProxy* o, std.gm* frequence)
     {
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Frequence = IntVectorToList(frequence);
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Frequence = IntVectorToList(frequence);
     }
 
     /// <summary>
@@ -698,7 +698,7 @@ internal partial class Module1
     internal static unsafe void ValueListGetRelativeFrequence(CValueListProxy* o, std.ks* relativeFrequence)
     {
         ValueList valueList;
-        valueList = (ValueList)GetObject((p*)((nint)o + (nint)4));
+        valueList = (ValueList)GetObject((p*)((nint)o + ManagedObjectOffset));
         DoubleVectorAssignFromList(relativeFrequence, valueList.RelativeFrequence);
     }
 
@@ -707,119 +707,119 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ValueListSetRelativeFrequence(CValueListProxy* o, std.ks* relativeFrequence)
     {
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).RelativeFrequence = DoubleVectorToList(relativeFrequence);
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).RelativeFrequence = DoubleVectorToList(relativeFrequence);
     }
 
     internal static unsafe void ValueListSetQ1(CValueListProxy* o, ATL.k* q1)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)q1), (uint)CStringGetLength((ATL.ah*)q1));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q1 = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Q1 = value;
     }
 
     internal static unsafe void ValueListSetQ2(CValueListProxy* o, ATL.k* q2)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)q2), (uint)CStringGetLength((ATL.ah*)q2));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q2 = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Q2 = value;
     }
 
     internal static unsafe void ValueListSetQ3(CValueListProxy* o, ATL.k* q3)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)q3), (uint)CStringGetLength((ATL.ah*)q3));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Q3 = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Q3 = value;
     }
 
     internal static unsafe void ValueListSetMeanValue(CValueListProxy* o, ATL.k* meanValue)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)meanValue), (uint)CStringGetLength((ATL.ah*)meanValue));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MeanValue = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MeanValue = value;
     }
 
     internal static unsafe void ValueListSetMedianValue(CValueListProxy* o, ATL.k* medianValue)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)medianValue), (uint)CStringGetLength((ATL.ah*)medianValue));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MedianValue = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MedianValue = value;
     }
 
     internal static unsafe void ValueListSetModeValue(CValueListProxy* o, ATL.k* modeValue)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)modeValue), (uint)CStringGetLength((ATL.ah*)modeValue));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).ModeValue = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).ModeValue = value;
     }
 
     internal static unsafe void ValueListSetMinimumValue(CValueListProxy* o, ATL.k* minimumValue)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)minimumValue), (uint)CStringGetLength((ATL.ah*)minimumValue));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MinimumValue = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MinimumValue = value;
     }
 
     internal static unsafe void ValueListSetMaximumValue(CValueListProxy* o, ATL.k* maximumValue)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)maximumValue), (uint)CStringGetLength((ATL.ah*)maximumValue));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).MaximumValue = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MaximumValue = value;
     }
 
     internal static unsafe void ValueListSetInterquartileRange(CValueListProxy* o, ATL.k* interquartileRange)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)interquartileRange), (uint)CStringGetLength((ATL.ah*)interquartileRange));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).InterquartileRange = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).InterquartileRange = value;
     }
 
     internal static unsafe void ValueListSetInterquartileDistance(CValueListProxy* o, ATL.k* interquartileDistance)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)interquartileDistance), (uint)CStringGetLength((ATL.ah*)interquartileDistance));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).InterquartileDistance = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).InterquartileDistance = value;
     }
 
     internal static unsafe void ValueListSetSummation(CValueListProxy* o, ATL.k* summation)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)summation), (uint)CStringGetLength((ATL.ah*)summation));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Summation = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Summation = value;
     }
 
     internal static unsafe void ValueListSetRange(CValueListProxy* o, ATL.k* range)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)range), (uint)CStringGetLength((ATL.ah*)range));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Range = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Range = value;
     }
 
     internal static unsafe void ValueListSetOutliers(CValueListProxy* o, ATL.k* outliers)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)outliers), (uint)CStringGetLength((ATL.ah*)outliers));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Outliers = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Outliers = value;
     }
 
     internal static unsafe void ValueListSetVariance(CValueListProxy* o, ATL.k* variance)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)variance), (uint)CStringGetLength((ATL.ah*)variance));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Variance = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Variance = value;
     }
 
     internal static unsafe void ValueListSetMagnitude(CValueListProxy* o, ATL.k* magnitude)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)magnitude), (uint)CStringGetLength((ATL.ah*)magnitude));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).Magnitude = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Magnitude = value;
     }
 
     internal static unsafe void ValueListSetStandardDeviation(CValueListProxy* o, ATL.k* standardDeviation)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)standardDeviation), (uint)CStringGetLength((ATL.ah*)standardDeviation));
-        ((ValueList)GetObject((p*)((nint)o + (nint)4))).StandardDeviation = value;
+        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).StandardDeviation = value;
     }
 
     /// <summary>
@@ -829,8 +829,8 @@ internal partial class Module1
     internal static unsafe double* DoubleVectorPushBack(std.ks* o, double* r)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
-        if ((int)n != *(int*)((nint)o + (nint)8)) return DoubleVectorPushBackInPlace(o, r);
+        n = (uint)(*(int*)((nint)o + 4));
+        if ((int)n != *(int*)((nint)o + 8)) return DoubleVectorPushBackInPlace(o, r);
         return DoubleVectorPushBackReallocate(o, n, r);
     }
 
@@ -840,46 +840,46 @@ internal partial class Module1
     internal static unsafe int* IntVectorPushBack(std.gm* o, int* r)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
-        if ((int)n != *(int*)((nint)o + (nint)8)) return IntVectorEmplaceBackInPlace(o, r);
+        n = (uint)(*(int*)((nint)o + 4));
+        if ((int)n != *(int*)((nint)o + 8)) return IntVectorEmplaceBackInPlace(o, r);
         return IntVectorEmplaceReallocate(o, n, r);
     }
 
     internal static unsafe double VariateDataGetData(CVariateDataProxy* o)
     {
-        return ((VariateData)GetObject((p*)((nint)o + (nint)4))).Data;
+        return ((VariateData)GetObject((p*)((nint)o + ManagedObjectOffset))).Data;
     }
 
     internal static unsafe void VariateDataSetData(CVariateDataProxy* o, double data)
     {
-        ((VariateData)GetObject((p*)((nint)o + (nint)4))).Data = data;
+        ((VariateData)GetObject((p*)((nint)o + ManagedObjectOffset))).Data = data;
     }
 
     internal static unsafe void VariateDatasSetVariateDatasName(CVariateDatasProxy* o, ATL.k* variateDatasName)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)variateDatasName), (uint)CStringGetLength((ATL.ah*)variateDatasName));
-        ((VariateDatas)GetObject((p*)((nint)o + (nint)4))).VariateDatasName = value;
+        ((VariateDatas)GetObject((p*)((nint)o + ManagedObjectOffset))).VariateDatasName = value;
     }
 
     internal static unsafe void VariateDatasSetVariateDatasUnit(CVariateDatasProxy* o, ATL.k* variateDatasUnit)
     {
         string value;
         value = AnsiToString(CStringGetString((ATL.ah*)variateDatasUnit), (uint)CStringGetLength((ATL.ah*)variateDatasUnit));
-        ((VariateDatas)GetObject((p*)((nint)o + (nint)4))).VariateDatasUnit = value;
+        ((VariateDatas)GetObject((p*)((nint)o + ManagedObjectOffset))).VariateDatasUnit = value;
     }
 
     internal static unsafe void DestroySharedPtr(std.ne* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.ng* o)
     {
         uint n;
-        n = (uint)(*(int*)((nint)o + (nint)4));
+        n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -892,9 +892,9 @@ internal partial class Module1
         std.ng** lastSlot;
         int position;
         uint end;
-        last = (std.nf*)((nint)o + (nint)4);
+        last = (std.nf*)((nint)o + 4);
         end = (uint)(*(int*)last);
-        if ((int)end != *(int*)((nint)o + (nint)8))
+        if ((int)end != *(int*)((nint)o + 8))
         {
             lastSlot = (std.ng**)last;
             SharedPtrCopyConstruct((std.ng*)*(int*)lastSlot, r);
@@ -913,7 +913,7 @@ internal partial class Module1
     internal static unsafe void DestroyVariateDataPtrVectorHolder(std.nl* o)
     {
         std.nf* vector;
-        vector = (std.nf*)*(int*)((nint)o + (nint)12);
+        vector = (std.nf*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);

@@ -71,32 +71,32 @@ internal partial class Module1
 		// The native proxy keeps a GCHandle to the BoxPlotDisp at byte offset 4. Every accessor in
 		// this file reads the handle from that same offset. If the native layout changes, all of
 		// these accessors must change with it.
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassMinVal;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMinVal;
 	}
 
 	internal static unsafe void set_ClassMinVal(CBoxPlotDispProxy* proxy, double classMinVal)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassMinVal = classMinVal;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMinVal = classMinVal;
 	}
 
 	internal static unsafe double get_ClassMaxVal(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassMaxVal;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMaxVal;
 	}
 
 	internal static unsafe void set_ClassMaxVal(CBoxPlotDispProxy* proxy, double classMaxVal)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassMaxVal = classMaxVal;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMaxVal = classMaxVal;
 	}
 
 	internal static unsafe double get_ClassRange(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassRange;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassRange;
 	}
 
 	internal static unsafe void set_ClassRange(CBoxPlotDispProxy* proxy, double classRange)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassRange = classRange;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassRange = classRange;
 	}
 
 	/// <summary>
@@ -106,45 +106,45 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgDiscrete(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgDiscrete;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDiscrete;
 	}
 
 	internal static unsafe void set_FlgDiscrete(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgDiscrete = flgDiscrete;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDiscrete = flgDiscrete;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgUseData(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgUseData;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgUseData;
 	}
 
 	internal static unsafe void set_FlgUseData(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgUseData)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgUseData = flgUseData;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgUseData = flgUseData;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_CalcValueType(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).CalcValueType;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).CalcValueType;
 	}
 
 	internal static unsafe void set_CalcValueType(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool calcValueType)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).CalcValueType = calcValueType;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).CalcValueType = calcValueType;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgHorizontalDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgHorizontalDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgHorizontalDisplay;
 	}
 
 	internal static unsafe void set_FlgHorizontalDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgHorizontalDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgHorizontalDisplay = flgHorizontalDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgHorizontalDisplay = flgHorizontalDisplay;
 	}
 
 	/// <summary>
@@ -154,18 +154,18 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int get_FlgBoxPlotDisplay(CBoxPlotDispProxy* proxy, int* flgBoxPlotDisplay, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyBoolArrayToBuffer(flgBoxPlotDisplay, buffLength, boxPlotDisp.FlgBoxPlotDisplay);
 	}
 
 	internal static unsafe void set_FlgBoxPlotDisplay(CBoxPlotDispProxy* proxy, int* flgBoxPlotDisplay, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgBoxPlotDisplay = Module1.ToBoolArray(flgBoxPlotDisplay, length);
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgBoxPlotDisplay = Module1.ToBoolArray(flgBoxPlotDisplay, length);
 	}
 
 	internal static unsafe int get_BoxPlotLineColor(CBoxPlotDispProxy* proxy, short* boxPlotLineColor, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyShortArrayToBuffer(boxPlotLineColor, buffLength, boxPlotDisp.BoxPlotLineColor);
 	}
 
@@ -175,260 +175,260 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void set_BoxPlotLineColor(CBoxPlotDispProxy* proxy, short* boxPlotLineColor, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotLineColor = Module1.CalcValuePtr(boxPlotLineColor, length);
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotLineColor = Module1.CalcValuePtr(boxPlotLineColor, length);
 	}
 
 	internal static unsafe int get_BoxPlotLineStyle(CBoxPlotDispProxy* proxy, int* boxPlotLineStyle, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyIntArrayToBuffer(boxPlotLineStyle, buffLength, boxPlotDisp.BoxPlotLineStyle);
 	}
 
 	internal static unsafe void set_BoxPlotLineStyle(CBoxPlotDispProxy* proxy, int* boxPlotLineStyle, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotLineStyle = Module1.CalcValuePtr(boxPlotLineStyle, length);
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotLineStyle = Module1.CalcValuePtr(boxPlotLineStyle, length);
 	}
 
 	internal static unsafe int get_BoxPlotMeshColor(CBoxPlotDispProxy* proxy, short* boxPlotMeshColor, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyShortArrayToBuffer(boxPlotMeshColor, buffLength, boxPlotDisp.BoxPlotMeshColor);
 	}
 
 	internal static unsafe void set_BoxPlotMeshColor(CBoxPlotDispProxy* proxy, short* boxPlotMeshColor, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotMeshColor = Module1.CalcValuePtr(boxPlotMeshColor, length);
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotMeshColor = Module1.CalcValuePtr(boxPlotMeshColor, length);
 	}
 
 	internal static unsafe int get_BoxPlotMeshStyle(CBoxPlotDispProxy* proxy, int* boxPlotMeshStyle, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyIntArrayToBuffer(boxPlotMeshStyle, buffLength, boxPlotDisp.BoxPlotMeshStyle);
 	}
 
 	internal static unsafe void set_BoxPlotMeshStyle(CBoxPlotDispProxy* proxy, int* boxPlotMeshStyle, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotMeshStyle = Module1.CalcValuePtr(boxPlotMeshStyle, length);
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotMeshStyle = Module1.CalcValuePtr(boxPlotMeshStyle, length);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgMeanValDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgMeanValDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgMeanValDisplay;
 	}
 
 	internal static unsafe void set_FlgMeanValDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgMeanValDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgMeanValDisplay = flgMeanValDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgMeanValDisplay = flgMeanValDisplay;
 	}
 
 	internal static unsafe double get_BoxPlotScale(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotScale;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotScale;
 	}
 
 	internal static unsafe void set_BoxPlotScale(CBoxPlotDispProxy* proxy, double boxPlotScale)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotScale = boxPlotScale;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotScale = boxPlotScale;
 	}
 
 	internal static unsafe double get_BoxPlotEdgeScale(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotEdgeScale;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotEdgeScale;
 	}
 
 	internal static unsafe void set_BoxPlotEdgeScale(CBoxPlotDispProxy* proxy, double boxPlotEdgeScale)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).BoxPlotEdgeScale = boxPlotEdgeScale;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotEdgeScale = boxPlotEdgeScale;
 	}
 
 	internal static unsafe int get_MeanValMarkType(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).MeanValMarkType;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkType;
 	}
 
 	internal static unsafe void set_MeanValMarkType(CBoxPlotDispProxy* proxy, int meanValMarkType)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).MeanValMarkType = meanValMarkType;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkType = meanValMarkType;
 	}
 
 	internal static unsafe int get_MeanValMarkSize(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).MeanValMarkSize;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkSize;
 	}
 
 	internal static unsafe void set_MeanValMarkSize(CBoxPlotDispProxy* proxy, int meanValMarkSize)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).MeanValMarkSize = meanValMarkSize;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkSize = meanValMarkSize;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgOutlierDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgOutlierDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgOutlierDisplay;
 	}
 
 	internal static unsafe void set_FlgOutlierDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgOutlierDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgOutlierDisplay = flgOutlierDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgOutlierDisplay = flgOutlierDisplay;
 	}
 
 	internal static unsafe int get_OutlierMarkType(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).OutlierMarkType;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkType;
 	}
 
 	internal static unsafe void set_OutlierMarkType(CBoxPlotDispProxy* proxy, int outlierMarkType)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).OutlierMarkType = outlierMarkType;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkType = outlierMarkType;
 	}
 
 	internal static unsafe int get_OutlierMarkSize(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).OutlierMarkSize;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkSize;
 	}
 
 	internal static unsafe void set_OutlierMarkSize(CBoxPlotDispProxy* proxy, int outlineMarkSize)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).OutlierMarkSize = outlineMarkSize;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkSize = outlineMarkSize;
 	}
 
 	internal static unsafe int get_GridLineStyle(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).GridLineStyle;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineStyle;
 	}
 
 	internal static unsafe void set_GridLineStyle(CBoxPlotDispProxy* proxy, int gridLineStyle)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).GridLineStyle = gridLineStyle;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineStyle = gridLineStyle;
 	}
 
 	internal static unsafe short get_GridLineColor(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).GridLineColor;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineColor;
 	}
 
 	internal static unsafe void set_GridLineColor(CBoxPlotDispProxy* proxy, short gridLineColor)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).GridLineColor = gridLineColor;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineColor = gridLineColor;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgGridClassDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgGridClassDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgGridClassDisplay;
 	}
 
 	internal static unsafe void set_FlgGridClassDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgGridClassDisplay = flgGridClassDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgGridClassDisplay = flgGridClassDisplay;
 	}
 
 	internal static unsafe short get_AxisColor(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).AxisColor;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisColor;
 	}
 
 	internal static unsafe void set_AxisColor(CBoxPlotDispProxy* proxy, short axisColor)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).AxisColor = axisColor;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisColor = axisColor;
 	}
 
 	internal static unsafe int get_AxisTopStyle(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).AxisTopStyle;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisTopStyle;
 	}
 
 	internal static unsafe void set_AxisTopStyle(CBoxPlotDispProxy* proxy, int axisTopStyle)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).AxisTopStyle = axisTopStyle;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisTopStyle = axisTopStyle;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgAxisUnitDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgAxisUnitDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgAxisUnitDisplay;
 	}
 
 	internal static unsafe void set_FlgAxisUnitDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgAxisUnitDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgBoxAxisDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgBoxAxisDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgBoxAxisDisplay;
 	}
 
 	internal static unsafe void set_FlgBoxAxisDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgBoxAxisDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgBoxAxisDisplay = flgBoxAxisDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgBoxAxisDisplay = flgBoxAxisDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgDataNameDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgDataNameDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDataNameDisplay;
 	}
 
 	internal static unsafe void set_FlgDataNameDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgDataNameDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgDataNameDisplay = flgDataNameDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDataNameDisplay = flgDataNameDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisDisplay;
 	}
 
 	internal static unsafe void set_FlgClassAxisDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisDisplay = flgClassAxisDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisDisplay = flgClassAxisDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassValueDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassValueDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassValueDisplay;
 	}
 
 	internal static unsafe void set_FlgClassValueDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassValueDisplay = flgClassValueDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassValueDisplay = flgClassValueDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisScaleDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisScaleDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleDisplay;
 	}
 
 	internal static unsafe void set_FlgClassAxisScaleDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisScaleValDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisScaleValDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleValDisplay;
 	}
 
 	internal static unsafe void set_FlgClassAxisScaleValDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleValDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
 	}
 
 	internal static unsafe int get_ClassAxisScaleValInterval(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisScaleValInterval;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisScaleValInterval;
 	}
 
 	internal static unsafe void set_ClassAxisScaleValInterval(CBoxPlotDispProxy* proxy, int classAxisScaleValInterval)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisScaleValInterval = classAxisScaleValInterval;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisScaleValInterval = classAxisScaleValInterval;
 	}
 
 	/// <summary>
@@ -438,69 +438,69 @@ internal partial class Module1
 	internal static unsafe void set_ClassAxisUnit(CBoxPlotDispProxy* proxy, ATL.k* classAxisUnit)
 	{
 		string text = Module1.AnsiToString(Module1.CStringGetString((ATL.ah*)classAxisUnit), (uint)Module1.CStringGetLength((ATL.ah*)classAxisUnit));
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisUnit = text;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUnit = text;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisRangeAutoCalc(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisRangeAutoCalc;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc;
 	}
 
 	internal static unsafe void set_FlgClassAxisRangeAutoCalc(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisRangeAutoCalc)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
 	}
 
 	internal static unsafe int get_ClassAxisLowerSpace(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisLowerSpace;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisLowerSpace;
 	}
 
 	internal static unsafe void set_ClassAxisLowerSpace(CBoxPlotDispProxy* proxy, int classAxisLowerSpace)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisLowerSpace = classAxisLowerSpace;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisLowerSpace = classAxisLowerSpace;
 	}
 
 	internal static unsafe int get_ClassAxisUpperSpace(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisUpperSpace;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUpperSpace;
 	}
 
 	internal static unsafe void set_ClassAxisUpperSpace(CBoxPlotDispProxy* proxy, int classAxisUpperSpace)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassAxisUpperSpace = classAxisUpperSpace;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUpperSpace = classAxisUpperSpace;
 	}
 
 	internal static unsafe int get_ClassFractionalDigit(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassFractionalDigit;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassFractionalDigit;
 	}
 
 	internal static unsafe void set_ClassFractionalDigit(CBoxPlotDispProxy* proxy, int classFractionalDigit)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).ClassFractionalDigit = classFractionalDigit;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassFractionalDigit = classFractionalDigit;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgFrameDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgFrameDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgFrameDisplay;
 	}
 
 	internal static unsafe void set_FlgFrameDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FlgFrameDisplay = flgFrameDisplay;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
 	}
 
 	internal static unsafe short get_FrameColor(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FrameColor;
+		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FrameColor;
 	}
 
 	internal static unsafe void set_FrameColor(CBoxPlotDispProxy* proxy, short frameColor)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + 4))).FrameColor = frameColor;
+		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FrameColor = frameColor;
 	}
 
 	/// <summary>
