@@ -1,4 +1,4 @@
-// 管理イベント → ネイティブのハンドララッパーへの橋渡しクラス (ブリッジプロキシ bf…gv の +4 が保持する管理側の半分)
+// 管理イベント → ネイティブのハンドララッパーへの橋渡しクラス (ブリッジプロキシ C…EventBridgeProxy の +4 が保持する管理側の半分)
 using System;
 using System.Runtime.InteropServices;
 using Dorlania.CYTETEC.PrintCreator.Search;
@@ -64,74 +64,74 @@ namespace Dorlania.CYTETEC.Common.Proxy
 
 		private static void Release(CManagedObjectProxy* proxy)
 		{
-			global::Module1.DisposePtr((p*)((byte*)proxy + 4));
+			global::Module1.DisposePtr((GcRoot*)((byte*)proxy + 4));
 			global::Module1.delete(proxy, 8);
 		}
 	}
 
-	internal sealed unsafe class al : EventBridge<CalcValueEventArgs>
+	internal sealed unsafe class CalcValueEventBridge : EventBridge<CalcValueEventArgs>
 	{
-		internal al(aw* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.CalcValueEventHandlerBaseInvoke((aw*)t, s, (CCalcValueEventArgsProxy*)a);
+		internal CalcValueEventBridge(CCalcValueEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.CalcValueEventHandlerBaseInvoke((CCalcValueEventHandlerBase*)t, s, (CCalcValueEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class am : EventBridge<CalcValue2ColsEventArgs>
+	internal sealed unsafe class CalcValue2ColsEventBridge : EventBridge<CalcValue2ColsEventArgs>
 	{
-		internal am(ax* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.CalcValue2ColsEventHandlerBaseInvoke((ax*)t, s, (CCalcValue2ColsEventArgsProxy*)a);
+		internal CalcValue2ColsEventBridge(CCalcValue2ColsEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.CalcValue2ColsEventHandlerBaseInvoke((CCalcValue2ColsEventHandlerBase*)t, s, (CCalcValue2ColsEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class an : EventBridge<LoadExistingDataEventArgs>
+	internal sealed unsafe class LoadExistingDataEventBridge : EventBridge<LoadExistingDataEventArgs>
 	{
-		internal an(ay* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.LoadExistingDataEventHandlerBaseInvoke((ay*)t, s, (CLoadExistingDataEventArgsProxy*)a);
+		internal LoadExistingDataEventBridge(CLoadExistingDataEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.LoadExistingDataEventHandlerBaseInvoke((CLoadExistingDataEventHandlerBase*)t, s, (CLoadExistingDataEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class ao : EventBridge<CheckCommandEventArgs<DataTableObjectData>>
+	internal sealed unsafe class DataTableCheckCommandEventBridge : EventBridge<CheckCommandEventArgs<DataTableObjectData>>
 	{
-		internal ao(az* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.DataTableCheckCommandEventHandlerBaseInvoke((az*)t, s, (CDataTableCheckCommandEventArgsProxy*)a);
+		internal DataTableCheckCommandEventBridge(CDataTableCheckCommandEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.DataTableCheckCommandEventHandlerBaseInvoke((CDataTableCheckCommandEventHandlerBase*)t, s, (CDataTableCheckCommandEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class ap : EventBridge<CheckCommandEventArgs<FrequencyTableObjectData>>
+	internal sealed unsafe class FrequencyTableCheckCommandEventBridge : EventBridge<CheckCommandEventArgs<FrequencyTableObjectData>>
 	{
-		internal ap(ba* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.FrequencyTableCheckCommandEventHandlerBaseInvoke((ba*)t, s, (CFrequencyTableCheckCommandEventArgsProxy*)a);
+		internal FrequencyTableCheckCommandEventBridge(CFrequencyTableCheckCommandEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.FrequencyTableCheckCommandEventHandlerBaseInvoke((CFrequencyTableCheckCommandEventHandlerBase*)t, s, (CFrequencyTableCheckCommandEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class aq : EventBridge<CheckCommandEventArgs<HistogramObjectData>>
+	internal sealed unsafe class HistogramCheckCommandEventBridge : EventBridge<CheckCommandEventArgs<HistogramObjectData>>
 	{
-		internal aq(bb* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.HistogramCheckCommandEventHandlerBaseInvoke((bb*)t, s, (CHistogramCheckCommandEventArgsProxy*)a);
+		internal HistogramCheckCommandEventBridge(CHistogramCheckCommandEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.HistogramCheckCommandEventHandlerBaseInvoke((CHistogramCheckCommandEventHandlerBase*)t, s, (CHistogramCheckCommandEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class at : EventBridge<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>>
+	internal sealed unsafe class RelativeFrequencyLinePlotCheckCommandEventBridge : EventBridge<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>>
 	{
-		internal at(bc* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.RelativeFrequencyLinePlotCheckCommandEventHandlerBaseInvoke((bc*)t, s, (CRelativeFrequencyLinePlotCheckCommandEventArgsProxy*)a);
+		internal RelativeFrequencyLinePlotCheckCommandEventBridge(CRelativeFrequencyLinePlotCheckCommandEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.RelativeFrequencyLinePlotCheckCommandEventHandlerBaseInvoke((CRelativeFrequencyLinePlotCheckCommandEventHandlerBase*)t, s, (CRelativeFrequencyLinePlotCheckCommandEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class au : EventBridge<CheckCommandEventArgs<BoxPlotObjectData>>
+	internal sealed unsafe class BoxPlotCheckCommandEventBridge : EventBridge<CheckCommandEventArgs<BoxPlotObjectData>>
 	{
-		internal au(bd* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.BoxPlotCheckCommandEventHandlerBaseInvoke((bd*)t, s, (CBoxPlotCheckCommandEventArgsProxy*)a);
+		internal BoxPlotCheckCommandEventBridge(CBoxPlotCheckCommandEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.BoxPlotCheckCommandEventHandlerBaseInvoke((CBoxPlotCheckCommandEventHandlerBase*)t, s, (CBoxPlotCheckCommandEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class av : EventBridge<CheckCommandEventArgs<ScatterPlotObjectData>>
+	internal sealed unsafe class ScatterPlotCheckCommandEventBridge : EventBridge<CheckCommandEventArgs<ScatterPlotObjectData>>
 	{
-		internal av(be* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.ScatterPlotCheckCommandEventHandlerBaseInvoke((be*)t, s, (CScatterPlotCheckCommandEventArgsProxy*)a);
+		internal ScatterPlotCheckCommandEventBridge(CScatterPlotCheckCommandEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => PC.ScatterPlotCheckCommandEventHandlerBaseInvoke((CScatterPlotCheckCommandEventHandlerBase*)t, s, (CScatterPlotCheckCommandEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class gi : EventBridge<CreateImageEventArgs>
+	internal sealed unsafe class CreateImageEventBridge : EventBridge<CreateImageEventArgs>
 	{
-		internal gi(gj* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => global::Module1.Invoke((gj*)t, s, (CCreateImageEventArgsProxy*)a);
+		internal CreateImageEventBridge(CCreateImageEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => global::Module1.Invoke((CCreateImageEventHandlerBase*)t, s, (CCreateImageEventArgsProxy*)a);
 	}
 
-	internal sealed unsafe class gt : EventBridge<CreateTextEventArgs>
+	internal sealed unsafe class CreateTextEventBridge : EventBridge<CreateTextEventArgs>
 	{
-		internal gt(gu* target) : base(target) { }
-		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => global::Module1.CreateTextEventHandlerBaseInvoke((gu*)t, s, (CCreateTextEventArgsProxy*)a);
+		internal CreateTextEventBridge(CCreateTextEventHandlerBase* target) : base(target) { }
+		protected override void Invoke(void* t, CManagedObjectProxy* s, CManagedObjectProxy* a) => global::Module1.CreateTextEventHandlerBaseInvoke((CCreateTextEventHandlerBase*)t, s, (CCreateTextEventArgsProxy*)a);
 	}
 }

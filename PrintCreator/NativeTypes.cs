@@ -5,28 +5,28 @@
 namespace Dorlania.CYTETEC.Common.Proxy
 {
 	internal struct CManagedObjectProxy { }
-	internal struct aw { }
-	internal struct ax { }
-	internal struct ay { }
-	internal struct az { }
-	internal struct ba { }
-	internal struct bb { }
-	internal struct bc { }
-	internal struct bd { }
-	internal struct be { }
-	internal struct bf { }
-	internal struct bh { }
-	internal struct bj { }
-	internal struct bl { }
-	internal struct bn { }
-	internal struct bp { }
-	internal struct br { }
-	internal struct bt { }
-	internal struct bv { }
-	internal struct gj { }
-	internal struct gk { }
-	internal struct gu { }
-	internal struct gv { }
+	internal struct CCalcValueEventHandlerBase { }
+	internal struct CCalcValue2ColsEventHandlerBase { }
+	internal struct CLoadExistingDataEventHandlerBase { }
+	internal struct CDataTableCheckCommandEventHandlerBase { }
+	internal struct CFrequencyTableCheckCommandEventHandlerBase { }
+	internal struct CHistogramCheckCommandEventHandlerBase { }
+	internal struct CRelativeFrequencyLinePlotCheckCommandEventHandlerBase { }
+	internal struct CBoxPlotCheckCommandEventHandlerBase { }
+	internal struct CScatterPlotCheckCommandEventHandlerBase { }
+	internal struct CCalcValueEventBridgeProxy { }
+	internal struct CCalcValue2ColsEventBridgeProxy { }
+	internal struct CLoadExistingDataEventBridgeProxy { }
+	internal struct CDataTableCheckCommandEventBridgeProxy { }
+	internal struct CFrequencyTableCheckCommandEventBridgeProxy { }
+	internal struct CHistogramCheckCommandEventBridgeProxy { }
+	internal struct CRelativeFrequencyLinePlotCheckCommandEventBridgeProxy { }
+	internal struct CBoxPlotCheckCommandEventBridgeProxy { }
+	internal struct CScatterPlotCheckCommandEventBridgeProxy { }
+	internal struct CCreateImageEventHandlerBase { }
+	internal struct CCreateImageEventBridgeProxy { }
+	internal struct CCreateTextEventHandlerBase { }
+	internal struct CCreateTextEventBridgeProxy { }
 }
 
 namespace Dorlania.CYTETEC.PrintCreator.Statistics

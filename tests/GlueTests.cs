@@ -42,11 +42,11 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			int slot = 0;
 			byte[] bytes = Encoding.GetEncoding(CultureInfo.CurrentCulture.TextInfo.ANSICodePage).GetBytes(text);
 			fixed (byte* chars = bytes)
-				G.CStringSetString((ATL.k*)&slot, (sbyte*)chars, bytes.Length);
+				G.CStringSetString((ATL.CStringT*)&slot, (sbyte*)chars, bytes.Length);
 			return slot;
 		}
 
-		private static string Str(ATL.k* slot) => G.AnsiToString(G.CStringGetString((ATL.ah*)slot), (uint)G.CStringGetLength((ATL.ah*)slot));
+		private static string Str(ATL.CStringT* slot) => G.AnsiToString(G.CStringGetString((ATL.CSimpleStringT*)slot), (uint)G.CStringGetLength((ATL.CSimpleStringT*)slot));
 
 		[Fact]
 		public void DisplaySettings_ScalarArrayAndString()
@@ -84,16 +84,16 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			var values = new ValueList { Frequence = new List<int> { 3, 1, 4 } };
 			var valuesPx = (CValueListProxy*)Px(values);
 			byte* vector = New(12);
-			G.ValueListGetFrequence(valuesPx, (std.gm*)vector);
+			G.ValueListGetFrequence(valuesPx, (std.Int32Vector*)vector);
 			int* first = (int*)*(int*)vector;
 			Assert.Equal(3, (*(int*)(vector + 4) - *(int*)vector) / 4);
 			Assert.Equal(new[] { 3, 1, 4 }, new[] { first[0], first[1], first[2] });
 			first[1] = 9;
-			G.ValueListSetFrequence(valuesPx, (std.gm*)vector);
+			G.ValueListSetFrequence(valuesPx, (std.Int32Vector*)vector);
 			Assert.Equal(new List<int> { 3, 9, 4 }, values.Frequence);
 
 			int q1 = CStr("12.5");
-			G.ValueListSetQ1(valuesPx, (ATL.k*)&q1);
+			G.ValueListSetQ1(valuesPx, (ATL.CStringT*)&q1);
 			Assert.Equal("12.5", values.Q1);
 		}
 
@@ -118,13 +118,13 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			*(int*)(source + 32) = 7;
 			G.ProblemInfoAssign((CProblemInfoProxy*)copy, (CProblemInfoProxy*)source);
 			Assert.Equal("Title 1", Str(G.ProblemInfoGetTitle((CProblemInfoProxy*)copy)));
-			Assert.Equal("C:\\data", Str((ATL.k*)(copy + 24)));
+			Assert.Equal("C:\\data", Str((ATL.CStringT*)(copy + 24)));
 			Assert.Equal(7, *(int*)(copy + 32));
 
 			G.ProblemInfoClear((CProblemInfoProxy*)copy);
 			Assert.Equal("", Str(G.ProblemInfoGetTitle((CProblemInfoProxy*)copy)));
 			Assert.Equal(-1, *(int*)(copy + 32));
-			Assert.Equal("Title 1", Str((ATL.k*)(source + 8)));
+			Assert.Equal("Title 1", Str((ATL.CStringT*)(source + 8)));
 		}
 
 		[Fact]
@@ -133,23 +133,23 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			object seenSender = null;
 			Action<IntPtr, IntPtr> callback = (sender, args) =>
 			{
-				seenSender = G.GetObject((p*)((byte*)sender + 4));
+				seenSender = G.GetObject((GcRoot*)((byte*)sender + 4));
 				G.SetSuccessed((CHistogramCheckCommandEventArgsProxy*)args, true);
 			};
 			byte* function = New(40);
 			*(int*)(function + 36) = Handle(callback);
 			byte* wrapper = New(56);
-			G.GcRootConstruct((p*)(wrapper + 12));
-			N.HistogramCheckCommandEventHandlerBaseSetHandler((bb*)wrapper, (std.bq*)function);
+			G.GcRootConstruct((GcRoot*)(wrapper + 12));
+			N.HistogramCheckCommandEventHandlerBaseSetHandler((CHistogramCheckCommandEventHandlerBase*)wrapper, (std.HistogramCheckCommandHandlerFunction*)function);
 
-			var bridge = new aq((bb*)wrapper);
+			var bridge = new HistogramCheckCommandEventBridge((CHistogramCheckCommandEventHandlerBase*)wrapper);
 			EventHandler<CheckCommandEventArgs<HistogramObjectData>> handler = bridge.Handler;
 			var e = new CheckCommandEventArgs<HistogramObjectData>(new HistogramObjectData());
 			handler(this, e);
 			Assert.Same(this, seenSender);
 			Assert.True(e.Successed);
 
-			N.HistogramCheckCommandBridgeDetach((bp*)Px(bridge));
+			N.HistogramCheckCommandEventBridgeDetach((CHistogramCheckCommandEventBridgeProxy*)Px(bridge));
 			e.Successed = false;
 			handler(this, e);
 			Assert.False(e.Successed);
@@ -159,13 +159,13 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 		public void CalcValueBridge_SubscribedOnMainBase_AnswersUntilDetached()
 		{
 			var answer = new ValueList();
-			Action<IntPtr, IntPtr> callback = (sender, args) => ((CalcValueEventArgs)G.GetObject((p*)((byte*)args + 4))).Values = answer;
+			Action<IntPtr, IntPtr> callback = (sender, args) => ((CalcValueEventArgs)G.GetObject((GcRoot*)((byte*)args + 4))).Values = answer;
 			byte* function = New(40);
 			*(int*)(function + 36) = Handle(callback);
 			byte* wrapper = New(56);
-			G.GcRootConstruct((p*)(wrapper + 12));
-			N.CalcValueEventHandlerBaseSetHandler((aw*)wrapper, (std.bg*)function);
-			var bridge = new al((aw*)wrapper);
+			G.GcRootConstruct((GcRoot*)(wrapper + 12));
+			N.CalcValueEventHandlerBaseSetHandler((CCalcValueEventHandlerBase*)wrapper, (std.CalcValueHandlerFunction*)function);
+			var bridge = new CalcValueEventBridge((CCalcValueEventHandlerBase*)wrapper);
 			var main = new StatisticsMainBase();
 			var mainPx = (CStatisticsMainBaseProxy*)Px(main);
 			var handlerPx = (CCalcValueEventHandlerProxy*)Px(new EventHandler<CalcValueEventArgs>(bridge.Handler));
@@ -176,7 +176,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Tests
 			raise.Invoke(main, new object[] { this, e });
 			Assert.Same(answer, e.Values);
 
-			G.DetachHandler((bf*)Px(bridge));
+			G.DetachHandler((CCalcValueEventBridgeProxy*)Px(bridge));
 			e.Values = null;
 			raise.Invoke(main, new object[] { this, e });
 			Assert.Null(e.Values);

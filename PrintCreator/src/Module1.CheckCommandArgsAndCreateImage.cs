@@ -13,27 +13,27 @@ internal partial class Module1
     /// when one is stored, and the other IsCallable overloads read the same slot.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCallable(std.bi* o)
+    internal static unsafe bool IsCallable(std.CalcValue2ColsHandlerFunction* o)
     {
         return *(int*)((nint)o + 36) != 0;
     }
 
-    internal static unsafe void DetachHandler(bf* o)
+    internal static unsafe void DetachHandler(CCalcValueEventBridgeProxy* o)
     {
-        ((al)GetObject((p*)((nint)o + ManagedObjectOffset))).Detach();
+        ((CalcValueEventBridge)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCallable(std.bg* o)
+    internal static unsafe bool IsCallable(std.CalcValueHandlerFunction* o)
     {
         return *(int*)((nint)o + 36) != 0;
     }
 
-    internal static unsafe void Destruct(std.ci* o)
+    internal static unsafe void Destruct(std.StatisticsHandlerTrivial* o)
     {
     }
 
-    internal static unsafe void @delete(void* pointer, void* place, d.__clr_placement_new_t tag)
+    internal static unsafe void @delete(void* pointer, void* place, StatisticsHandlerPlacementNew.__clr_placement_new_t tag)
     {
     }
 
@@ -41,7 +41,7 @@ internal partial class Module1
     /// A zero value at offset 4 marks an empty reference, and only a non-zero value is passed to
     /// the release call. The other ReleaseReference overloads follow the same rule.
     /// </summary>
-    internal static unsafe void ReleaseReference(std.em* o)
+    internal static unsafe void ReleaseReference(std.CalcValueArgsPropertyPtr1* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -50,20 +50,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destruct(std.en* o)
+    internal static unsafe void Destruct(std.CalcValueArgsTrivial1* o)
     {
     }
 
-    internal static unsafe void ReleaseReference(std.eq* o)
-    {
-        uint num = (uint)(*(int*)((nint)o + 4));
-        if (num != 0)
-        {
-            SharedPtrDecrementReference(num);
-        }
-    }
-
-    internal static unsafe void ReleaseReference(std.ep* o)
+    internal static unsafe void ReleaseReference(std.CalcValueArgsPropertyPtr2* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -72,15 +63,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destruct(std.er* o)
-    {
-    }
-
-    internal static unsafe void Destruct(std.et* o)
-    {
-    }
-
-    internal static unsafe void ReleaseReference(std.ex* o)
+    internal static unsafe void ReleaseReference(std.CalcValueArgsPropertyPtr3* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -89,7 +72,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseReference(std.ew* o)
+    internal static unsafe void Destruct(std.CalcValueArgsTrivial2* o)
+    {
+    }
+
+    internal static unsafe void Destruct(std.CalcValueArgsTrivial3* o)
+    {
+    }
+
+    internal static unsafe void ReleaseReference(std.CalcValueArgsPropertyPtr4* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -98,11 +89,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destruct(std.ey* o)
+    internal static unsafe void ReleaseReference(std.CalcValueArgsPropertyPtr5* o)
+    {
+        uint num = (uint)(*(int*)((nint)o + 4));
+        if (num != 0)
+        {
+            SharedPtrDecrementReference(num);
+        }
+    }
+
+    internal static unsafe void Destruct(std.CalcValueArgsTrivial4* o)
     {
     }
 
-    internal static unsafe void Destruct(std.fa* o)
+    internal static unsafe void Destruct(std.CalcValueArgsTrivial5* o)
     {
     }
 
@@ -111,150 +111,150 @@ internal partial class Module1
     {
         // The managed object behind each proxy is reached through the handle stored at offset 4.
         // The cast must match the proxy type, or it throws an invalid cast exception.
-        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CDataTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CDataTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
+        return ((CheckCommandEventArgs<DataTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CDataTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
+        ((CheckCommandEventArgs<DataTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CFrequencyTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CFrequencyTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CFrequencyTableCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
+        return ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CFrequencyTableCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
+        ((CheckCommandEventArgs<FrequencyTableObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CHistogramCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CHistogramCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CHistogramCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
+        return ((CheckCommandEventArgs<HistogramObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CHistogramCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
+        ((CheckCommandEventArgs<HistogramObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o,
         [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow =
+        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow =
             calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
+        return ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
+        ((CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CBoxPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CBoxPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CBoxPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
+        return ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CBoxPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
+        ((CheckCommandEventArgs<BoxPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetCalledFromCreateWindow(CScatterPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
+        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow;
     }
 
     internal static unsafe void SetCalledFromCreateWindow(CScatterPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool calledFromCreateWindow)
     {
-        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
+        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalledFromCreateWindow = calledFromCreateWindow;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetSuccessed(CScatterPlotCheckCommandEventArgsProxy* o)
     {
-        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed;
+        return ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed;
     }
 
     internal static unsafe void SetSuccessed(CScatterPlotCheckCommandEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool successed)
     {
-        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((p*)((nint)o + ManagedObjectOffset))).Successed = successed;
+        ((CheckCommandEventArgs<ScatterPlotObjectData>)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Successed = successed;
     }
 
-    internal static unsafe void ReleaseReference(std.fg* o)
+    internal static unsafe void ReleaseReference(std.CheckCommandArgsPropertyPtr1* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -263,7 +263,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseReference(std.ff* o)
+    internal static unsafe void ReleaseReference(std.CheckCommandArgsPropertyPtr2* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -272,7 +272,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseReference(std.fe* o)
+    internal static unsafe void ReleaseReference(std.CheckCommandArgsPropertyPtr3* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -281,7 +281,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseReference(std.fd* o)
+    internal static unsafe void ReleaseReference(std.CheckCommandArgsPropertyPtr4* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -290,7 +290,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseReference(std.fc* o)
+    internal static unsafe void ReleaseReference(std.CheckCommandArgsPropertyPtr5* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -299,47 +299,47 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destruct(std.fh* o)
+    internal static unsafe void Destruct(std.CheckCommandArgsTrivial1* o)
     {
     }
 
-    internal static unsafe void Destruct(std.fj* o)
+    internal static unsafe void Destruct(std.CheckCommandArgsTrivial2* o)
     {
     }
 
-    internal static unsafe void Destruct(std.fl* o)
+    internal static unsafe void Destruct(std.CheckCommandArgsTrivial3* o)
     {
     }
 
-    internal static unsafe void Destruct(std.fn* o)
+    internal static unsafe void Destruct(std.CheckCommandArgsTrivial4* o)
     {
     }
 
-    internal static unsafe void Destruct(std.fp* o)
+    internal static unsafe void Destruct(std.CheckCommandArgsTrivial5* o)
     {
     }
 
     internal static unsafe double GetClassDataStart(CClassDataProxy* o)
     {
-        return ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataStart;
+        return ((ClassData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ClassDataStart;
     }
 
     internal static unsafe void SetClassDataStart(CClassDataProxy* o, double classDataStart)
     {
-        ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataStart = classDataStart;
+        ((ClassData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ClassDataStart = classDataStart;
     }
 
     internal static unsafe double GetClassDataEnd(CClassDataProxy* o)
     {
-        return ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataEnd;
+        return ((ClassData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ClassDataEnd;
     }
 
     internal static unsafe void SetClassDataEnd(CClassDataProxy* o, double classDataEnd)
     {
-        ((ClassData)GetObject((p*)((nint)o + ManagedObjectOffset))).ClassDataEnd = classDataEnd;
+        ((ClassData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ClassDataEnd = classDataEnd;
     }
 
-    internal static unsafe void ReleaseReference(std.fu* o)
+    internal static unsafe void ReleaseReference(std.ClassDataPtrVectorSharedPtr* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -348,7 +348,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseReference(std.fw* o)
+    internal static unsafe void ReleaseReference(std.ClassDataSharedPtr* o)
     {
         uint num = (uint)(*(int*)((nint)o + 4));
         if (num != 0)
@@ -362,18 +362,18 @@ internal partial class Module1
     /// by one 8-byte element. Otherwise it hands off to the reallocating path together with the
     /// current last pointer.
     /// </summary>
-    internal static unsafe std.fw* PushBack(std.fv* o, std.fw* r)
+    internal static unsafe std.ClassDataSharedPtr* PushBack(std.ClassDataPtrVector* o, std.ClassDataSharedPtr* r)
     {
-        std.fv* obj = (std.fv*)((nint)o + 4);
+        std.ClassDataPtrVector* obj = (std.ClassDataPtrVector*)((nint)o + 4);
         uint num = (uint)(*(int*)obj);
         // The last pointer at offset 4 equals the end-of-storage pointer at offset 8 exactly when
         // the storage is full.
         if ((int)num != *(int*)((nint)o + 8))
         {
-            std.fw** ptr = (std.fw**)obj;
+            std.ClassDataSharedPtr** ptr = (std.ClassDataSharedPtr**)obj;
             SharedPtrCopyConstruct(*ptr, r);
-            std.fw* result = *ptr;
-            *ptr = (std.fw*)((nint)result + 8);
+            std.ClassDataSharedPtr* result = *ptr;
+            *ptr = (std.ClassDataSharedPtr*)((nint)result + 8);
             return result;
         }
         return SharedPtrVectorEmplaceReallocate(o, num, r);
@@ -383,11 +383,11 @@ internal partial class Module1
     /// Destroys and frees the owned 12-byte vector only when the pointer is non-null, so calling it
     /// on an instance without a vector does nothing.
     /// </summary>
-    internal static unsafe void DeleteOwnedVector(std.gb* o)
+    internal static unsafe void DeleteOwnedVector(std.ClassDataPtrVectorHolder* o)
     {
         // In this type the vector pointer is held at offset 12, unlike the variant below, which
         // holds it at offset 0.
-        std.fv* ptr = *(std.fv**)((nint)o + 12);
+        std.ClassDataPtrVector* ptr = *(std.ClassDataPtrVector**)((nint)o + 12);
         if (ptr != null)
         {
             SharedPtrVectorTidy(ptr);
@@ -395,9 +395,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DeleteOwnedVector(std.gc* o)
+    internal static unsafe void DeleteOwnedVector(std.ClassDataPtrVectorPointer* o)
     {
-        std.fv* ptr = *(std.fv**)o;
+        std.ClassDataPtrVector* ptr = *(std.ClassDataPtrVector**)o;
         if (ptr != null)
         {
             SharedPtrVectorTidy(ptr);
@@ -405,11 +405,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destruct(std.fz* o)
+    internal static unsafe void Destruct(std.ClassDataPtrVectorTrivial* o)
     {
     }
 
-    internal static unsafe void Destruct(std.gb* o)
+    internal static unsafe void Destruct(std.ClassDataPtrVectorHolder* o)
     {
     }
 
@@ -418,7 +418,7 @@ internal partial class Module1
     /// it at MaxSize once another half would pass it. Example: capacity 10 and request 11 give 15;
     /// capacity 10 and request 20 give 20.
     /// </summary>
-    internal static unsafe uint CalculateGrowth(std.fv* o, uint _Newsize)
+    internal static unsafe uint CalculateGrowth(std.ClassDataPtrVector* o, uint _Newsize)
     {
         // Capacity in elements is the byte distance from the first slot to the end of storage,
         // divided by 8, the element size.
@@ -439,7 +439,7 @@ internal partial class Module1
     /// Largest element count for 8-byte elements whose byte size still fits in 32 bits (0xFFFFFFFF
     /// / 8).
     /// </summary>
-    internal static unsafe uint MaxSize(std.fv* o)
+    internal static unsafe uint MaxSize(std.ClassDataPtrVector* o)
     {
         return 536870911u;
     }
@@ -449,9 +449,9 @@ internal partial class Module1
     /// no longer releases the reference it held. The caller must have ensured capacity, because
     /// nothing is checked here.
     /// </summary>
-    internal static unsafe void EmplaceBack(std.ge* o, std.fw* r)
+    internal static unsafe void EmplaceBack(std.ClassDataPtrVectorCursor* o, std.ClassDataSharedPtr* r)
     {
-        std.fw* ptr = *(std.fw**)((nint)o + 4);
+        std.ClassDataSharedPtr* ptr = *(std.ClassDataSharedPtr**)((nint)o + 4);
         *(int*)ptr = 0;
         *(int*)((nint)ptr + 4) = 0;
         *(int*)ptr = *(int*)r;
@@ -465,10 +465,10 @@ internal partial class Module1
     /// Walks every 8-byte element from first to last and releases the reference in its second word.
     /// Empty slots with a zero reference are skipped. Storage is not freed here.
     /// </summary>
-    internal static unsafe void ReleaseElements(std.ge* o)
+    internal static unsafe void ReleaseElements(std.ClassDataPtrVectorCursor* o)
     {
-        std.fw* ptr = *(std.fw**)((nint)o + 4);
-        for (std.fw* ptr2 = *(std.fw**)o; ptr2 != ptr; ptr2 = (std.fw*)((nint)ptr2 + 8))
+        std.ClassDataSharedPtr* ptr = *(std.ClassDataSharedPtr**)((nint)o + 4);
+        for (std.ClassDataSharedPtr* ptr2 = *(std.ClassDataSharedPtr**)o; ptr2 != ptr; ptr2 = (std.ClassDataSharedPtr*)((nint)ptr2 + 8))
         {
             uint num = (uint)(*(int*)((nint)ptr2 + 4));
             if (num != 0)
@@ -483,7 +483,7 @@ internal partial class Module1
     /// the byte size cannot wrap. A count of zero yields null, and sizes of 4096 bytes or more use
     /// the aligned path.
     /// </summary>
-    internal static unsafe std.fw* Allocate(std.gd* o, uint _Count)
+    internal static unsafe std.ClassDataSharedPtr* Allocate(std.ClassDataPtrVectorAllocator* o, uint _Count)
     {
         if (_Count > 536870911u)
         {
@@ -503,7 +503,7 @@ internal partial class Module1
         {
             ptr = @new(num);
         }
-        return (std.fw*)ptr;
+        return (std.ClassDataSharedPtr*)ptr;
     }
 
     /// <summary>
@@ -550,7 +550,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(CCreateImageEventHandler* o)
     {
-        CreateImageEventHandlerBaseDestroy((gj*)o);
+        CreateImageEventHandlerBaseDestroy((CCreateImageEventHandlerBase*)o);
     }
 
     /// <summary>
@@ -561,32 +561,32 @@ internal partial class Module1
     internal static unsafe CCreateImageEventHandler* Assign(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
         ManagedObjectAssign((CManagedObjectProxy*)((nint)o + 8), (CManagedObjectProxy*)((nint)other + 8));
-        CreateImageFunctionAssign((std.gl*)((nint)o + 16), (std.gl*)((nint)other + 16));
+        CreateImageFunctionAssign((std.CreateImageHandlerFunction*)((nint)o + 16), (std.CreateImageHandlerFunction*)((nint)other + 16));
         return o;
     }
 
-    internal static unsafe gj* Assign(gj* o, gj* other)
+    internal static unsafe CCreateImageEventHandlerBase* Assign(CCreateImageEventHandlerBase* o, CCreateImageEventHandlerBase* other)
     {
         ManagedObjectAssign((CManagedObjectProxy*)((nint)o + 8), (CManagedObjectProxy*)((nint)other + 8));
-        CreateImageFunctionAssign((std.gl*)((nint)o + 16), (std.gl*)((nint)other + 16));
+        CreateImageFunctionAssign((std.CreateImageHandlerFunction*)((nint)o + 16), (std.CreateImageHandlerFunction*)((nint)other + 16));
         return o;
     }
 
     internal static unsafe CCreateImageEventHandler* CopyFrom(CCreateImageEventHandler* o, CCreateImageEventHandler* other)
     {
         ManagedObjectAssign((CManagedObjectProxy*)((nint)o + 8), (CManagedObjectProxy*)((nint)other + 8));
-        CreateImageFunctionAssign((std.gl*)((nint)o + 16), (std.gl*)((nint)other + 16));
+        CreateImageFunctionAssign((std.CreateImageHandlerFunction*)((nint)o + 16), (std.CreateImageHandlerFunction*)((nint)other + 16));
         return o;
     }
 
-    internal static unsafe void Destruct(gk* o)
+    internal static unsafe void Destruct(CCreateImageEventBridgeProxy* o)
     {
         ManagedObjectDestroy((CManagedObjectProxy*)o);
     }
 
-    internal static unsafe void Destruct(std.gl* o)
+    internal static unsafe void Destruct(std.CreateImageHandlerFunction* o)
     {
-        CreateImageFunctionTidy((std.gn*)o);
+        CreateImageFunctionTidy((std.CreateImageHandlerFunctionBase*)o);
     }
 
     internal static unsafe CCreateImageEventHandlerProxy* Assign(CCreateImageEventHandlerProxy* o, CCreateImageEventHandlerProxy* r)
@@ -600,78 +600,78 @@ internal partial class Module1
         ManagedObjectDestroy((CManagedObjectProxy*)o);
     }
 
-    internal static unsafe void SetQuestionDataPath(CCreateImageEventArgsProxy* o, ATL.k* questionDataPath)
+    internal static unsafe void SetQuestionDataPath(CCreateImageEventArgsProxy* o, ATL.CStringT* questionDataPath)
     {
         // Builds a managed string from the native string's buffer and its explicit length, so
         // embedded nulls are kept and no terminator is required.
-        string text = AnsiToString(CStringGetString((ATL.ah*)questionDataPath), (uint)CStringGetLength((ATL.ah*)questionDataPath));
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionDataPath = text;
+        string text = AnsiToString(CStringGetString((ATL.CSimpleStringT*)questionDataPath), (uint)CStringGetLength((ATL.CSimpleStringT*)questionDataPath));
+        ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).QuestionDataPath = text;
     }
 
-    internal static unsafe void SetQuestionImagePath(CCreateImageEventArgsProxy* o, ATL.k* questionImagePath)
+    internal static unsafe void SetQuestionImagePath(CCreateImageEventArgsProxy* o, ATL.CStringT* questionImagePath)
     {
-        string text = AnsiToString(CStringGetString((ATL.ah*)questionImagePath), (uint)CStringGetLength((ATL.ah*)questionImagePath));
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionImagePath = text;
+        string text = AnsiToString(CStringGetString((ATL.CSimpleStringT*)questionImagePath), (uint)CStringGetLength((ATL.CSimpleStringT*)questionImagePath));
+        ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).QuestionImagePath = text;
     }
 
-    internal static unsafe void SetExplanationImagePath(CCreateImageEventArgsProxy* o, ATL.k* explanationImagePath)
+    internal static unsafe void SetExplanationImagePath(CCreateImageEventArgsProxy* o, ATL.CStringT* explanationImagePath)
     {
-        string text = AnsiToString(CStringGetString((ATL.ah*)explanationImagePath), (uint)CStringGetLength((ATL.ah*)explanationImagePath));
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ExplanationImagePath = text;
+        string text = AnsiToString(CStringGetString((ATL.CSimpleStringT*)explanationImagePath), (uint)CStringGetLength((ATL.CSimpleStringT*)explanationImagePath));
+        ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ExplanationImagePath = text;
     }
 
     internal static unsafe int GetImageWidth(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ImageWidth;
+        return ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ImageWidth;
     }
 
     internal static unsafe void SetImageWidth(CCreateImageEventArgsProxy* o, int imageWidth)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ImageWidth = imageWidth;
+        ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ImageWidth = imageWidth;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetQuestionVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionVisible;
+        return ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).QuestionVisible;
     }
 
     internal static unsafe void SetQuestionVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool questionVisible)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).QuestionVisible = questionVisible;
+        ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).QuestionVisible = questionVisible;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetAnswerVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).AnswerVisible;
+        return ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).AnswerVisible;
     }
 
     internal static unsafe void SetAnswerVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool answerVisible)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).AnswerVisible = answerVisible;
+        ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).AnswerVisible = answerVisible;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool GetExplanationVisible(CCreateImageEventArgsProxy* o)
     {
-        return ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ExplanationVisible;
+        return ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ExplanationVisible;
     }
 
     internal static unsafe void SetExplanationVisible(CCreateImageEventArgsProxy* o, [MarshalAs(UnmanagedType.U1)]
         bool explanationVisible)
     {
-        ((CreateImageEventArgs)GetObject((p*)((nint)o + ManagedObjectOffset))).ExplanationVisible = explanationVisible;
+        ((CreateImageEventArgs)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ExplanationVisible = explanationVisible;
     }
 
-    internal static unsafe void Destruct(std.gn* o)
+    internal static unsafe void Destruct(std.CreateImageHandlerFunctionBase* o)
     {
         CreateImageFunctionTidy(o);
     }
 
-    internal static unsafe gk* Assign(gk* o, gk* r)
+    internal static unsafe CCreateImageEventBridgeProxy* Assign(CCreateImageEventBridgeProxy* o, CCreateImageEventBridgeProxy* r)
     {
         ManagedObjectAssign((CManagedObjectProxy*)o, (CManagedObjectProxy*)r);
         return o;
@@ -681,32 +681,32 @@ internal partial class Module1
     /// Forwards the event only when a target is stored, so an unset handler turns the invoke into a
     /// no-op instead of a call through an empty callable.
     /// </summary>
-    internal static unsafe void Invoke(gj* o, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args)
+    internal static unsafe void Invoke(CCreateImageEventHandlerBase* o, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args)
     {
-        gj* ptr = (gj*)((nint)o + 16);
-        if (IsCallable((std.gl*)ptr))
+        CCreateImageEventHandlerBase* ptr = (CCreateImageEventHandlerBase*)((nint)o + 16);
+        if (IsCallable((std.CreateImageHandlerFunction*)ptr))
         {
-            CreateImageFunctionInvoke((std.gn*)ptr, sender, args);
+            CreateImageFunctionInvoke((std.CreateImageHandlerFunctionBase*)ptr, sender, args);
         }
     }
 
-    internal static unsafe void SetHandler(gj* o, std.gl* eventHandler)
+    internal static unsafe void SetHandler(CCreateImageEventHandlerBase* o, std.CreateImageHandlerFunction* eventHandler)
     {
-        CreateImageFunctionAssign((std.gl*)((nint)o + 16), eventHandler);
+        CreateImageFunctionAssign((std.CreateImageHandlerFunction*)((nint)o + 16), eventHandler);
     }
 
-    internal static unsafe void Destruct(std.gm* o)
+    internal static unsafe void Destruct(std.Int32Vector* o)
     {
         IntVectorTidy(o);
     }
 
-    internal static unsafe void DetachHandler(gk* o)
+    internal static unsafe void DetachHandler(CCreateImageEventBridgeProxy* o)
     {
-        ((gi)GetObject((p*)((nint)o + ManagedObjectOffset))).Detach();
+        ((CreateImageEventBridge)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Detach();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsCallable(std.gl* o)
+    internal static unsafe bool IsCallable(std.CreateImageHandlerFunction* o)
     {
         return *(int*)((nint)o + 36) != 0;
     }
@@ -715,12 +715,12 @@ internal partial class Module1
     /// Only a non-zero stored pointer is released, so a moved-from or never-initialized instance is
     /// left alone.
     /// </summary>
-    internal static unsafe void Destruct(std.gp* o)
+    internal static unsafe void Destruct(std.Int32VectorTidyGuard* o)
     {
         uint num = (uint)(*(int*)o);
         if (num != 0)
         {
-            IntVectorTidy((std.gm*)num);
+            IntVectorTidy((std.Int32Vector*)num);
         }
     }
 
@@ -728,9 +728,9 @@ internal partial class Module1
     /// Sets the first, last and end pointers. The last pointer equals the first, so the new storage
     /// holds no elements, only capacity.
     /// </summary>
-    internal static unsafe void AllocateStorage(std.gm* o, uint _Newcapacity)
+    internal static unsafe void AllocateStorage(std.Int32Vector* o, uint _Newcapacity)
     {
-        int* ptr = Allocate((std.go*)o, _Newcapacity);
+        int* ptr = Allocate((std.Int32VectorAllocator*)o, _Newcapacity);
         *(int**)o = ptr;
         *(int**)((nint)o + 4) = ptr;
         *(int**)((nint)o + 8) = (int*)((int)_Newcapacity * 4 + (nint)ptr);
@@ -739,7 +739,7 @@ internal partial class Module1
     /// <summary>
     /// Largest element count for 4-byte elements whose byte size still fits in 32 bits.
     /// </summary>
-    internal static unsafe uint MaxSize(std.gm* o)
+    internal static unsafe uint MaxSize(std.Int32Vector* o)
     {
         return 1073741823u;
     }
@@ -748,7 +748,7 @@ internal partial class Module1
     /// Same scheme as the 8-byte allocator, with 4-byte elements and a limit of 0x3FFFFFFF so that
     /// _Count &lt;&lt; 2 fits in 32 bits.
     /// </summary>
-    internal static unsafe int* Allocate(std.go* o, uint _Count)
+    internal static unsafe int* Allocate(std.Int32VectorAllocator* o, uint _Count)
     {
         if (_Count > 1073741823u)
         {
@@ -771,7 +771,7 @@ internal partial class Module1
         return (int*)ptr;
     }
 
-    internal static unsafe void @delete(void* pointer, void* place, e.__clr_placement_new_t tag)
+    internal static unsafe void @delete(void* pointer, void* place, CreateImagePlacementNew.__clr_placement_new_t tag)
     {
     }
 
@@ -783,6 +783,6 @@ internal partial class Module1
 
     internal static unsafe void Destruct(CCreateTextEventHandler* o)
     {
-        CreateTextEventHandlerBaseDestroy((gu*)o);
+        CreateTextEventHandlerBaseDestroy((CCreateTextEventHandlerBase*)o);
     }
 }

@@ -15,17 +15,17 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FrequencyTableDispSetCumulativeRelativeFrequencyColor(CFrequencyTableDispProxy* o, short* cumulativeRelativeFrequencyColor, int length)
     {
-        ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).CumulativeRelativeFrequencyColor = CalcValuePtr(cumulativeRelativeFrequencyColor, length);
+        ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).CumulativeRelativeFrequencyColor = CalcValuePtr(cumulativeRelativeFrequencyColor, length);
     }
 
     internal static unsafe int FrequencyTableDispGetDispGroup(CFrequencyTableDispProxy* o)
     {
-        return (int)((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).DispGroup;
+        return (int)((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).DispGroup;
     }
 
     internal static unsafe void FrequencyTableDispSetDispGroup(CFrequencyTableDispProxy* o, int dispGroup)
     {
-        ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).DispGroup = (FrequencyTableDisp.DispGroupType)dispGroup;
+        ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).DispGroup = (FrequencyTableDisp.DispGroupType)dispGroup;
     }
 
     /// <summary>
@@ -35,12 +35,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FrequencyTableDispGetFlgMergeColumns(CFrequencyTableDispProxy* o)
     {
-        return ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgMergeColumns;
+        return ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgMergeColumns;
     }
 
     internal static unsafe void FrequencyTableDispSetFlgMergeColumns(CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgMergeColumns)
     {
-        ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgMergeColumns = flgMergeColumns;
+        ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgMergeColumns = flgMergeColumns;
     }
 
     internal static unsafe void FrequencyTableDispSetColumnOrder(CFrequencyTableDispProxy* o, int* columnOrder, int length)
@@ -56,39 +56,39 @@ internal partial class Module1
             {
                 order[i] = (FrequencyTableDisp.ColumnType)columnOrder[i];
             }
-            ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ColumnOrder = order;
+            ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ColumnOrder = order;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool FrequencyTableDispGetFlgFrameDisplay(CFrequencyTableDispProxy* o)
     {
-        return ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay;
+        return ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay;
     }
 
     internal static unsafe void FrequencyTableDispSetFlgFrameDisplay(CFrequencyTableDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
     {
-        ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
+        ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
     }
 
     internal static unsafe short FrequencyTableDispGetFrameColor(CFrequencyTableDispProxy* o)
     {
-        return ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrameColor;
+        return ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrameColor;
     }
 
     internal static unsafe void FrequencyTableDispSetFrameColor(CFrequencyTableDispProxy* o, short frameColor)
     {
-        ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrameColor = frameColor;
+        ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrameColor = frameColor;
     }
 
     internal static unsafe int FrequencyTableDispGetDirectDiagonal(CFrequencyTableDispProxy* o)
     {
-        return (int)((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).DirectDiagonal;
+        return (int)((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).DirectDiagonal;
     }
 
     internal static unsafe void FrequencyTableDispSetDirectDiagonal(CFrequencyTableDispProxy* o, int directDiagonal)
     {
-        ((FrequencyTableDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).DirectDiagonal = (FrequencyTableDisp.DiagonalType)directDiagonal;
+        ((FrequencyTableDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).DirectDiagonal = (FrequencyTableDisp.DiagonalType)directDiagonal;
     }
 
     /// <summary>
@@ -106,7 +106,7 @@ internal partial class Module1
         // The native window handle is only wrapped as an IntPtr so the managed dialog can use it
         // as its owner; no ownership of the window passes here.
         IntPtr owner = new IntPtr((void*)hwndOwner);
-        bool? result = ((FrequencyTableMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).ShowDialog(owner);
+        bool? result = ((FrequencyTableMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ShowDialog(owner);
         // A nullable result of false and a null result both map to 2, so native code sees only 1
         // for confirmed and 2 for anything else.
         if (result == true)
@@ -120,19 +120,19 @@ internal partial class Module1
     {
         // The handler is resolved from the proxy's managed field rather than created here, so the
         // same delegate instance reaches both add and remove and the unsubscribe can match it.
-        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)GetObject((p*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
-        ((FrequencyTableMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CheckCommand += handler;
+        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)GetObject((GcRoot*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
+        ((FrequencyTableMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).CheckCommand += handler;
     }
 
     internal static unsafe void FrequencyTableMainRemoveCheckCommand(CFrequencyTableMainProxy* o, CFrequencyTableCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
         // Removing works only if this resolves to the delegate that was added; an unmatched
         // handler leaves the event unchanged without error.
-        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)GetObject((p*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
-        ((FrequencyTableMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CheckCommand -= handler;
+        FrequencyTableCheckCommandHandler handler = (FrequencyTableCheckCommandHandler)GetObject((GcRoot*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
+        ((FrequencyTableMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).CheckCommand -= handler;
     }
 
-    internal static unsafe void StdBufferDestroy(std.iz* o)
+    internal static unsafe void StdBufferDestroy(std.FrequencyTableMainPropertyPtr* o)
     {
         // The 32-bit value at offset 4 is the buffer handle; zero means nothing was allocated, so
         // release is skipped.
@@ -146,7 +146,7 @@ internal partial class Module1
     /// <summary>
     /// This buffer type holds no resources, so destruction has nothing to do.
     /// </summary>
-    internal static unsafe void StdEmptyDestroy(std.ja* o)
+    internal static unsafe void StdEmptyDestroy(std.FrequencyTableMainTrivial* o)
     {
     }
 
@@ -254,11 +254,11 @@ internal partial class Module1
         Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.WithoutFlashPlayer = without != 0;
     }
 
-    internal static unsafe void SetCYTETECRirekiPath(ATL.k* rirekiPath)
+    internal static unsafe void SetCYTETECRirekiPath(ATL.CStringT* rirekiPath)
     {
         // The ATL string is converted with its explicit length, so embedded characters are kept
         // and no terminator is needed.
-        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.CYTETECRirekiPath = AnsiToString(CStringGetString((ATL.ah*)rirekiPath), (uint)CStringGetLength((ATL.ah*)rirekiPath));
+        Dorlania.CYTETEC.PrintCreator.Search.GlobalMethod.CYTETECRirekiPath = AnsiToString(CStringGetString((ATL.CSimpleStringT*)rirekiPath), (uint)CStringGetLength((ATL.CSimpleStringT*)rirekiPath));
     }
 
     internal static int GetCheckRireki()
@@ -307,126 +307,126 @@ internal partial class Module1
 
     internal static unsafe double HistogramDispGetClassMinVal(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMinVal;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassMinVal;
     }
 
     internal static unsafe void HistogramDispSetClassMinVal(CHistogramDispProxy* o, double classMinVal)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMinVal = classMinVal;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassMinVal = classMinVal;
     }
 
     internal static unsafe double HistogramDispGetClassMaxVal(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMaxVal;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassMaxVal;
     }
 
     internal static unsafe void HistogramDispSetClassMaxVal(CHistogramDispProxy* o, double classMaxVal)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassMaxVal = classMaxVal;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassMaxVal = classMaxVal;
     }
 
     internal static unsafe double HistogramDispGetClassRange(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassRange;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassRange;
     }
 
     internal static unsafe void HistogramDispSetClassRange(CHistogramDispProxy* o, double classRange)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassRange = classRange;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgDiscrete(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgDiscrete;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgDiscrete;
     }
 
     internal static unsafe void HistogramDispSetFlgDiscrete(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgDiscrete = flgDiscrete;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgDiscrete = flgDiscrete;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgCumulative(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgCumulative;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgCumulative;
     }
 
     internal static unsafe void HistogramDispSetFlgCumulative(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgCumulative = flgCumulative;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgCumulative = flgCumulative;
     }
 
     internal static unsafe short HistogramDispGetBarLineColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarLineColor;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarLineColor;
     }
 
     internal static unsafe void HistogramDispSetBarLineColor(CHistogramDispProxy* o, short barLineColor)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarLineColor = barLineColor;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarLineColor = barLineColor;
     }
 
     internal static unsafe short HistogramDispGetBarMeshColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarMeshColor;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarMeshColor;
     }
 
     internal static unsafe void HistogramDispSetBarMeshColor(CHistogramDispProxy* o, short barMeshColor)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarMeshColor = barMeshColor;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarMeshColor = barMeshColor;
     }
 
     internal static unsafe int HistogramDispGetBarLineStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarLineStyle;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarLineStyle;
     }
 
     internal static unsafe void HistogramDispSetBarLineStyle(CHistogramDispProxy* o, int barLineStyle)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarLineStyle = barLineStyle;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarLineStyle = barLineStyle;
     }
 
     internal static unsafe int HistogramDispGetBarMeshStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarMeshStyle;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarMeshStyle;
     }
 
     internal static unsafe void HistogramDispSetBarMeshStyle(CHistogramDispProxy* o, int barMeshStyle)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarMeshStyle = barMeshStyle;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarMeshStyle = barMeshStyle;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgBarDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgBarDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgBarDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgBarDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBarDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgBarDisplay = flgBarDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgBarDisplay = flgBarDisplay;
     }
 
     internal static unsafe int HistogramDispGetBarUseDataNumber(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarUseDataNumber;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarUseDataNumber;
     }
 
     internal static unsafe void HistogramDispSetBarUseDataNumber(CHistogramDispProxy* o, int barUseDataNumber)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).BarUseDataNumber = barUseDataNumber;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).BarUseDataNumber = barUseDataNumber;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgHistogramLineDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgHistogramLineDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgHistogramLineDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgHistogramLineDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgHistogramLineDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgHistogramLineDisplay = flgHistogramLineDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgHistogramLineDisplay = flgHistogramLineDisplay;
     }
 
     /// <summary>
@@ -435,7 +435,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int HistogramDispGetLinePlotColor(CHistogramDispProxy* o, short* linePlotColor, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        HistogramDisp disp = (HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return CopyShortArrayToBuffer(linePlotColor, buffLength, disp.LinePlotColor);
     }
 
@@ -445,34 +445,34 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void HistogramDispSetLinePlotColor(CHistogramDispProxy* o, short* linePlotColor, int length)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).LinePlotColor = CalcValuePtr(linePlotColor, length);
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).LinePlotColor = CalcValuePtr(linePlotColor, length);
     }
 
     internal static unsafe int HistogramDispGetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        HistogramDisp disp = (HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return CopyIntArrayToBuffer(linePlotStyle, buffLength, disp.LinePlotStyle);
     }
 
     internal static unsafe void HistogramDispSetLinePlotStyle(CHistogramDispProxy* o, int* linePlotStyle, int length)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).LinePlotStyle = CalcValuePtr(linePlotStyle, length);
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).LinePlotStyle = CalcValuePtr(linePlotStyle, length);
     }
 
     internal static unsafe int HistogramDispGetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        HistogramDisp disp = (HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return CopyIntArrayToBuffer(linePlotMark, buffLength, disp.LinePlotMark);
     }
 
     internal static unsafe void HistogramDispSetLinePlotMark(CHistogramDispProxy* o, int* linePlotMark, int length)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).LinePlotMark = CalcValuePtr(linePlotMark, length);
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).LinePlotMark = CalcValuePtr(linePlotMark, length);
     }
 
     internal static unsafe int HistogramDispGetFlgLinePlotDisplay(CHistogramDispProxy* o, int* flgLinePlotDisplay, int buffLength)
     {
-        HistogramDisp disp = (HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        HistogramDisp disp = (HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         // The bool flags go out through a separate helper into an int buffer, so each element
         // crosses as a full int, not a byte.
         return CopyBoolArrayToBuffer(flgLinePlotDisplay, buffLength, disp.FlgLinePlotDisplay);
@@ -480,22 +480,22 @@ internal partial class Module1
 
     internal static unsafe void HistogramDispSetFlgLinePlotDisplay(CHistogramDispProxy* o, int* flgLinePlotDisplay, int length)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
     }
 
     internal static unsafe int HistogramDispGetGridLineStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).GridLineStyle;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).GridLineStyle;
     }
 
     internal static unsafe void HistogramDispSetGridLineStyle(CHistogramDispProxy* o, int gridLineStyle)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).GridLineStyle = gridLineStyle;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).GridLineStyle = gridLineStyle;
     }
 
     internal static unsafe int HistogramDispGetGridLineColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).GridLineColor;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).GridLineColor;
     }
 
     /// <summary>
@@ -504,120 +504,120 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void HistogramDispSetGridLineColor(CHistogramDispProxy* o, int gridLineColor)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).GridLineColor = (short)gridLineColor;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).GridLineColor = (short)gridLineColor;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgGridFrequencyDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgGridFrequencyDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgGridFrequencyDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgGridFrequencyDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgGridClassDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgGridClassDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgGridClassDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgGridClassDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgGridClassDisplay = flgGridClassDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgGridClassDisplay = flgGridClassDisplay;
     }
 
     internal static unsafe short HistogramDispGetAxisColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).AxisColor;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).AxisColor;
     }
 
     internal static unsafe void HistogramDispSetAxisColor(CHistogramDispProxy* o, short axisColor)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).AxisColor = axisColor;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).AxisColor = axisColor;
     }
 
     internal static unsafe int HistogramDispGetAxisTopStyle(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).AxisTopStyle;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).AxisTopStyle;
     }
 
     internal static unsafe void HistogramDispSetAxisTopStyle(CHistogramDispProxy* o, int axisTopStyle)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).AxisTopStyle = axisTopStyle;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).AxisTopStyle = axisTopStyle;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgAxisUnitDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgAxisUnitDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgAxisUnitDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgAxisUnitDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgAxisUnitDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrequencyAxisDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisDisplay = flgFrequencyAxisDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisDisplay = flgFrequencyAxisDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrequencyAxisScaleDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisScaleDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisScaleDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleDisplay = flgFrequencyAxisScaleDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleDisplay = flgFrequencyAxisScaleDisplay;
     }
 
     internal static unsafe int HistogramDispGetFrequencyAxisScaleInterval(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleInterval;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleInterval;
     }
 
     internal static unsafe void HistogramDispSetFrequencyAxisScaleInterval(CHistogramDispProxy* o, int frequencyAxisScaleInterval)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleInterval = frequencyAxisScaleInterval;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleInterval = frequencyAxisScaleInterval;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrequencyAxisScaleValDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleValDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleValDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisScaleValDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisScaleValDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleValDisplay = flgFrequencyAxisScaleValDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisScaleValDisplay = flgFrequencyAxisScaleValDisplay;
     }
 
     internal static unsafe int HistogramDispGetFrequencyAxisScaleValInterval(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleValInterval;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleValInterval;
     }
 
     internal static unsafe void HistogramDispSetFrequencyAxisScaleValInterval(CHistogramDispProxy* o, int frequencyAxisScaleValInterval)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleValInterval = frequencyAxisScaleValInterval;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrequencyAxisScaleValInterval = frequencyAxisScaleValInterval;
     }
 
-    internal static unsafe void HistogramDispSetFrequencyAxisUnit(CHistogramDispProxy* o, ATL.k* frequencyAxisUnit)
+    internal static unsafe void HistogramDispSetFrequencyAxisUnit(CHistogramDispProxy* o, ATL.CStringT* frequencyAxisUnit)
     {
         // The unit text is built with an explicit length before assignment, the same way as the
         // history path.
-        string unit = AnsiToString(CStringGetString((ATL.ah*)frequencyAxisUnit), (uint)CStringGetLength((ATL.ah*)frequencyAxisUnit));
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUnit = unit;
+        string unit = AnsiToString(CStringGetString((ATL.CSimpleStringT*)frequencyAxisUnit), (uint)CStringGetLength((ATL.CSimpleStringT*)frequencyAxisUnit));
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUnit = unit;
     }
 }

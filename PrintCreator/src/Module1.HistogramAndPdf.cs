@@ -16,146 +16,146 @@ internal partial class Module1
     {
         // The managed object is reached through the handle stored at offset 4 of the proxy. Every
         // accessor in this file relies on that layout.
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisRangeAutoCalc;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisRangeAutoCalc;
     }
 
     internal static unsafe void HistogramDispSetFlgFrequencyAxisRangeAutoCalc(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrequencyAxisRangeAutoCalc)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisRangeAutoCalc = flgFrequencyAxisRangeAutoCalc;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrequencyAxisRangeAutoCalc = flgFrequencyAxisRangeAutoCalc;
     }
 
     internal static unsafe int HistogramDispGetFrequencyAxisUpperSpace(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUpperSpace;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUpperSpace;
     }
 
     internal static unsafe void HistogramDispSetFrequencyAxisUpperSpace(CHistogramDispProxy* o, int frequencyAxisUpperSpace)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUpperSpace = frequencyAxisUpperSpace;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrequencyAxisUpperSpace = frequencyAxisUpperSpace;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisDisplay = flgClassAxisDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisDisplay = flgClassAxisDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassValueDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassValueDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay = flgClassValueDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassValueDisplay = flgClassValueDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisScaleDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisScaleDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisScaleValDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleValDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleValDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisScaleValDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleValDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
     }
 
     internal static unsafe int HistogramDispGetClassAxisScaleValInterval(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisScaleValInterval;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassAxisScaleValInterval;
     }
 
     internal static unsafe void HistogramDispSetClassAxisScaleValInterval(CHistogramDispProxy* o, int classAxisScaleValInterval)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisScaleValInterval = classAxisScaleValInterval;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassAxisScaleValInterval = classAxisScaleValInterval;
     }
 
-    internal static unsafe void HistogramDispSetClassAxisUnit(CHistogramDispProxy* o, ATL.k* classAxisUnit)
+    internal static unsafe void HistogramDispSetClassAxisUnit(CHistogramDispProxy* o, ATL.CStringT* classAxisUnit)
     {
         // The ATL string is turned into a managed string from its buffer and length before it is
         // assigned.
-        string s = AnsiToString(CStringGetString((ATL.ah*)classAxisUnit), (uint)CStringGetLength((ATL.ah*)classAxisUnit));
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisUnit = s;
+        string s = AnsiToString(CStringGetString((ATL.CSimpleStringT*)classAxisUnit), (uint)CStringGetLength((ATL.CSimpleStringT*)classAxisUnit));
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassAxisUnit = s;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgClassAxisRangeAutoCalc(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc;
     }
 
     internal static unsafe void HistogramDispSetFlgClassAxisRangeAutoCalc(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisRangeAutoCalc)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
     }
 
     internal static unsafe int HistogramDispGetClassAxisLowerSpace(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisLowerSpace;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassAxisLowerSpace;
     }
 
     internal static unsafe void HistogramDispSetClassAxisLowerSpace(CHistogramDispProxy* o, int classAxisLowerSpace)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisLowerSpace = classAxisLowerSpace;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassAxisLowerSpace = classAxisLowerSpace;
     }
 
     internal static unsafe int HistogramDispGetClassAxisUpperSpace(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisUpperSpace;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassAxisUpperSpace;
     }
 
     internal static unsafe void HistogramDispSetClassAxisUpperSpace(CHistogramDispProxy* o, int classAxisUpperSpace)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassAxisUpperSpace = classAxisUpperSpace;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassAxisUpperSpace = classAxisUpperSpace;
     }
 
     internal static unsafe int HistogramDispGetClassFractionalDigit(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit;
     }
 
     internal static unsafe void HistogramDispSetClassFractionalDigit(CHistogramDispProxy* o, int classFractionalDigit)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit = classFractionalDigit;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClassFractionalDigit = classFractionalDigit;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HistogramDispGetFlgFrameDisplay(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay;
     }
 
     internal static unsafe void HistogramDispSetFlgFrameDisplay(CHistogramDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
     }
 
     internal static unsafe short HistogramDispGetFrameColor(CHistogramDispProxy* o)
     {
-        return ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrameColor;
+        return ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrameColor;
     }
 
     internal static unsafe void HistogramDispSetFrameColor(CHistogramDispProxy* o, short frameColor)
     {
-        ((HistogramDisp)GetObject((p*)((byte*)o + ManagedObjectOffset))).FrameColor = frameColor;
+        ((HistogramDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).FrameColor = frameColor;
     }
 
     internal static unsafe CHistogramMainProxy* HistogramMainAssign(CHistogramMainProxy* o, CHistogramMainProxy* obj)
@@ -170,7 +170,7 @@ internal partial class Module1
         // explicit true maps to 1.
         bool flag = true;
         IntPtr num = new IntPtr((void*)hwndOwner);
-        bool? boolValue = ((HistogramMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).ShowDialog(num);
+        bool? boolValue = ((HistogramMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ShowDialog(num);
         if (boolValue.HasValue && boolValue.Value == flag)
         {
             return 1u;
@@ -183,17 +183,17 @@ internal partial class Module1
     {
         // Removal only works if the proxy yields the same delegate instance that was added, or an
         // equal one.
-        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((p*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
-        ((HistogramMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CheckCommand += value;
+        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((GcRoot*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
+        ((HistogramMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).CheckCommand += value;
     }
 
     internal static unsafe void HistogramMainRemoveCheckCommand(CHistogramMainProxy* o, CHistogramCheckCommandEventHandlerProxy* checkCommandEventHandler)
     {
-        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((p*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
-        ((HistogramMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CheckCommand -= value;
+        EventHandler<CheckCommandEventArgs<HistogramObjectData>> value = (EventHandler<CheckCommandEventArgs<HistogramObjectData>>)GetObject((GcRoot*)((byte*)checkCommandEventHandler + ManagedObjectOffset));
+        ((HistogramMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).CheckCommand -= value;
     }
 
-    internal static unsafe void DestroySharedPtr(std.jf* o)
+    internal static unsafe void DestroySharedPtr(std.HistogramMainPropertyPtr* o)
     {
         // The second word is the control block. A null block means an empty pointer, which has
         // nothing to release.
@@ -204,7 +204,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.jg* o)
+    internal static unsafe void DestroyTrivial(std.HistogramMainTrivial* o)
     {
     }
 
@@ -219,7 +219,7 @@ internal partial class Module1
         // A null result and false both give 2. Only true gives 1.
         bool flag = true;
         IntPtr num = new IntPtr((void*)hwndOwner);
-        bool? boolValue = ((ImageSelectorMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).ShowImageSelectorDialog(num);
+        bool? boolValue = ((ImageSelectorMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ShowImageSelectorDialog(num);
         if (boolValue.HasValue && boolValue.Value == flag)
         {
             return 1u;
@@ -231,7 +231,7 @@ internal partial class Module1
     internal static unsafe int ImageSelectorCanCapture(CImageSelector* o)
     {
         // The bool result is returned to native callers as 1 or 0.
-        return ((ImageSelectorMain)GetObject((p*)((byte*)o + ManagedObjectOffset))).CanCapture() ? 1 : 0;
+        return ((ImageSelectorMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).CanCapture() ? 1 : 0;
     }
 
     internal static unsafe CJPrintDataProxy* JPrintDataAssign(CJPrintDataProxy* o, CJPrintDataProxy* obj)
@@ -243,10 +243,10 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool JPrintDataIsCommon(CJPrintDataProxy* o)
     {
-        return ((JPrintData)GetObject((p*)((byte*)o + ManagedObjectOffset))).IsCommon;
+        return ((JPrintData)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).IsCommon;
     }
 
-    internal static unsafe void DestroySharedPtr(std.ji* o)
+    internal static unsafe void DestroySharedPtr(std.StringVectorSharedPtr* o)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
@@ -255,7 +255,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ATL.k* StringVectorEmplaceBack(std.jj* o, ATL.k* _Val)
+    internal static unsafe ATL.CStringT* StringVectorEmplaceBack(std.StringVector* o, ATL.CStringT* _Val)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         // Offset 4 is the end of the used slots and offset 8 is the end of storage. When they are
@@ -269,11 +269,11 @@ internal partial class Module1
         return StringVectorEmplaceReallocate(o, num, _Val);
     }
 
-    internal static unsafe void DestroyStringVectorHolder(std.jk* o)
+    internal static unsafe void DestroyStringVectorHolder(std.StringVectorHolder* o)
     {
         // The list pointer sits at offset 12. The elements are destroyed first, then the 12-byte
         // list object is deleted. A null pointer is skipped.
-        std.jj* ptr = (std.jj*)(*(int*)((byte*)o + 12));
+        std.StringVector* ptr = (std.StringVector*)(*(int*)((byte*)o + 12));
         if (ptr != null)
         {
             StringVectorTidy(ptr);
@@ -281,9 +281,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyStringVectorPointer(std.jl* o)
+    internal static unsafe void DestroyStringVectorPointer(std.StringVectorPointer* o)
     {
-        std.jj* ptr = (std.jj*)(*(int*)o);
+        std.StringVector* ptr = (std.StringVector*)(*(int*)o);
         if (ptr != null)
         {
             StringVectorTidy(ptr);
@@ -291,22 +291,22 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.jk* o)
+    internal static unsafe void DestroyTrivial(std.StringVectorHolder* o)
     {
     }
 
-    internal static unsafe ATL.k* StringVectorEmplaceBackInPlace(std.jj* o, ATL.k* _Val)
+    internal static unsafe ATL.CStringT* StringVectorEmplaceBackInPlace(std.StringVector* o, ATL.CStringT* _Val)
     {
         // The string is copied into the first free slot before the end pointer advances by one
         // 4-byte slot. The returned pointer is the slot just filled.
-        CStringCopyConstruct((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        CStringCopyConstruct((ATL.CStringT*)(*(int*)((byte*)o + 4)), _Val);
         int num = *(int*)((byte*)o + 4);
-        ATL.k* result = (ATL.k*)num;
+        ATL.CStringT* result = (ATL.CStringT*)num;
         *(int*)((byte*)o + 4) = num + 4;
         return result;
     }
 
-    internal static unsafe uint StringVectorCalculateGrowth(std.jj* o, uint _Newsize)
+    internal static unsafe uint StringVectorCalculateGrowth(std.StringVector* o, uint _Newsize)
     {
         // Growth adds half the current capacity. For example, a capacity of 10 grows to 15, and if
         // the requested _Newsize is larger, that size is used instead. The capacity is the byte
@@ -331,22 +331,22 @@ internal partial class Module1
         return num4;
     }
 
-    internal static unsafe uint StringVectorMaxSize(std.jj* o)
+    internal static unsafe uint StringVectorMaxSize(std.StringVector* o)
     {
         // 1073741823 is 0x3FFFFFFF, the largest count whose 4-byte total still fits in 32 bits.
         // StringVectorAllocate relies on this bound before it shifts left by 2.
         return 1073741823u;
     }
 
-    internal static unsafe void StringVectorConstructAtEnd(std.jn* o, ATL.k* _Val)
+    internal static unsafe void StringVectorConstructAtEnd(std.StringVectorCursor* o, ATL.CStringT* _Val)
     {
-        CStringCopyConstruct((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        CStringCopyConstruct((ATL.CStringT*)(*(int*)((byte*)o + 4)), _Val);
         *(int*)((byte*)o + 4) += 4;
     }
 
-    internal static unsafe void StringVectorCopyAtEnd(std.jn* o, ATL.k* _Val)
+    internal static unsafe void StringVectorCopyAtEnd(std.StringVectorCursor* o, ATL.CStringT* _Val)
     {
-        CStringCopyConstruct((ATL.k*)(*(int*)((byte*)o + 4)), _Val);
+        CStringCopyConstruct((ATL.CStringT*)(*(int*)((byte*)o + 4)), _Val);
         *(int*)((byte*)o + 4) += 4;
     }
 
@@ -354,16 +354,16 @@ internal partial class Module1
     /// Each 4-byte string slot from the start up to the end pointer is destroyed. The storage
     /// itself is not freed here.
     /// </summary>
-    internal static unsafe void StringVectorDestroyRange(std.jn* o)
+    internal static unsafe void StringVectorDestroyRange(std.StringVectorCursor* o)
     {
-        ATL.k* ptr = (ATL.k*)(*(int*)((byte*)o + 4));
-        for (ATL.k* ptr2 = (ATL.k*)(*(int*)o); ptr2 != ptr; ptr2 = (ATL.k*)((byte*)ptr2 + 4))
+        ATL.CStringT* ptr = (ATL.CStringT*)(*(int*)((byte*)o + 4));
+        for (ATL.CStringT* ptr2 = (ATL.CStringT*)(*(int*)o); ptr2 != ptr; ptr2 = (ATL.CStringT*)((byte*)ptr2 + 4))
         {
             CStringDestroy(ptr2);
         }
     }
 
-    internal static unsafe ATL.k* StringVectorAllocate(std.jm* o, uint _Count)
+    internal static unsafe ATL.CStringT* StringVectorAllocate(std.StringVectorAllocator* o, uint _Count)
     {
         // The count is rejected before the shift, because _Count << 2 would otherwise wrap and
         // request a too-small block.
@@ -390,7 +390,7 @@ internal partial class Module1
             result = @new(num);
         }
 
-        return (ATL.k*)result;
+        return (ATL.CStringT*)result;
     }
 
     internal static unsafe CJPrintDatasProxy* JPrintDatasAssign(CJPrintDatasProxy* o, CJPrintDatasProxy* obj)
@@ -399,7 +399,7 @@ internal partial class Module1
         return o;
     }
 
-    internal static unsafe void DestroySharedPtr(std.jp* o)
+    internal static unsafe void DestroySharedPtr(std.JPrintDataPtrVectorSharedPtr* o)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
@@ -408,7 +408,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroySharedPtr(std.jr* o)
+    internal static unsafe void DestroySharedPtr(std.JPrintDataSharedPtr* o)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
@@ -417,15 +417,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.jr* SharedPtrVectorEmplaceBack(std.jq* o, std.jr* _Val)
+    internal static unsafe std.JPrintDataSharedPtr* SharedPtrVectorEmplaceBack(std.JPrintDataPtrVector* o, std.JPrintDataSharedPtr* _Val)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         // When there is spare capacity, the element is built in place at the end. Otherwise SharedPtrVectorEmplaceReallocate
         // reallocates. Each slot is 8 bytes.
         if ((int)num != *(int*)((byte*)o + 8))
         {
-            SharedPtrCopyConstruct((std.jr*)(*(int*)((byte*)o + 4)), _Val);
-            std.jr* ptr = (std.jr*)(*(int*)((byte*)o + 4));
+            SharedPtrCopyConstruct((std.JPrintDataSharedPtr*)(*(int*)((byte*)o + 4)), _Val);
+            std.JPrintDataSharedPtr* ptr = (std.JPrintDataSharedPtr*)(*(int*)((byte*)o + 4));
             *(int*)((byte*)o + 4) = (int)ptr + 8;
             return ptr;
         }
@@ -433,11 +433,11 @@ internal partial class Module1
         return SharedPtrVectorEmplaceReallocate(o, num, _Val);
     }
 
-    internal static unsafe void DestroySharedPtrVectorHolder(std.ju* o)
+    internal static unsafe void DestroySharedPtrVectorHolder(std.JPrintDataPtrVectorHolder* o)
     {
         // The elements are destroyed before the 12-byte list object is freed. A null pointer means
         // there is nothing owned.
-        std.jq* ptr = (std.jq*)(*(int*)((byte*)o + 12));
+        std.JPrintDataPtrVector* ptr = (std.JPrintDataPtrVector*)(*(int*)((byte*)o + 12));
         if (ptr != null)
         {
             SharedPtrVectorTidy(ptr);
@@ -445,9 +445,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroySharedPtrVectorPointer(std.jv* o)
+    internal static unsafe void DestroySharedPtrVectorPointer(std.JPrintDataPtrVectorPointer* o)
     {
-        std.jq* ptr = (std.jq*)(*(int*)o);
+        std.JPrintDataPtrVector* ptr = (std.JPrintDataPtrVector*)(*(int*)o);
         if (ptr != null)
         {
             SharedPtrVectorTidy(ptr);
@@ -455,15 +455,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.js* o)
+    internal static unsafe void DestroyTrivial(std.JPrintDataPtrVectorTrivial* o)
     {
     }
 
-    internal static unsafe void DestroyTrivial(std.ju* o)
+    internal static unsafe void DestroyTrivial(std.JPrintDataPtrVectorHolder* o)
     {
     }
 
-    internal static unsafe uint SharedPtrVectorCalculateGrowth(std.jq* o, uint _Newsize)
+    internal static unsafe uint SharedPtrVectorCalculateGrowth(std.JPrintDataPtrVector* o, uint _Newsize)
     {
         // The same growth rule applies to 8-byte slots. The byte span is shifted right by 3, so 80
         // bytes of storage is a capacity of 10, which grows to 15.
@@ -484,18 +484,18 @@ internal partial class Module1
         return num4;
     }
 
-    internal static unsafe uint SharedPtrVectorMaxSize(std.jq* o)
+    internal static unsafe uint SharedPtrVectorMaxSize(std.JPrintDataPtrVector* o)
     {
         // 536870911 is 0x1FFFFFFF, the largest count of 8-byte slots whose byte total fits in 32
         // bits.
         return 536870911u;
     }
 
-    internal static unsafe void SharedPtrVectorMoveToEnd(std.jx* o, std.jr* _Val)
+    internal static unsafe void SharedPtrVectorMoveToEnd(std.JPrintDataPtrVectorCursor* o, std.JPrintDataSharedPtr* _Val)
     {
         // The pair of words is stolen from _Val and then _Val is zeroed. Only the moved slot owns
         // the reference afterwards, so destroying _Val never decrements the count.
-        std.jr* ptr = (std.jr*)(*(int*)((byte*)o + 4));
+        std.JPrintDataSharedPtr* ptr = (std.JPrintDataSharedPtr*)(*(int*)((byte*)o + 4));
         *(int*)ptr = 0;
         *(int*)((byte*)ptr + 4) = 0;
         *(int*)ptr = *(int*)_Val;
@@ -505,12 +505,12 @@ internal partial class Module1
         *(int*)((byte*)o + 4) += 8;
     }
 
-    internal static unsafe void SharedPtrVectorDestroyRange(std.jx* o)
+    internal static unsafe void SharedPtrVectorDestroyRange(std.JPrintDataPtrVectorCursor* o)
     {
         // Every 8-byte slot from the start to the end pointer releases its control block at offset
         // 4 if it is nonzero. The storage itself is not freed here.
-        std.jr* ptr = (std.jr*)(*(int*)((byte*)o + 4));
-        for (std.jr* ptr2 = (std.jr*)(*(int*)o); ptr2 != ptr; ptr2 = (std.jr*)((byte*)ptr2 + 8))
+        std.JPrintDataSharedPtr* ptr = (std.JPrintDataSharedPtr*)(*(int*)((byte*)o + 4));
+        for (std.JPrintDataSharedPtr* ptr2 = (std.JPrintDataSharedPtr*)(*(int*)o); ptr2 != ptr; ptr2 = (std.JPrintDataSharedPtr*)((byte*)ptr2 + 8))
         {
             uint num = (uint)(*(int*)((byte*)ptr2 + 4));
             if (num != 0U)
@@ -520,7 +520,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.jr* SharedPtrVectorAllocate(std.jw* o, uint _Count)
+    internal static unsafe std.JPrintDataSharedPtr* SharedPtrVectorAllocate(std.JPrintDataPtrVectorAllocator* o, uint _Count)
     {
         // The count is rejected before the shift, because _Count << 3 would otherwise wrap and
         // request a too-small block.
@@ -546,10 +546,10 @@ internal partial class Module1
             result = @new(num);
         }
 
-        return (std.jr*)result;
+        return (std.JPrintDataSharedPtr*)result;
     }
 
-    internal static unsafe void DestroySharedPtr(std.jz* o)
+    internal static unsafe void DestroySharedPtr(std.LoadExistingDataPropertyPtr* o)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
@@ -558,7 +558,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.ka* o)
+    internal static unsafe void DestroyTrivial(std.LoadExistingDataTrivial* o)
     {
     }
 
@@ -567,7 +567,7 @@ internal partial class Module1
         // The existing handle is retargeted rather than a new one being allocated. o keeps its own
         // handle, and both proxies then refer to the same managed object.
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)((byte*)o + 4));
-        gCHandle.Target = GetObject((p*)((byte*)obj + ManagedObjectOffset));
+        gCHandle.Target = GetObject((GcRoot*)((byte*)obj + ManagedObjectOffset));
         return o;
     }
 
@@ -575,7 +575,7 @@ internal partial class Module1
     {
         // Objects that are not IDisposable are left as they are, and the handle itself is not
         // freed here.
-        IDisposable disposable = GetObject((p*)((byte*)o + ManagedObjectOffset)) as IDisposable;
+        IDisposable disposable = GetObject((GcRoot*)((byte*)o + ManagedObjectOffset)) as IDisposable;
         if (disposable != null)
         {
             disposable.Dispose();
@@ -585,20 +585,20 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ManagedObjectEquals(CManagedObjectProxy* o, CManagedObjectProxy* obj)
     {
-        object obj2 = GetObject((p*)((byte*)obj + ManagedObjectOffset));
+        object obj2 = GetObject((GcRoot*)((byte*)obj + ManagedObjectOffset));
         // This throws if the target of o is null. Equality follows the managed type's Equals.
-        return GetObject((p*)((byte*)o + ManagedObjectOffset)).Equals(obj2);
+        return GetObject((GcRoot*)((byte*)o + ManagedObjectOffset)).Equals(obj2);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ManagedObjectIsNull(CManagedObjectProxy* o)
     {
-        object obj = GetObject((p*)((byte*)o + ManagedObjectOffset));
+        object obj = GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return obj == null;
     }
 
     [SpecialName]
-    internal static unsafe p* GcRootConstruct(p* o, p* source)
+    internal static unsafe GcRoot* GcRootConstruct(GcRoot* o, GcRoot* source)
     {
         // A new handle is allocated to the same target, so the copy owns a separate handle and
         // freeing either one leaves the other valid.
@@ -610,7 +610,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal static unsafe p* GcRootConstruct(p* o)
+    internal static unsafe GcRoot* GcRootConstruct(GcRoot* o)
     {
         // The handle starts with a null target. ManagedObjectIsNull then reports true until a
         // target is assigned.
@@ -619,9 +619,9 @@ internal partial class Module1
         return o;
     }
 
-    internal static unsafe void BookmarkSetTitle(CPdfBookmark* o, ATL.k* title)
+    internal static unsafe void BookmarkSetTitle(CPdfBookmark* o, ATL.CStringT* title)
     {
-        CStringAssign((ATL.k*)o, title);
+        CStringAssign((ATL.CStringT*)o, title);
     }
 
     internal static unsafe int BookmarkGetPage(CPdfBookmark* o)
@@ -639,13 +639,13 @@ internal partial class Module1
     {
         // The title, the page at offset 4 and the shared pointer at offset 8 are copied in that
         // order. The child list is shared with the source, not duplicated.
-        CStringAssign((ATL.k*)o, (ATL.k*)source);
+        CStringAssign((ATL.CStringT*)o, (ATL.CStringT*)source);
         *(int*)((byte*)o + 4) = *(int*)((byte*)source + 4);
-        SharedPtrAssign((std.kd*)((byte*)o + 8), (std.kd*)((byte*)source + 8));
+        SharedPtrAssign((std.BookmarkPtrVectorSharedPtr*)((byte*)o + 8), (std.BookmarkPtrVectorSharedPtr*)((byte*)source + 8));
         return o;
     }
 
-    internal static unsafe void DestroySharedPtr(std.kd* o)
+    internal static unsafe void DestroySharedPtr(std.BookmarkPtrVectorSharedPtr* o)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
@@ -654,7 +654,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroySharedPtr(std.kg* o)
+    internal static unsafe void DestroySharedPtr(std.BookmarkSharedPtr* o)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         if (num != 0U)
@@ -663,15 +663,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.kg* BookmarkPtrVectorEmplaceBack(std.kf* o, std.kg* _Val)
+    internal static unsafe std.BookmarkSharedPtr* BookmarkPtrVectorEmplaceBack(std.BookmarkPtrVector* o, std.BookmarkSharedPtr* _Val)
     {
         uint num = (uint)(*(int*)((byte*)o + 4));
         // When there is spare capacity, the element is built in place at the end. Otherwise BookmarkPtrVectorEmplaceReallocate
         // reallocates. Each slot is 8 bytes.
         if ((int)num != *(int*)((byte*)o + 8))
         {
-            SharedPtrCopyConstruct((std.kg*)(*(int*)((byte*)o + 4)), _Val);
-            std.kg* ptr = (std.kg*)(*(int*)((byte*)o + 4));
+            SharedPtrCopyConstruct((std.BookmarkSharedPtr*)(*(int*)((byte*)o + 4)), _Val);
+            std.BookmarkSharedPtr* ptr = (std.BookmarkSharedPtr*)(*(int*)((byte*)o + 4));
             *(int*)((byte*)o + 4) = (int)ptr + 8;
             return ptr;
         }
@@ -679,7 +679,7 @@ internal partial class Module1
         return BookmarkPtrVectorEmplaceReallocate(o, num, _Val);
     }
 
-    internal static unsafe void DestroyBookmarkHolder(std.kh* o)
+    internal static unsafe void DestroyBookmarkHolder(std.BookmarkHolder* o)
     {
         // The bookmark is destroyed and freed through BookmarkDestroy with flag 1. A null pointer is skipped.
         CPdfBookmark* ptr = (CPdfBookmark*)(*(int*)((byte*)o + 12));
@@ -689,7 +689,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyBookmarkPointer(std.ki* o)
+    internal static unsafe void DestroyBookmarkPointer(std.BookmarkPointer* o)
     {
         CPdfBookmark* ptr = (CPdfBookmark*)(*(int*)o);
         if (ptr != null)
@@ -698,11 +698,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyBookmarkPtrVectorHolder(std.kj* o)
+    internal static unsafe void DestroyBookmarkPtrVectorHolder(std.BookmarkPtrVectorHolder* o)
     {
         // The elements are destroyed before the 12-byte list object is freed. A null pointer is
         // skipped.
-        std.kf* ptr = (std.kf*)(*(int*)((byte*)o + 12));
+        std.BookmarkPtrVector* ptr = (std.BookmarkPtrVector*)(*(int*)((byte*)o + 12));
         if (ptr != null)
         {
             BookmarkPtrVectorTidy(ptr);
@@ -710,9 +710,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyBookmarkPtrVectorPointer(std.kk* o)
+    internal static unsafe void DestroyBookmarkPtrVectorPointer(std.BookmarkPtrVectorPointer* o)
     {
-        std.kf* ptr = (std.kf*)(*(int*)o);
+        std.BookmarkPtrVector* ptr = (std.BookmarkPtrVector*)(*(int*)o);
         if (ptr != null)
         {
             BookmarkPtrVectorTidy(ptr);
@@ -720,19 +720,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.kh* o)
+    internal static unsafe void DestroyTrivial(std.BookmarkHolder* o)
     {
     }
 
-    internal static unsafe void DestroyTrivial(std.kj* o)
+    internal static unsafe void DestroyTrivial(std.BookmarkPtrVectorHolder* o)
     {
     }
 
-    internal static unsafe void SharedPtrSwap(std.ke* o, std.ke* _Right)
+    internal static unsafe void SharedPtrSwap(std.BookmarkPtrVectorPtrBase* o, std.BookmarkPtrVectorPtrBase* _Right)
     {
         // Both the object pointer and the control-block pointer are exchanged, so no reference
         // count changes.
-        std.kf* pointer = (std.kf*)(*(int*)o);
+        std.BookmarkPtrVector* pointer = (std.BookmarkPtrVector*)(*(int*)o);
         *(int*)o = *(int*)_Right;
         *(int*)_Right = (int)pointer;
         std._Ref_count_base* refCount = (std._Ref_count_base*)(*(int*)((byte*)o + 4));
@@ -740,7 +740,7 @@ internal partial class Module1
         *(int*)((byte*)_Right + 4) = (int)refCount;
     }
 
-    internal static unsafe uint BookmarkPtrVectorCalculateGrowth(std.kf* o, uint _Newsize)
+    internal static unsafe uint BookmarkPtrVectorCalculateGrowth(std.BookmarkPtrVector* o, uint _Newsize)
     {
         // The same growth rule applies to 8-byte slots. A capacity of 10 grows to 15, or to
         // _Newsize if that is larger, and is clamped to the maximum without overflowing.
@@ -761,16 +761,16 @@ internal partial class Module1
         return num4;
     }
 
-    internal static unsafe uint BookmarkPtrVectorMaxSize(std.kf* o)
+    internal static unsafe uint BookmarkPtrVectorMaxSize(std.BookmarkPtrVector* o)
     {
         return 536870911u;
     }
 
-    internal static unsafe void BookmarkPtrVectorMoveToEnd(std.km* o, std.kg* _Val)
+    internal static unsafe void BookmarkPtrVectorMoveToEnd(std.BookmarkPtrVectorCursor* o, std.BookmarkSharedPtr* _Val)
     {
         // The pair of words is stolen from _Val and then _Val is zeroed. Only the new slot owns
         // the reference afterwards.
-        std.kg* ptr = (std.kg*)(*(int*)((byte*)o + 4));
+        std.BookmarkSharedPtr* ptr = (std.BookmarkSharedPtr*)(*(int*)((byte*)o + 4));
         *(int*)ptr = 0;
         *(int*)((byte*)ptr + 4) = 0;
         *(int*)ptr = *(int*)_Val;
@@ -780,10 +780,10 @@ internal partial class Module1
         *(int*)((byte*)o + 4) += 8;
     }
 
-    internal static unsafe void BookmarkPtrVectorDestroyRange(std.km* o)
+    internal static unsafe void BookmarkPtrVectorDestroyRange(std.BookmarkPtrVectorCursor* o)
     {
-        std.kg* ptr = (std.kg*)(*(int*)((byte*)o + 4));
-        for (std.kg* ptr2 = (std.kg*)(*(int*)o); ptr2 != ptr; ptr2 = (std.kg*)((byte*)ptr2 + 8))
+        std.BookmarkSharedPtr* ptr = (std.BookmarkSharedPtr*)(*(int*)((byte*)o + 4));
+        for (std.BookmarkSharedPtr* ptr2 = (std.BookmarkSharedPtr*)(*(int*)o); ptr2 != ptr; ptr2 = (std.BookmarkSharedPtr*)((byte*)ptr2 + 8))
         {
             uint num = (uint)(*(int*)((byte*)ptr2 + 4));
             if (num != 0U)
@@ -793,7 +793,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.kg* BookmarkPtrVectorAllocate(std.kl* o, uint _Count)
+    internal static unsafe std.BookmarkSharedPtr* BookmarkPtrVectorAllocate(std.BookmarkPtrVectorAllocator* o, uint _Count)
     {
         // The count is rejected before _Count << 3 can wrap.
         if (_Count > 536870911u)
@@ -818,55 +818,55 @@ internal partial class Module1
             result = @new(num);
         }
 
-        return (std.kg*)result;
+        return (std.BookmarkSharedPtr*)result;
     }
 
-    internal static unsafe void PdfSettingsSetPdfFilePath(CPdfSettings* o, ATL.k* pdfFilePath)
+    internal static unsafe void PdfSettingsSetPdfFilePath(CPdfSettings* o, ATL.CStringT* pdfFilePath)
     {
         // The settings are laid out as consecutive 4-byte string slots: file path at 0, then
         // title, subject, author, keywords, creator, producer, owner password and user password at
         // 4 through 32.
-        CStringAssign((ATL.k*)o, pdfFilePath);
+        CStringAssign((ATL.CStringT*)o, pdfFilePath);
     }
 
-    internal static unsafe void PdfSettingsSetTitle(CPdfSettings* o, ATL.k* title)
+    internal static unsafe void PdfSettingsSetTitle(CPdfSettings* o, ATL.CStringT* title)
     {
-        CStringAssign((ATL.k*)((byte*)o + 4), title);
+        CStringAssign((ATL.CStringT*)((byte*)o + 4), title);
     }
 
-    internal static unsafe void PdfSettingsSetSubject(CPdfSettings* o, ATL.k* subject)
+    internal static unsafe void PdfSettingsSetSubject(CPdfSettings* o, ATL.CStringT* subject)
     {
-        CStringAssign((ATL.k*)((byte*)o + 8), subject);
+        CStringAssign((ATL.CStringT*)((byte*)o + 8), subject);
     }
 
-    internal static unsafe void PdfSettingsSetAuthor(CPdfSettings* o, ATL.k* author)
+    internal static unsafe void PdfSettingsSetAuthor(CPdfSettings* o, ATL.CStringT* author)
     {
-        CStringAssign((ATL.k*)((byte*)o + 12), author);
+        CStringAssign((ATL.CStringT*)((byte*)o + 12), author);
     }
 
-    internal static unsafe void PdfSettingsSetKeywords(CPdfSettings* o, ATL.k* keywords)
+    internal static unsafe void PdfSettingsSetKeywords(CPdfSettings* o, ATL.CStringT* keywords)
     {
-        CStringAssign((ATL.k*)((byte*)o + 16), keywords);
+        CStringAssign((ATL.CStringT*)((byte*)o + 16), keywords);
     }
 
-    internal static unsafe void PdfSettingsSetCreator(CPdfSettings* o, ATL.k* creator)
+    internal static unsafe void PdfSettingsSetCreator(CPdfSettings* o, ATL.CStringT* creator)
     {
-        CStringAssign((ATL.k*)((byte*)o + 20), creator);
+        CStringAssign((ATL.CStringT*)((byte*)o + 20), creator);
     }
 
-    internal static unsafe void PdfSettingsSetProducer(CPdfSettings* o, ATL.k* producer)
+    internal static unsafe void PdfSettingsSetProducer(CPdfSettings* o, ATL.CStringT* producer)
     {
-        CStringAssign((ATL.k*)((byte*)o + 24), producer);
+        CStringAssign((ATL.CStringT*)((byte*)o + 24), producer);
     }
 
-    internal static unsafe void PdfSettingsSetOwnerPassword(CPdfSettings* o, ATL.k* ownerPassword)
+    internal static unsafe void PdfSettingsSetOwnerPassword(CPdfSettings* o, ATL.CStringT* ownerPassword)
     {
-        CStringAssign((ATL.k*)((byte*)o + 28), ownerPassword);
+        CStringAssign((ATL.CStringT*)((byte*)o + 28), ownerPassword);
     }
 
-    internal static unsafe void PdfSettingsSetUserPassword(CPdfSettings* o, ATL.k* userPassword)
+    internal static unsafe void PdfSettingsSetUserPassword(CPdfSettings* o, ATL.CStringT* userPassword)
     {
-        CStringAssign((ATL.k*)((byte*)o + 32), userPassword);
+        CStringAssign((ATL.CStringT*)((byte*)o + 32), userPassword);
     }
 
     internal static unsafe CPdfSettings.PDF_PERMISSION_FLAGS PdfSettingsGetPermissions(CPdfSettings* o)

@@ -12,27 +12,27 @@ internal partial class Module1 {
     /// fails if the object is of another type.
     /// </summary>
     internal static unsafe void PrintXMLControllerClearHeaders(CPrintXMLControllerProxy* o) {
-        ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClearHeaders();
+        ((PrintController)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClearHeaders();
     }
 
     internal static unsafe int PrintXMLControllerAddFooter(CPrintXMLControllerProxy* o) {
-        return ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).AddFooter();
+        return ((PrintController)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).AddFooter();
     }
 
     internal static unsafe void PrintXMLControllerClearFooters(CPrintXMLControllerProxy* o) {
-        ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClearFooters();
+        ((PrintController)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClearFooters();
     }
 
     internal static unsafe int PrintXMLControllerAddProblem(CPrintXMLControllerProxy* o) {
-        return ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).AddProblem();
+        return ((PrintController)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).AddProblem();
     }
 
     internal static unsafe int PrintXMLControllerAddBreak(CPrintXMLControllerProxy* o) {
-        return ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).AddBreak();
+        return ((PrintController)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).AddBreak();
     }
 
     internal static unsafe void PrintXMLControllerClearProblems(CPrintXMLControllerProxy* o) {
-        ((PrintController)GetObject((p*)((byte*)o + ManagedObjectOffset))).ClearProblems();
+        ((PrintController)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).ClearProblems();
     }
 
     /// <summary>
@@ -44,18 +44,18 @@ internal partial class Module1 {
         var dst = (byte*)o;
         var src = (byte*)r;
         *(int*)(dst + 4) = *(int*)(src + 4); // ProblemFileType
-        CStringAssign((ATL.k*)(dst + 8), (ATL.k*)(src + 8)); // Title
-        CStringAssign((ATL.k*)(dst + 12), (ATL.k*)(src + 12)); // TitleHeader
-        CStringAssign((ATL.k*)(dst + 16), (ATL.k*)(src + 16)); // IdxBasePath
-        CStringAssign((ATL.k*)(dst + 20), (ATL.k*)(src + 20)); // PathName
-        CStringAssign((ATL.k*)(dst + 24), (ATL.k*)(src + 24)); // Path
-        CStringAssign((ATL.k*)(dst + 28), (ATL.k*)(src + 28)); // FileName
+        CStringAssign((ATL.CStringT*)(dst + 8), (ATL.CStringT*)(src + 8)); // Title
+        CStringAssign((ATL.CStringT*)(dst + 12), (ATL.CStringT*)(src + 12)); // TitleHeader
+        CStringAssign((ATL.CStringT*)(dst + 16), (ATL.CStringT*)(src + 16)); // IdxBasePath
+        CStringAssign((ATL.CStringT*)(dst + 20), (ATL.CStringT*)(src + 20)); // PathName
+        CStringAssign((ATL.CStringT*)(dst + 24), (ATL.CStringT*)(src + 24)); // Path
+        CStringAssign((ATL.CStringT*)(dst + 28), (ATL.CStringT*)(src + 28)); // FileName
         *(int*)(dst + 32) = *(int*)(src + 32); // OldIndex
-        CStringAssign((ATL.k*)(dst + 36), (ATL.k*)(src + 36)); // OriginalSource
-        CStringAssign((ATL.k*)(dst + 40), (ATL.k*)(src + 40)); // InformationXmlData
-        CStringAssign((ATL.k*)(dst + 44), (ATL.k*)(src + 44)); // ConditionXmlData
-        CStringAssign((ATL.k*)(dst + 48), (ATL.k*)(src + 48)); // Author
-        CStringAssign((ATL.k*)(dst + 52), (ATL.k*)(src + 52)); // OriginalAuthor
+        CStringAssign((ATL.CStringT*)(dst + 36), (ATL.CStringT*)(src + 36)); // OriginalSource
+        CStringAssign((ATL.CStringT*)(dst + 40), (ATL.CStringT*)(src + 40)); // InformationXmlData
+        CStringAssign((ATL.CStringT*)(dst + 44), (ATL.CStringT*)(src + 44)); // ConditionXmlData
+        CStringAssign((ATL.CStringT*)(dst + 48), (ATL.CStringT*)(src + 48)); // Author
+        CStringAssign((ATL.CStringT*)(dst + 52), (ATL.CStringT*)(src + 52)); // OriginalAuthor
         *(int*)(dst + 56) = *(int*)(src + 56); // SimilarSearchStatus
         *(dst + 60) = *(src + 60); // IsEmpty
         return o;
@@ -68,13 +68,13 @@ internal partial class Module1 {
     internal static unsafe void ProblemInfoClear(CProblemInfoProxy* o) {
         var dst = (byte*)o;
         *(int*)(dst + 4) = 3; // ProblemFileType
-        CStringEmpty((ATL.ah*)(dst + 8)); // Title
-        CStringEmpty((ATL.ah*)(dst + 12)); // TitleHeader
-        CStringEmpty((ATL.ah*)(dst + 16)); // IdxBasePath
-        CStringEmpty((ATL.ah*)(dst + 20)); // PathName
-        CStringEmpty((ATL.ah*)(dst + 28)); // FileName
+        CStringEmpty((ATL.CSimpleStringT*)(dst + 8)); // Title
+        CStringEmpty((ATL.CSimpleStringT*)(dst + 12)); // TitleHeader
+        CStringEmpty((ATL.CSimpleStringT*)(dst + 16)); // IdxBasePath
+        CStringEmpty((ATL.CSimpleStringT*)(dst + 20)); // PathName
+        CStringEmpty((ATL.CSimpleStringT*)(dst + 28)); // FileName
         *(int*)(dst + 32) = -1; // OldIndex
-        CStringEmpty((ATL.ah*)(dst + 40)); // InformationXmlData
+        CStringEmpty((ATL.CSimpleStringT*)(dst + 40)); // InformationXmlData
         *(int*)(dst + 56) = 0; // SimilarSearchStatus
         *(sbyte*)(dst + 60) = 0; // IsEmpty
     }
@@ -87,52 +87,52 @@ internal partial class Module1 {
         *(int*)((byte*)o + 4) = (int)problemFileType;
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetTitle(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 8);
+    internal static unsafe ATL.CStringT* ProblemInfoGetTitle(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 8);
     }
 
-    internal static unsafe void ProblemInfoSetTitle(CProblemInfoProxy* o, ATL.k* title) {
-        CStringAssign((ATL.k*)((byte*)o + 8), title);
+    internal static unsafe void ProblemInfoSetTitle(CProblemInfoProxy* o, ATL.CStringT* title) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 8), title);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetTitleHeader(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 12);
+    internal static unsafe ATL.CStringT* ProblemInfoGetTitleHeader(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 12);
     }
 
-    internal static unsafe void ProblemInfoSetTitleHeader(CProblemInfoProxy* o, ATL.k* titleHeader) {
-        CStringAssign((ATL.k*)((byte*)o + 12), titleHeader);
+    internal static unsafe void ProblemInfoSetTitleHeader(CProblemInfoProxy* o, ATL.CStringT* titleHeader) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 12), titleHeader);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetIdxBasePath(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 16);
+    internal static unsafe ATL.CStringT* ProblemInfoGetIdxBasePath(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 16);
     }
 
-    internal static unsafe void ProblemInfoSetIdxBasePath(CProblemInfoProxy* o, ATL.k* idxBasePath) {
-        CStringAssign((ATL.k*)((byte*)o + 16), idxBasePath);
+    internal static unsafe void ProblemInfoSetIdxBasePath(CProblemInfoProxy* o, ATL.CStringT* idxBasePath) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 16), idxBasePath);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetPathName(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 20);
+    internal static unsafe ATL.CStringT* ProblemInfoGetPathName(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 20);
     }
 
-    internal static unsafe void ProblemInfoSetPathName(CProblemInfoProxy* o, ATL.k* pathName) {
-        CStringAssign((ATL.k*)((byte*)o + 20), pathName);
+    internal static unsafe void ProblemInfoSetPathName(CProblemInfoProxy* o, ATL.CStringT* pathName) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 20), pathName);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetPath(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 24);
+    internal static unsafe ATL.CStringT* ProblemInfoGetPath(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 24);
     }
 
-    internal static unsafe void ProblemInfoSetPath(CProblemInfoProxy* o, ATL.k* path) {
-        CStringAssign((ATL.k*)((byte*)o + 24), path);
+    internal static unsafe void ProblemInfoSetPath(CProblemInfoProxy* o, ATL.CStringT* path) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 24), path);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetFileName(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 28);
+    internal static unsafe ATL.CStringT* ProblemInfoGetFileName(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 28);
     }
 
-    internal static unsafe void ProblemInfoSetFileName(CProblemInfoProxy* o, ATL.k* fileName) {
-        CStringAssign((ATL.k*)((byte*)o + 28), fileName);
+    internal static unsafe void ProblemInfoSetFileName(CProblemInfoProxy* o, ATL.CStringT* fileName) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 28), fileName);
     }
 
     internal static unsafe int ProblemInfoGetOldIndex(CProblemInfoProxy* o) {
@@ -143,44 +143,44 @@ internal partial class Module1 {
         *(int*)((byte*)o + 32) = oldIndex;
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetOriginalSource(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 36);
+    internal static unsafe ATL.CStringT* ProblemInfoGetOriginalSource(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 36);
     }
 
-    internal static unsafe void ProblemInfoSetOriginalSource(CProblemInfoProxy* o, ATL.k* originalSource) {
-        CStringAssign((ATL.k*)((byte*)o + 36), originalSource);
+    internal static unsafe void ProblemInfoSetOriginalSource(CProblemInfoProxy* o, ATL.CStringT* originalSource) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 36), originalSource);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetInformationXmlData(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 40);
+    internal static unsafe ATL.CStringT* ProblemInfoGetInformationXmlData(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 40);
     }
 
-    internal static unsafe void ProblemInfoSetInformationXmlData(CProblemInfoProxy* o, ATL.k* informationXmlData) {
-        CStringAssign((ATL.k*)((byte*)o + 40), informationXmlData);
+    internal static unsafe void ProblemInfoSetInformationXmlData(CProblemInfoProxy* o, ATL.CStringT* informationXmlData) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 40), informationXmlData);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetConditionXmlData(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 44);
+    internal static unsafe ATL.CStringT* ProblemInfoGetConditionXmlData(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 44);
     }
 
-    internal static unsafe void ProblemInfoSetConditionXmlData(CProblemInfoProxy* o, ATL.k* conditionXmlData) {
-        CStringAssign((ATL.k*)((byte*)o + 44), conditionXmlData);
+    internal static unsafe void ProblemInfoSetConditionXmlData(CProblemInfoProxy* o, ATL.CStringT* conditionXmlData) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 44), conditionXmlData);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetAuthor(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 48);
+    internal static unsafe ATL.CStringT* ProblemInfoGetAuthor(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 48);
     }
 
-    internal static unsafe void ProblemInfoSetAuthor(CProblemInfoProxy* o, ATL.k* author) {
-        CStringAssign((ATL.k*)((byte*)o + 48), author);
+    internal static unsafe void ProblemInfoSetAuthor(CProblemInfoProxy* o, ATL.CStringT* author) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 48), author);
     }
 
-    internal static unsafe ATL.k* ProblemInfoGetOriginalAuthor(CProblemInfoProxy* o) {
-        return (ATL.k*)((byte*)o + 52);
+    internal static unsafe ATL.CStringT* ProblemInfoGetOriginalAuthor(CProblemInfoProxy* o) {
+        return (ATL.CStringT*)((byte*)o + 52);
     }
 
-    internal static unsafe void ProblemInfoSetOriginalAuthor(CProblemInfoProxy* o, ATL.k* originalAuthor) {
-        CStringAssign((ATL.k*)((byte*)o + 52), originalAuthor);
+    internal static unsafe void ProblemInfoSetOriginalAuthor(CProblemInfoProxy* o, ATL.CStringT* originalAuthor) {
+        CStringAssign((ATL.CStringT*)((byte*)o + 52), originalAuthor);
     }
 
     internal static unsafe CProblemInfoProxy.tagSimilarProblemSearchStatus ProblemInfoGetSimilarSearchStatus(CProblemInfoProxy* o) {
@@ -210,63 +210,63 @@ internal partial class Module1 {
         return o;
     }
 
-    internal static unsafe void ProblemReaderSetIdxBasePath(CProblemReaderProxy* o, ATL.k* idxBasePath) {
+    internal static unsafe void ProblemReaderSetIdxBasePath(CProblemReaderProxy* o, ATL.CStringT* idxBasePath) {
         // Builds a managed string from the native string's buffer and length, so embedded
         // characters are kept and no terminator is needed.
-        var netStr = AnsiToString(CStringGetString((ATL.ah*)idxBasePath), (uint)CStringGetLength((ATL.ah*)idxBasePath));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var netStr = AnsiToString(CStringGetString((ATL.CSimpleStringT*)idxBasePath), (uint)CStringGetLength((ATL.CSimpleStringT*)idxBasePath));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.IdxBasePath = netStr;
     }
 
-    internal static unsafe void ProblemReaderSetPathName(CProblemReaderProxy* o, ATL.k* pathName) {
-        var netStr = AnsiToString(CStringGetString((ATL.ah*)pathName), (uint)CStringGetLength((ATL.ah*)pathName));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+    internal static unsafe void ProblemReaderSetPathName(CProblemReaderProxy* o, ATL.CStringT* pathName) {
+        var netStr = AnsiToString(CStringGetString((ATL.CSimpleStringT*)pathName), (uint)CStringGetLength((ATL.CSimpleStringT*)pathName));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.PathName = netStr;
     }
 
-    internal static unsafe void ProblemReaderSetFileName(CProblemReaderProxy* o, ATL.k* fileName) {
-        var netStr = AnsiToString(CStringGetString((ATL.ah*)fileName), (uint)CStringGetLength((ATL.ah*)fileName));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+    internal static unsafe void ProblemReaderSetFileName(CProblemReaderProxy* o, ATL.CStringT* fileName) {
+        var netStr = AnsiToString(CStringGetString((ATL.CSimpleStringT*)fileName), (uint)CStringGetLength((ATL.CSimpleStringT*)fileName));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.FileName = netStr;
     }
 
-    internal static unsafe void ProblemReaderSetExtractDataDirectory(CProblemReaderProxy* o, ATL.k* extractDataDirictory) {
-        var netStr = AnsiToString(CStringGetString((ATL.ah*)extractDataDirictory), (uint)CStringGetLength((ATL.ah*)extractDataDirictory));
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+    internal static unsafe void ProblemReaderSetExtractDataDirectory(CProblemReaderProxy* o, ATL.CStringT* extractDataDirictory) {
+        var netStr = AnsiToString(CStringGetString((ATL.CSimpleStringT*)extractDataDirictory), (uint)CStringGetLength((ATL.CSimpleStringT*)extractDataDirictory));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.ExtractDataDirectory = netStr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProblemReaderIsZipIdx(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.IsZipIdx;
     }
 
     internal static unsafe void ProblemReaderExtract(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.Extract();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ProblemReaderExistsFile(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.ExistsFile;
     }
 
     internal static unsafe void ProblemReaderDeleteExtractedFiles(CProblemReaderProxy* o) {
-        var m = (ProblemReader)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (ProblemReader)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.DeleteExtractedFiles();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyDataGetFlgInputRelativeFrequency(CRelativeFrequencyDataProxy* o) {
-        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyData)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.FlgInputRelativeFrequency;
     }
 
     internal static unsafe void RelativeFrequencyDataSetFlgInputRelativeFrequency(CRelativeFrequencyDataProxy* o,
             [MarshalAs(UnmanagedType.U1)] bool flgInputRelativeFrequency) {
-        var m = (RelativeFrequencyData)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyData)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.FlgInputRelativeFrequency = flgInputRelativeFrequency;
     }
 
@@ -274,27 +274,27 @@ internal partial class Module1 {
     /// Destroys every inner vector, stepping 12 bytes per element, then sets last back to first so
     /// the outer vector is empty but keeps its capacity.
     /// </summary>
-    internal static unsafe void DoubleVectorVectorClear(std.kq* o) {
-        var _First = *(std.ks**)o; // o->_Myfirst
-        var _Last = *(std.ks**)((byte*)o + 4); // o->_Mylast
+    internal static unsafe void DoubleVectorVectorClear(std.DoubleVectorVector* o) {
+        var _First = *(std.DoubleVector**)o; // o->_Myfirst
+        var _Last = *(std.DoubleVector**)((byte*)o + 4); // o->_Mylast
         if (_First != _Last) {
             var _UFirst = _Last;
             var _UFirstf = _First;
             if (_UFirstf != _UFirst) {
                 do {
                     DoubleVectorTidy(_UFirstf);
-                    _UFirstf = (std.ks*)((byte*)_UFirstf + 12);
+                    _UFirstf = (std.DoubleVector*)((byte*)_UFirstf + 12);
                 } while (_UFirstf != _UFirst);
             }
-            *(std.ks**)((byte*)o + 4) = *(std.ks**)o; // o->_Mylast = o->_Myfirst;
+            *(std.DoubleVector**)((byte*)o + 4) = *(std.DoubleVector**)o; // o->_Mylast = o->_Myfirst;
         }
     }
 
-    internal static unsafe void DoubleVectorDestroy(std.ks* o) {
+    internal static unsafe void DoubleVectorDestroy(std.DoubleVector* o) {
         DoubleVectorTidy(o);
     }
 
-    internal static unsafe std.ks* DoubleVectorConstruct(std.ks* o) {
+    internal static unsafe std.DoubleVector* DoubleVectorConstruct(std.DoubleVector* o) {
         // o->_Myfirst = null;
         *(double**)o = null;
         // o->_Mylast = null;
@@ -308,9 +308,9 @@ internal partial class Module1 {
     /// Appends in place when last has not reached end; otherwise takes the reallocating path, which
     /// needs the current last as the insert position.
     /// </summary>
-    internal static unsafe std.ks* DoubleVectorVectorEmplaceBack(std.kq* o, std.ks* origParam) {
-        var _Mylast = *(std.ks**)((byte*)o + 4);
-        if (_Mylast != *(std.ks**)((byte*)o + 8)) // o->_Myend
+    internal static unsafe std.DoubleVector* DoubleVectorVectorEmplaceBack(std.DoubleVectorVector* o, std.DoubleVector* origParam) {
+        var _Mylast = *(std.DoubleVector**)((byte*)o + 4);
+        if (_Mylast != *(std.DoubleVector**)((byte*)o + 8)) // o->_Myend
             return DoubleVectorVectorEmplaceBackInPlace(o, origParam);
         return DoubleVectorVectorEmplaceReallocate(o, _Mylast, origParam);
     }
@@ -319,7 +319,7 @@ internal partial class Module1 {
     /// Same append choice for a vector of doubles: in place while capacity remains, otherwise
     /// reallocate.
     /// </summary>
-    internal static unsafe double* DoubleVectorEmplaceBack(std.ks* o, double* origParam) {
+    internal static unsafe double* DoubleVectorEmplaceBack(std.DoubleVector* o, double* origParam) {
         var _Mylast = *(double**)((byte*)o + 4);
         if (_Mylast != *(double**)((byte*)o + 8)) // o->_Myend
             return DoubleVectorEmplaceBackInPlace(o, origParam);
@@ -330,26 +330,26 @@ internal partial class Module1 {
     /// Copy-constructs the new element at last before bumping last, so a failed copy leaves the
     /// size unchanged.
     /// </summary>
-    internal static unsafe std.ks* DoubleVectorVectorEmplaceBackInPlace(std.kq* o, std.ks* origParam) {
-        var _Ptr = *(std.ks**)((byte*)o + 4); // o->_Mylast
+    internal static unsafe std.DoubleVector* DoubleVectorVectorEmplaceBackInPlace(std.DoubleVectorVector* o, std.DoubleVector* origParam) {
+        var _Ptr = *(std.DoubleVector**)((byte*)o + 4); // o->_Mylast
         DoubleVectorConstruct(_Ptr, origParam);
-        var _Res = *(std.ks**)((byte*)o + 4); // o->_Mylast
-        *(std.ks**)((byte*)o + 4) = (std.ks*)((byte*)_Res + 12); // o->_Mylast += 1;
+        var _Res = *(std.DoubleVector**)((byte*)o + 4); // o->_Mylast
+        *(std.DoubleVector**)((byte*)o + 4) = (std.DoubleVector*)((byte*)_Res + 12); // o->_Mylast += 1;
         return _Res;
     }
 
-    internal static unsafe std.kr* DoubleVectorVectorIteratorConstruct(std.kr* o, std.ks* _Parg, std._Container_base0* _Pvector) {
-        *(std.ks**)o = _Parg;
+    internal static unsafe std.DoubleVectorVectorIterator* DoubleVectorVectorIteratorConstruct(std.DoubleVectorVectorIterator* o, std.DoubleVector* _Parg, std._Container_base0* _Pvector) {
+        *(std.DoubleVector**)o = _Parg;
         return o;
     }
 
-    internal static unsafe double* DoubleVectorUninitializedMove(double* _First, double* _Last, double* _Dest, std.ku* __formal) {
+    internal static unsafe double* DoubleVectorUninitializedMove(double* _First, double* _Last, double* _Dest, std.DoubleVectorAllocator* __formal) {
         DoubleVectorCopyMemmove(_First, _Last, _Dest);
         // Returns the end of the copied range, one past the last double written.
         return (double*)((byte*)_Dest + ((byte*)_Last - (byte*)_First));
     }
 
-    internal static unsafe uint DoubleVectorVectorCalculateGrowth(std.kq* o, uint _Newsize) {
+    internal static unsafe uint DoubleVectorVectorCalculateGrowth(std.DoubleVectorVector* o, uint _Newsize) {
         // Element count here is capacity in 12-byte vector headers (end minus first over 12); the
         // growth rule adds half again, e.g. old capacity 10 gives 15, unless the requested size is
         // larger, and returns the maximum count when growing would pass it.
@@ -366,13 +366,13 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe uint DoubleVectorVectorMaxSize(std.kq* o) {
+    internal static unsafe uint DoubleVectorVectorMaxSize(std.DoubleVectorVector* o) {
         // Largest count of 12-byte elements whose byte size still fits in 32 bits: 357913941 * 12
         // is just under 2^32.
         return 357913941u;
     }
 
-    internal static unsafe uint DoubleVectorCalculateGrowth(std.ks* o, uint _Newsize) {
+    internal static unsafe uint DoubleVectorCalculateGrowth(std.DoubleVector* o, uint _Newsize) {
         // Same growth rule for a double buffer: capacity is bytes over 8, so 10 doubles grows to
         // 15, or to the requested size if that is larger, capped at the maximum count.
         var _Oldsize = (uint)((*(byte**)((byte*)o + 8) - *(byte**)o) >> 3);
@@ -386,7 +386,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe uint DoubleVectorMaxSize(std.ks* o) {
+    internal static unsafe uint DoubleVectorMaxSize(std.DoubleVector* o) {
         // Largest count of 8-byte doubles whose byte size fits in 32 bits: 536870911 * 8 is just
         // under 2^32.
         return 536870911u;
@@ -396,9 +396,9 @@ internal partial class Module1 {
     /// Moves the source vector into the slot at the cursor and then advances the cursor by one
     /// 12-byte element, so the cursor always points at the next free slot.
     /// </summary>
-    internal static unsafe void DoubleVectorVectorMoveToEnd(std.kv* o, std.ks* r) {
-        DoubleVectorMoveConstruct(*(std.ks**)((byte*)o + 4), r); // *_Ptr = *_Src;
-        *(std.ks**)((byte*)o + 4) = (std.ks*)(*(byte**)((byte*)o + 4) + 12); // o->_Ptr += 1;
+    internal static unsafe void DoubleVectorVectorMoveToEnd(std.DoubleVectorVectorCursor* o, std.DoubleVector* r) {
+        DoubleVectorMoveConstruct(*(std.DoubleVector**)((byte*)o + 4), r); // *_Ptr = *_Src;
+        *(std.DoubleVector**)((byte*)o + 4) = (std.DoubleVector*)(*(byte**)((byte*)o + 4) + 12); // o->_Ptr += 1;
     }
 
     /// <summary>
@@ -415,22 +415,22 @@ internal partial class Module1 {
     /// Destroys the inner vectors from first up to the cursor only; the pointers are left
     /// unchanged.
     /// </summary>
-    internal static unsafe void DoubleVectorVectorDestroyRange(std.kv* o) {
-        var _Last = *(std.ks**)((byte*)o + 4);
-        var _First = *(std.ks**)o;
+    internal static unsafe void DoubleVectorVectorDestroyRange(std.DoubleVectorVectorCursor* o) {
+        var _Last = *(std.DoubleVector**)((byte*)o + 4);
+        var _First = *(std.DoubleVector**)o;
         if (_First != _Last) {
             var _UFirst = _Last;
             var _UFirstf = _First;
             if (_UFirstf != _UFirst) {
                 do {
                     DoubleVectorTidy(_UFirstf);
-                    _UFirstf = (std.ks*)((byte*)_UFirstf + 12);
+                    _UFirstf = (std.DoubleVector*)((byte*)_UFirstf + 12);
                 } while (_UFirstf != _UFirst);
             }
         }
     }
 
-    internal static unsafe std.ks* DoubleVectorVectorAllocate(std.kt* o, uint _Count) {
+    internal static unsafe std.DoubleVector* DoubleVectorVectorAllocate(std.DoubleVectorVectorAllocator* o, uint _Count) {
         // Guards the multiply below; above this count, count * 12 would wrap around 32 bits and
         // allocate too little.
         if (_Count > 357913941u)
@@ -445,11 +445,11 @@ internal partial class Module1 {
             n = AllocateAligned(size);
         else
             n = @new(size);
-        return (std.ks*)n;
+        return (std.DoubleVector*)n;
     }
 
     [SpecialName]
-    internal static unsafe std.ks* DoubleVectorConstruct(std.ks* o, std.ks* _Right) {
+    internal static unsafe std.DoubleVector* DoubleVectorConstruct(std.DoubleVector* o, std.DoubleVector* _Right) {
         // o->_Myfirst = null;
         *(double**)o = null;
         // o->_Mylast = null;
@@ -458,12 +458,12 @@ internal partial class Module1 {
         *(double**)((byte*)o + 8) = null;
         // Copies the other vector's doubles; the count is (last - first) / 8, e.g. 40 bytes gives
         // 5 values.
-        var _RightLast = (std.ks*)((byte*)_Right + 4);
+        var _RightLast = (std.DoubleVector*)((byte*)_Right + 4);
         DoubleVectorConstructFromRange(o, (uint)((*(byte**)_RightLast - *(byte**)_Right) >> 3), (double**)_Right, (double**)_RightLast);
         return o;
     }
 
-    internal static unsafe double* DoubleVectorAllocate(std.ku* _Alty, uint _Count) {
+    internal static unsafe double* DoubleVectorAllocate(std.DoubleVectorAllocator* _Alty, uint _Count) {
         // Same overflow guard for doubles: above this count, count << 3 would wrap.
         if (_Count > 536870911u)
             ThrowVectorTooLong();
@@ -478,7 +478,7 @@ internal partial class Module1 {
         return (double*)n;
     }
 
-    internal static unsafe double* DoubleVectorUninitializedCopy(double* _First, double* _Last, double* _Dest, std.ku* __formal) {
+    internal static unsafe double* DoubleVectorUninitializedCopy(double* _First, double* _Last, double* _Dest, std.DoubleVectorAllocator* __formal) {
         DoubleVectorCopyMemmove(_First, _Last, _Dest);
         return (double*)((byte*)_Dest + ((byte*)_Last - (byte*)_First));
     }
@@ -487,10 +487,10 @@ internal partial class Module1 {
     /// Frees the held vector only when the pointer is non-zero, so a released or never-set holder
     /// does nothing.
     /// </summary>
-    internal static unsafe void DestroyDoubleVectorTidyGuard(std.kw* o) {
+    internal static unsafe void DestroyDoubleVectorTidyGuard(std.DoubleVectorTidyGuard* o) {
         var _Ptr = *(uint*)o;
         if (_Ptr != 0) {
-            DoubleVectorTidy((std.ks*)_Ptr);
+            DoubleVectorTidy((std.DoubleVector*)_Ptr);
         }
     }
 
@@ -498,7 +498,7 @@ internal partial class Module1 {
     /// Move, not copy: the three buffer pointers are taken from the source and the source is
     /// nulled, so only the destination owns and later frees the buffer.
     /// </summary>
-    internal static unsafe std.ks* DoubleVectorMoveConstruct(std.ks* o, std.ks* _Right) {
+    internal static unsafe std.DoubleVector* DoubleVectorMoveConstruct(std.DoubleVector* o, std.DoubleVector* _Right) {
         var z = *(double**)((byte*)_Right + 8);
         *(double**)((byte*)_Right + 8) = null;
         var x = *(double**)((byte*)_Right + 4);
@@ -516,8 +516,8 @@ internal partial class Module1 {
     /// Allocates a fresh buffer with first and last equal, giving an empty vector of the requested
     /// capacity; any previous buffer is not released here.
     /// </summary>
-    internal static unsafe void DoubleVectorAllocateStorage(std.ks* o, uint _Newcapacity) {
-        var _NewBegin = DoubleVectorAllocate((std.ku*)o, _Newcapacity);
+    internal static unsafe void DoubleVectorAllocateStorage(std.DoubleVector* o, uint _Newcapacity) {
+        var _NewBegin = DoubleVectorAllocate((std.DoubleVectorAllocator*)o, _Newcapacity);
         *(double**)o = _NewBegin;
         *(double**)((byte*)o + 4) = _NewBegin;
         // o->_Myend = o->_Myfirst + _Newcapacity;
@@ -525,54 +525,54 @@ internal partial class Module1 {
     }
 
     internal static unsafe double RelativeFrequencyLinePlotDispGetClassMinVal(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.ClassMinVal;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetClassMinVal(CRelativeFrequencyLinePlotDispProxy* o, double classMinVal) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.ClassMinVal = classMinVal;
     }
 
     internal static unsafe double RelativeFrequencyLinePlotDispGetClassMaxVal(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.ClassMaxVal;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetClassMaxVal(CRelativeFrequencyLinePlotDispProxy* o, double classMaxVal) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.ClassMaxVal = classMaxVal;
     }
 
     internal static unsafe double RelativeFrequencyLinePlotDispGetClassRange(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.ClassRange;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetClassRange(CRelativeFrequencyLinePlotDispProxy* o, double classRange) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.ClassRange = classRange;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgDiscrete(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.FlgDiscrete;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgDiscrete(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.FlgDiscrete = flgDiscrete;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgCumulative(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.FlgCumulative;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgCumulative(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgCumulative) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.FlgCumulative = flgCumulative;
     }
 
@@ -581,90 +581,90 @@ internal partial class Module1 {
     /// count, which the caller should check against its buffer size.
     /// </summary>
     internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotColor(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return CopyShortArrayToBuffer(linePlotColor, buffLength, m.LinePlotColor);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotColor(CRelativeFrequencyLinePlotDispProxy* o, short* linePlotColor, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         // Replaces the color list with a new array built from length native values.
         m.LinePlotColor = CalcValuePtr(linePlotColor, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotStyle(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return CopyIntArrayToBuffer(linePlotStyle, buffLength, m.LinePlotStyle);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotStyle(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotStyle, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.LinePlotStyle = CalcValuePtr(linePlotStyle, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetLinePlotMark(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return CopyIntArrayToBuffer(linePlotMark, buffLength, m.LinePlotMark);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetLinePlotMark(CRelativeFrequencyLinePlotDispProxy* o, int* linePlotMark, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.LinePlotMark = CalcValuePtr(linePlotMark, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetFlgLinePlotDisplay(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int buffLength) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return CopyBoolArrayToBuffer(flgLinePlotDisplay, buffLength, m.FlgLinePlotDisplay);
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgLinePlotDisplay(CRelativeFrequencyLinePlotDispProxy* o, int* flgLinePlotDisplay, int length) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.FlgLinePlotDisplay = ToBoolArray(flgLinePlotDisplay, length);
     }
 
     internal static unsafe int RelativeFrequencyLinePlotDispGetGridLineStyle(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.GridLineStyle;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetGridLineStyle(CRelativeFrequencyLinePlotDispProxy* o, int gridLineStyle) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.GridLineStyle = gridLineStyle;
     }
 
     internal static unsafe short RelativeFrequencyLinePlotDispGetGridLineColor(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.GridLineColor;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetGridLineColor(CRelativeFrequencyLinePlotDispProxy* o, short gridLineColor) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.GridLineColor = gridLineColor;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgGridFrequencyDisplay(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.FlgGridFrequencyDisplay;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgGridFrequencyDisplay(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridFrequencyDisplay) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.FlgGridFrequencyDisplay = flgGridFrequencyDisplay;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool RelativeFrequencyLinePlotDispGetFlgGridClassDisplay(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.FlgGridClassDisplay;
     }
 
     internal static unsafe void RelativeFrequencyLinePlotDispSetFlgGridClassDisplay(CRelativeFrequencyLinePlotDispProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         m.FlgGridClassDisplay = flgGridClassDisplay;
     }
 
     internal static unsafe short RelativeFrequencyLinePlotDispGetAxisColor(CRelativeFrequencyLinePlotDispProxy* o) {
-        var m = (RelativeFrequencyLinePlotDisp)GetObject((p*)((byte*)o + ManagedObjectOffset));
+        var m = (RelativeFrequencyLinePlotDisp)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset));
         return m.AxisColor;
     }
 }

@@ -30,24 +30,24 @@ internal unsafe partial class Module1
         // start; GetObject turns that slot back into the object, and the cast throws
         // InvalidCastException if the slot holds another type. All TargetOf overloads share this
         // layout, so changing the offset affects every proxy kind at once.
-        return (RelativeFrequencyLinePlotDisp)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (RelativeFrequencyLinePlotDisp)GetObject( (GcRoot*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     private static RelativeFrequencyLinePlotMain TargetOf( CRelativeFrequencyLinePlotMainProxy* proxy )
     {
-        return (RelativeFrequencyLinePlotMain)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (RelativeFrequencyLinePlotMain)GetObject( (GcRoot*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     private static EventHandler<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>> TargetOf( CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* proxy )
     {
         // The handler comes back as the same delegate instance each time for a given proxy, which
         // is what lets RemoveCheckCommand detach exactly what AddCheckCommand attached.
-        return (EventHandler<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>>)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (EventHandler<CheckCommandEventArgs<RelativeFrequencyLinePlotObjectData>>)GetObject( (GcRoot*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     private static ScatterPlotDisp TargetOf( CScatterPlotDispProxy* proxy )
     {
-        return (ScatterPlotDisp)GetObject( (p*)((byte*)proxy + ManagedObjectOffset) );
+        return (ScatterPlotDisp)GetObject( (GcRoot*)((byte*)proxy + ManagedObjectOffset) );
     }
 
     // 相対頻度折れ線グラフ表示設定
@@ -211,12 +211,12 @@ internal unsafe partial class Module1
         TargetOf( o ).ClassAxisScaleValInterval = classAxisScaleValInterval;
     }
 
-    internal static void SetClassAxisUnit( CRelativeFrequencyLinePlotDispProxy* o, ATL.k* classAxisUnit )
+    internal static void SetClassAxisUnit( CRelativeFrequencyLinePlotDispProxy* o, ATL.CStringT* classAxisUnit )
     {
         // Builds the managed string from the native string's buffer and its length, passing the
         // length explicitly rather than scanning for a terminator, so embedded characters up to
         // that count are kept.
-        String result = AnsiToString( CStringGetString( (ATL.ah*)classAxisUnit ), (UInt32)CStringGetLength( (ATL.ah*)classAxisUnit ) );
+        String result = AnsiToString( CStringGetString( (ATL.CSimpleStringT*)classAxisUnit ), (UInt32)CStringGetLength( (ATL.CSimpleStringT*)classAxisUnit ) );
         // An empty native string becomes an empty managed string rather than null.
         TargetOf( o ).ClassAxisUnit = result;
     }
@@ -364,7 +364,7 @@ internal unsafe partial class Module1
 
     // ネイティブオブジェクトの破棄
 
-    internal static void Destroy( std.ky* o )
+    internal static void Destroy( std.RelativeFrequencyLinePlotMainPropertyPtr1* o )
     {
         // Reads the 32-bit buffer pointer stored at NativeBufferOffset in the native string
         // object. A zero value means no buffer was allocated, so nothing is freed and a second
@@ -383,7 +383,7 @@ internal unsafe partial class Module1
     /// Same release rule as the overload above: read the buffer pointer at NativeBufferOffset and
     /// free it only when it is nonzero.
     /// </summary>
-    internal static void Destroy( std.kx* o )
+    internal static void Destroy( std.RelativeFrequencyLinePlotMainPropertyPtr2* o )
     {
         uint nativeMem = (uint)(*(int*)((byte*)o + NativeBufferOffset));
         if( nativeMem != 0 )
@@ -396,11 +396,11 @@ internal unsafe partial class Module1
     /// These native objects hold no buffer that this bridge frees, so destroying them does nothing
     /// on the managed side.
     /// </summary>
-    internal static void Destroy( std.kz* o )
+    internal static void Destroy( std.RelativeFrequencyLinePlotMainTrivial1* o )
     {
     }
 
-    internal static void Destroy( std.lb* o )
+    internal static void Destroy( std.RelativeFrequencyLinePlotMainTrivial2* o )
     {
     }
 

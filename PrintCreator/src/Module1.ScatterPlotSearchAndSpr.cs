@@ -4,7 +4,6 @@ using Statistics = Dorlania.CYTETEC.PrintCreator.Statistics;
 using Search = Dorlania.CYTETEC.PrintCreator.Search;
 using SprUploader = Dorlania.CYTETEC.PrintCreator.SprUploader;
 using SprOperator = Dorlania.CYTETEC.Common.SprOperator;
-using GcRoot = p;
 
 internal partial class Module1
 {
@@ -90,7 +89,7 @@ internal partial class Module1
     internal static unsafe void VerticalAxisUnit(Statistics.CScatterPlotDispProxy* o, ATL.CString* verticalAxisUnit)
     {
         // ネイティブ→マネージ
-        string __verticalAxisUnit = AnsiToString(CStringGetString((ATL.ah*)verticalAxisUnit), (uint)CStringGetLength((ATL.ah*)verticalAxisUnit));
+        string __verticalAxisUnit = AnsiToString(CStringGetString((ATL.CSimpleStringT*)verticalAxisUnit), (uint)CStringGetLength((ATL.CSimpleStringT*)verticalAxisUnit));
         ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).VerticalAxisUnit = __verticalAxisUnit;
     }
 
@@ -172,7 +171,7 @@ internal partial class Module1
     internal static unsafe void HorizontalAxisUnit(Statistics.CScatterPlotDispProxy* o, ATL.CString* horizontalAxisUnit)
     {
         // ネイティブ→マネージ
-        string __horizontalAxisUnit = AnsiToString(CStringGetString((ATL.ah*)horizontalAxisUnit), (uint)CStringGetLength((ATL.ah*)horizontalAxisUnit));
+        string __horizontalAxisUnit = AnsiToString(CStringGetString((ATL.CSimpleStringT*)horizontalAxisUnit), (uint)CStringGetLength((ATL.CSimpleStringT*)horizontalAxisUnit));
         ((Statistics.ScatterPlotDisp)GetObject((GcRoot*)((nint)o + 4))).HorizontalAxisUnit = __horizontalAxisUnit;
     }
 
@@ -309,7 +308,7 @@ internal partial class Module1
     internal static unsafe void FileName(SprUploader.CSprFileInfoProxy* o, ATL.CString* fileName)
     {
         // ネイティブ→マネージ
-        string __fileName = AnsiToString(CStringGetString((ATL.ah*)fileName), (uint)CStringGetLength((ATL.ah*)fileName));
+        string __fileName = AnsiToString(CStringGetString((ATL.CSimpleStringT*)fileName), (uint)CStringGetLength((ATL.CSimpleStringT*)fileName));
         ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).FileName = __fileName;
     }
 
@@ -317,7 +316,7 @@ internal partial class Module1
     internal static unsafe void FolderName(SprUploader.CSprFileInfoProxy* o, ATL.CString* folderName)
     {
         // ネイティブ→マネージ
-        string __folderName = AnsiToString(CStringGetString((ATL.ah*)folderName), (uint)CStringGetLength((ATL.ah*)folderName));
+        string __folderName = AnsiToString(CStringGetString((ATL.CSimpleStringT*)folderName), (uint)CStringGetLength((ATL.CSimpleStringT*)folderName));
         ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).FolderName = __folderName;
     }
 
@@ -325,7 +324,7 @@ internal partial class Module1
     internal static unsafe void TempFileName(SprUploader.CSprFileInfoProxy* o, ATL.CString* tempFileName)
     {
         // ネイティブ→マネージ
-        string __tempFileName = AnsiToString(CStringGetString((ATL.ah*)tempFileName), (uint)CStringGetLength((ATL.ah*)tempFileName));
+        string __tempFileName = AnsiToString(CStringGetString((ATL.CSimpleStringT*)tempFileName), (uint)CStringGetLength((ATL.CSimpleStringT*)tempFileName));
         ((SprUploader.SprFileInfo)GetObject((GcRoot*)((nint)o + 4))).TempFileName = __tempFileName;
     }
 
@@ -456,7 +455,7 @@ internal partial class Module1
     internal static unsafe void CmdName(Statistics.CStatisticsCommonObjectDataProxy* o, ATL.CString* cmdName)
     {
         // ネイティブ→マネージ
-        string __cmdName = AnsiToString(CStringGetString((ATL.ah*)cmdName), (uint)CStringGetLength((ATL.ah*)cmdName));
+        string __cmdName = AnsiToString(CStringGetString((ATL.CSimpleStringT*)cmdName), (uint)CStringGetLength((ATL.CSimpleStringT*)cmdName));
         ((Statistics.StatisticsCommonObjectData)GetObject((GcRoot*)((nint)o + 4))).CmdName = __cmdName;
     }
 

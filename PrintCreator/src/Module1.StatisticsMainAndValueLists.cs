@@ -13,23 +13,23 @@ internal partial class Module1
     /// spare room it builds the element at the last position and returns that slot. Otherwise SharedPtrVectorEmplaceReallocate
     /// handles the full-list case.
     /// </summary>
-    internal static unsafe std.lt* FontSizePairPtrVectorEmplaceBack(std.ls* o, std.lt* r)
+    internal static unsafe std.FontSizePairSharedPtr* FontSizePairPtrVectorEmplaceBack(std.FontSizePairPtrVector* o, std.FontSizePairSharedPtr* r)
     {
-        std.ls* last;
-        std.lt** lastSlot;
+        std.FontSizePairPtrVector* last;
+        std.FontSizePairSharedPtr** lastSlot;
         int position;
         uint end;
-        last = (std.ls*)((nint)o + 4);
+        last = (std.FontSizePairPtrVector*)((nint)o + 4);
         end = (uint)(*(int*)last);
         // Last equal to end means no spare slot, so the in-place path is skipped.
         if ((int)end != *(int*)((nint)o + 8))
         {
-            lastSlot = (std.lt**)last;
-            SharedPtrCopyConstruct((std.lt*)*(int*)lastSlot, r);
+            lastSlot = (std.FontSizePairSharedPtr**)last;
+            SharedPtrCopyConstruct((std.FontSizePairSharedPtr*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
-            return (std.lt*)result;
+            return (std.FontSizePairSharedPtr*)result;
         }
         return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
@@ -38,10 +38,10 @@ internal partial class Module1
     /// Frees the list held through the pointer at offset 12, first its elements via SharedPtrVectorTidy, then the
     /// 12-byte header. A null pointer does nothing.
     /// </summary>
-    internal static unsafe void DestroyFontSizePairPtrVectorHolder(std.ly* o)
+    internal static unsafe void DestroyFontSizePairPtrVectorHolder(std.FontSizePairPtrVectorHolder* o)
     {
-        std.ls* vector;
-        vector = (std.ls*)*(int*)((nint)o + 12);
+        std.FontSizePairPtrVector* vector;
+        vector = (std.FontSizePairPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -53,10 +53,10 @@ internal partial class Module1
     /// <summary>
     /// Same cleanup as DestroyFontSizePairPtrVectorHolder, but the list pointer sits at offset 0 of o.
     /// </summary>
-    internal static unsafe void DestroyFontSizePairPtrVectorPointer(std.lz* o)
+    internal static unsafe void DestroyFontSizePairPtrVectorPointer(std.FontSizePairPtrVectorPointer* o)
     {
-        std.ls* vector;
-        vector = (std.ls*)*(int*)o;
+        std.FontSizePairPtrVector* vector;
+        vector = (std.FontSizePairPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -64,15 +64,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.lw* o)
+    internal static unsafe void DestroyTrivial(std.FontSizePairPtrVectorTrivial* o)
     {
     }
 
-    internal static unsafe void DestroyTrivial(std.ly* o)
+    internal static unsafe void DestroyTrivial(std.FontSizePairPtrVectorHolder* o)
     {
     }
 
-    internal static unsafe uint FontSizePairPtrVectorCalculateGrowth(std.ls* o, uint _Newsize)
+    internal static unsafe uint FontSizePairPtrVectorCalculateGrowth(std.FontSizePairPtrVector* o, uint _Newsize)
     {
         // Capacity is counted in 8-byte elements, measured from the first word (begin) to the
         // third word (end of storage).
@@ -91,7 +91,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint FontSizePairPtrVectorMaxSize(std.ls* o)
+    internal static unsafe uint FontSizePairPtrVectorMaxSize(std.FontSizePairPtrVector* o)
     {
         // Element limit for 8-byte elements: 536870911 * 8 = 4294967288 bytes, which still fits in
         // a 32-bit unsigned size.
@@ -102,10 +102,10 @@ internal partial class Module1
     /// Moves the two words of r into the slot at the list's last position. The caller must already
     /// have checked there is room, because nothing here compares against the end of storage.
     /// </summary>
-    internal static unsafe void FontSizePairPtrVectorMoveToEnd(std.mb* o, std.lt* r)
+    internal static unsafe void FontSizePairPtrVectorMoveToEnd(std.FontSizePairPtrVectorCursor* o, std.FontSizePairSharedPtr* r)
     {
-        std.lt* slot;
-        slot = (std.lt*)*(int*)((nint)o + 4);
+        std.FontSizePairSharedPtr* slot;
+        slot = (std.FontSizePairSharedPtr*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
         *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
@@ -119,13 +119,13 @@ internal partial class Module1
     /// Walks every 8-byte element from begin to last and passes each nonzero second word to SharedPtrDecrementReference.
     /// The storage block itself is left alone.
     /// </summary>
-    internal static unsafe void FontSizePairPtrVectorDestroyRange(std.mb* o)
+    internal static unsafe void FontSizePairPtrVectorDestroyRange(std.FontSizePairPtrVectorCursor* o)
     {
-        std.lt* current;
+        std.FontSizePairSharedPtr* current;
         uint counter;
-        std.lt* end;
-        end = (std.lt*)*(int*)((nint)o + 4);
-        current = (std.lt*)*(int*)o;
+        std.FontSizePairSharedPtr* end;
+        end = (std.FontSizePairSharedPtr*)*(int*)((nint)o + 4);
+        current = (std.FontSizePairSharedPtr*)*(int*)o;
         // An empty range, where begin equals last, skips the loop entirely.
         if ((nint)current != (nint)end)
         {
@@ -135,12 +135,12 @@ internal partial class Module1
                 // Zero second words are skipped, so empty or moved-from elements are not passed to
                 // SharedPtrDecrementReference.
                 if (counter != 0) SharedPtrDecrementReference(counter);
-                current = (std.lt*)((nint)current + 8);
+                current = (std.FontSizePairSharedPtr*)((nint)current + 8);
             } while ((nint)current != (nint)end);
         }
     }
 
-    internal static unsafe std.lt* FontSizePairPtrVectorAllocate(std.ma* o, uint _Count)
+    internal static unsafe std.FontSizePairSharedPtr* FontSizePairPtrVectorAllocate(std.FontSizePairPtrVectorAllocator* o, uint _Count)
     {
         // Counts above the 8-byte element limit go to ThrowVectorTooLong before the shift below, so _Count << 3
         // cannot overflow 32 bits.
@@ -150,7 +150,7 @@ internal partial class Module1
         // A zero count returns null without allocating. Requests of 4096 bytes or more go through
         // AllocateAligned and smaller ones through @new, so the matching free must use the same split.
         if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
-        return (std.lt*)p;
+        return (std.FontSizePairSharedPtr*)p;
     }
 
     /// <summary>
@@ -159,8 +159,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StatisticsMainBaseAddCalcValue(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
-        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + ManagedObjectOffset)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue += handler;
+        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((GcRoot*)((nint)calcValueEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalcValue += handler;
     }
 
     /// <summary>
@@ -169,45 +169,45 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StatisticsMainBaseRemoveCalcValue(CStatisticsMainBaseProxy* o, CCalcValueEventHandlerProxy* calcValueEventHandler)
     {
-        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((p*)((nint)calcValueEventHandler + ManagedObjectOffset)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue -= handler;
+        System.EventHandler<CalcValueEventArgs> handler = ((System.EventHandler<CalcValueEventArgs>)GetObject((GcRoot*)((nint)calcValueEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalcValue -= handler;
     }
 
     internal static unsafe void StatisticsMainBaseAddCalcValue2Cols(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
-        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + ManagedObjectOffset)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue2Cols += handler;
+        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((GcRoot*)((nint)calcValue2ColsEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalcValue2Cols += handler;
     }
 
     internal static unsafe void StatisticsMainBaseRemoveCalcValue2Cols(CStatisticsMainBaseProxy* o, CCalcValue2ColsEventHandlerProxy* calcValue2ColsEventHandler)
     {
-        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((p*)((nint)calcValue2ColsEventHandler + ManagedObjectOffset)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).CalcValue2Cols -= handler;
+        System.EventHandler<CalcValue2ColsEventArgs> handler = ((System.EventHandler<CalcValue2ColsEventArgs>)GetObject((GcRoot*)((nint)calcValue2ColsEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CalcValue2Cols -= handler;
     }
 
     internal static unsafe void StatisticsMainBaseAddLoadExistingData(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
-        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + ManagedObjectOffset)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).LoadExistingData += handler;
+        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((GcRoot*)((nint)loadExistingDataEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).LoadExistingData += handler;
     }
 
     internal static unsafe void StatisticsMainBaseRemoveLoadExistingData(CStatisticsMainBaseProxy* o, CLoadExistingDataEventHandlerProxy* loadExistingDataEventHandler)
     {
-        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((p*)((nint)loadExistingDataEventHandler + ManagedObjectOffset)));
-        ((StatisticsMainBase)GetObject((p*)((nint)o + ManagedObjectOffset))).LoadExistingData -= handler;
+        System.EventHandler<LoadExistingDataEventArgs> handler = ((System.EventHandler<LoadExistingDataEventArgs>)GetObject((GcRoot*)((nint)loadExistingDataEventHandler + ManagedObjectOffset)));
+        ((StatisticsMainBase)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).LoadExistingData -= handler;
     }
 
     /// <summary>
     /// Passes the second word to SharedPtrDecrementReference only when it is nonzero, so an empty holder is a no-op.
     /// </summary>
-    internal static unsafe void DestroySharedPtr(std.mc* o)
+    internal static unsafe void DestroySharedPtr(std.StatisticsMainBasePropertyPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void DestroyTrivial(std.md* o)
+    internal static unsafe void DestroyTrivial(std.StatisticsMainBaseTrivial* o)
     {
     }
 
@@ -232,7 +232,7 @@ internal partial class Module1
         System.IntPtr owner;
         owner = new System.IntPtr((void*)hwndOwner);
         System.Nullable<bool> result;
-        result = ((StatisticsMain)GetObject((p*)((nint)o + ManagedObjectOffset))).ShowMainDialog(owner);
+        result = ((StatisticsMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ShowMainDialog(owner);
         // A null result, where the dialog closed without a decision, falls through to 2 together
         // with false.
         if (result.HasValue && result.Value == expected) return 1;
@@ -241,7 +241,7 @@ internal partial class Module1
 
     internal static unsafe int StatisticsMainGetType(CStatisticsMainProxy* o)
     {
-        return ((StatisticsMain)GetObject((p*)((nint)o + ManagedObjectOffset))).Type;
+        return ((StatisticsMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Type;
     }
 
     /// <summary>
@@ -249,7 +249,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int StatisticsObjectBaseDataGetFlgAutoValidate(CStatisticsObjectBaseDataProxy* o)
     {
-        return (((StatisticsObjectBaseData)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgAutoValidate) ? 1 : 0;
+        return (((StatisticsObjectBaseData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgAutoValidate) ? 1 : 0;
     }
 
     internal static unsafe void StatisticsObjectBaseDataSetFlgAutoValidate(CStatisticsObjectBaseDataProxy* o, int flgAutoValidate)
@@ -258,24 +258,24 @@ internal partial class Module1
         // Any nonzero native value counts as true, for example 5 becomes 1.
         if (flgAutoValidate == 0) flag = (byte)0; else flag = (byte)1;
         byte value = flag;
-        ((StatisticsObjectBaseData)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgAutoValidate = value != 0;
+        ((StatisticsObjectBaseData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgAutoValidate = value != 0;
     }
 
-    internal static unsafe void DestroySharedPtr(std.mg* o)
+    internal static unsafe void DestroySharedPtr(std.StatisticsObjectBaseDataPropertyPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void DestroySharedPtr(std.mf* o)
+    internal static unsafe void DestroySharedPtr(std.StatsDataPtrVectorSharedPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void DestroySharedPtr(std.mi* o)
+    internal static unsafe void DestroySharedPtr(std.StatsDataSharedPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
@@ -283,37 +283,37 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type mh. It builds in place with SharedPtrCopyConstruct when there is room and
+    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type StatsDataPtrVector. It builds in place with SharedPtrCopyConstruct when there is room and
     /// hands off to SharedPtrVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe std.mi* StatsDataPtrVectorEmplaceBack(std.mh* o, std.mi* r)
+    internal static unsafe std.StatsDataSharedPtr* StatsDataPtrVectorEmplaceBack(std.StatsDataPtrVector* o, std.StatsDataSharedPtr* r)
     {
-        std.mh* last;
-        std.mi** lastSlot;
+        std.StatsDataPtrVector* last;
+        std.StatsDataSharedPtr** lastSlot;
         int position;
         uint end;
-        last = (std.mh*)((nint)o + 4);
+        last = (std.StatsDataPtrVector*)((nint)o + 4);
         end = (uint)(*(int*)last);
         if ((int)end != *(int*)((nint)o + 8))
         {
-            lastSlot = (std.mi**)last;
-            SharedPtrCopyConstruct((std.mi*)*(int*)lastSlot, r);
+            lastSlot = (std.StatsDataSharedPtr**)last;
+            SharedPtrCopyConstruct((std.StatsDataSharedPtr*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
-            return (std.mi*)result;
+            return (std.StatsDataSharedPtr*)result;
         }
         return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
 
     /// <summary>
-    /// Frees the mh list at offset 12 through SharedPtrVectorTidy, then its 12-byte header. A null pointer does
+    /// Frees the StatsDataPtrVector list at offset 12 through SharedPtrVectorTidy, then its 12-byte header. A null pointer does
     /// nothing.
     /// </summary>
-    internal static unsafe void DestroyStatsDataPtrVectorHolder(std.mp* o)
+    internal static unsafe void DestroyStatsDataPtrVectorHolder(std.StatsDataPtrVectorHolder* o)
     {
-        std.mh* vector;
-        vector = (std.mh*)*(int*)((nint)o + 12);
+        std.StatsDataPtrVector* vector;
+        vector = (std.StatsDataPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -321,10 +321,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyStatsDataPtrVectorPointer(std.mq* o)
+    internal static unsafe void DestroyStatsDataPtrVectorPointer(std.StatsDataPtrVectorPointer* o)
     {
-        std.mh* vector;
-        vector = (std.mh*)*(int*)o;
+        std.StatsDataPtrVector* vector;
+        vector = (std.StatsDataPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -332,15 +332,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.ml* o)
+    internal static unsafe void DestroyTrivial(std.StatsDataPtrVectorTrivial1* o)
     {
     }
 
-    internal static unsafe void DestroyTrivial(std.mn* o)
+    internal static unsafe void DestroyTrivial(std.StatsDataPtrVectorTrivial2* o)
     {
     }
 
-    internal static unsafe void DestroyTrivial(std.mp* o)
+    internal static unsafe void DestroyTrivial(std.StatsDataPtrVectorHolder* o)
     {
     }
 
@@ -348,7 +348,7 @@ internal partial class Module1
     /// Same growth rule as FontSizePairPtrVectorCalculateGrowth: capacity plus half of it, clamped to the maximum, but at least
     /// _Newsize.
     /// </summary>
-    internal static unsafe uint StatsDataPtrVectorCalculateGrowth(std.mh* o, uint _Newsize)
+    internal static unsafe uint StatsDataPtrVectorCalculateGrowth(std.StatsDataPtrVector* o, uint _Newsize)
     {
         uint capacity = (uint)((*(int*)((nint)o + 8) - *(int*)o) >> 3);
         uint grown, half;
@@ -361,7 +361,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint StatsDataPtrVectorMaxSize(std.mh* o)
+    internal static unsafe uint StatsDataPtrVectorMaxSize(std.StatsDataPtrVector* o)
     {
         return 536870911;
     }
@@ -369,10 +369,10 @@ internal partial class Module1
     /// <summary>
     /// Moves r into the last slot and zeroes r. The caller guarantees there is room.
     /// </summary>
-    internal static unsafe void StatsDataPtrVectorMoveToEnd(std.ms* o, std.mi* r)
+    internal static unsafe void StatsDataPtrVectorMoveToEnd(std.StatsDataPtrVectorCursor* o, std.StatsDataSharedPtr* r)
     {
-        std.mi* slot;
-        slot = (std.mi*)*(int*)((nint)o + 4);
+        std.StatsDataSharedPtr* slot;
+        slot = (std.StatsDataSharedPtr*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
         *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
@@ -385,20 +385,20 @@ internal partial class Module1
     /// <summary>
     /// Passes each nonzero second word to SharedPtrDecrementReference. The storage block is kept.
     /// </summary>
-    internal static unsafe void StatsDataPtrVectorDestroyRange(std.ms* o)
+    internal static unsafe void StatsDataPtrVectorDestroyRange(std.StatsDataPtrVectorCursor* o)
     {
-        std.mi* current;
+        std.StatsDataSharedPtr* current;
         uint counter;
-        std.mi* end;
-        end = (std.mi*)*(int*)((nint)o + 4);
-        current = (std.mi*)*(int*)o;
+        std.StatsDataSharedPtr* end;
+        end = (std.StatsDataSharedPtr*)*(int*)((nint)o + 4);
+        current = (std.StatsDataSharedPtr*)*(int*)o;
         if ((nint)current != (nint)end)
         {
             do
             {
                 counter = (uint)(*(int*)((nint)current + 4));
                 if (counter != 0) SharedPtrDecrementReference(counter);
-                current = (std.mi*)((nint)current + 8);
+                current = (std.StatsDataSharedPtr*)((nint)current + 8);
             } while ((nint)current != (nint)end);
         }
     }
@@ -406,34 +406,34 @@ internal partial class Module1
     /// <summary>
     /// Same allocation split and overflow check as FontSizePairPtrVectorAllocate.
     /// </summary>
-    internal static unsafe std.mi* StatsDataPtrVectorAllocate(std.mr* o, uint _Count)
+    internal static unsafe std.StatsDataSharedPtr* StatsDataPtrVectorAllocate(std.StatsDataPtrVectorAllocator* o, uint _Count)
     {
         if (_Count > 536870911) ThrowVectorTooLong();
         uint n = _Count << 3;
         void* p;
         if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
-        return (std.mi*)p;
+        return (std.StatsDataSharedPtr*)p;
     }
 
     /// <summary>
     /// Builds a managed string from the native string's buffer and length, passing both, then
     /// stores it.
     /// </summary>
-    internal static unsafe void StatsDataSetStatsDataName(CStatsDataProxy* o, ATL.k* statsDataName)
+    internal static unsafe void StatsDataSetStatsDataName(CStatsDataProxy* o, ATL.CStringT* statsDataName)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)statsDataName), (uint)CStringGetLength((ATL.ah*)statsDataName));
-        ((StatsData)GetObject((p*)((nint)o + ManagedObjectOffset))).StatsDataName = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)statsDataName), (uint)CStringGetLength((ATL.CSimpleStringT*)statsDataName));
+        ((StatsData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).StatsDataName = value;
     }
 
-    internal static unsafe void DestroySharedPtr(std.mu* o)
+    internal static unsafe void DestroySharedPtr(std.StatsDataPropertyPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void DestroySharedPtr(std.mt* o)
+    internal static unsafe void DestroySharedPtr(std.VariateDatasPtrVectorSharedPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
@@ -441,36 +441,36 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type mv, using SharedPtrCopyConstruct in place or SharedPtrVectorEmplaceReallocate when the list is full.
+    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type VariateDatasPtrVector, using SharedPtrCopyConstruct in place or SharedPtrVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe std.hf* VariateDatasPtrVectorEmplaceBack(std.mv* o, std.hf* r)
+    internal static unsafe std.VariateDatasSharedPtr* VariateDatasPtrVectorEmplaceBack(std.VariateDatasPtrVector* o, std.VariateDatasSharedPtr* r)
     {
-        std.mv* last;
-        std.hf** lastSlot;
+        std.VariateDatasPtrVector* last;
+        std.VariateDatasSharedPtr** lastSlot;
         int position;
         uint end;
-        last = (std.mv*)((nint)o + 4);
+        last = (std.VariateDatasPtrVector*)((nint)o + 4);
         end = (uint)(*(int*)last);
         if ((int)end != *(int*)((nint)o + 8))
         {
-            lastSlot = (std.hf**)last;
-            SharedPtrCopyConstruct((std.hf*)*(int*)lastSlot, r);
+            lastSlot = (std.VariateDatasSharedPtr**)last;
+            SharedPtrCopyConstruct((std.VariateDatasSharedPtr*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
-            return (std.hf*)result;
+            return (std.VariateDatasSharedPtr*)result;
         }
         return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
 
     /// <summary>
-    /// Frees the mv list at offset 12 through SharedPtrVectorTidy, then the 12-byte header. A null pointer does
+    /// Frees the VariateDatasPtrVector list at offset 12 through SharedPtrVectorTidy, then the 12-byte header. A null pointer does
     /// nothing.
     /// </summary>
-    internal static unsafe void DestroyVariateDatasPtrVectorHolder(std.my* o)
+    internal static unsafe void DestroyVariateDatasPtrVectorHolder(std.VariateDatasPtrVectorHolder* o)
     {
-        std.mv* vector;
-        vector = (std.mv*)*(int*)((nint)o + 12);
+        std.VariateDatasPtrVector* vector;
+        vector = (std.VariateDatasPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -478,10 +478,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyVariateDatasPtrVectorPointer(std.mz* o)
+    internal static unsafe void DestroyVariateDatasPtrVectorPointer(std.VariateDatasPtrVectorPointer* o)
     {
-        std.mv* vector;
-        vector = (std.mv*)*(int*)o;
+        std.VariateDatasPtrVector* vector;
+        vector = (std.VariateDatasPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -489,18 +489,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.my* o)
+    internal static unsafe void DestroyTrivial(std.VariateDatasPtrVectorHolder* o)
     {
     }
 
-    internal static unsafe void DestroyTrivial(std.na* o)
+    internal static unsafe void DestroyTrivial(std.VariateDatasPtrVectorTrivial* o)
     {
     }
 
     /// <summary>
-    /// Same growth rule as FontSizePairPtrVectorCalculateGrowth for the list type mv.
+    /// Same growth rule as FontSizePairPtrVectorCalculateGrowth for the list type VariateDatasPtrVector.
     /// </summary>
-    internal static unsafe uint VariateDatasPtrVectorCalculateGrowth(std.mv* o, uint _Newsize)
+    internal static unsafe uint VariateDatasPtrVectorCalculateGrowth(std.VariateDatasPtrVector* o, uint _Newsize)
     {
         uint capacity = (uint)((*(int*)((nint)o + 8) - *(int*)o) >> 3);
         uint grown, half;
@@ -513,7 +513,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint VariateDatasPtrVectorMaxSize(std.mv* o)
+    internal static unsafe uint VariateDatasPtrVectorMaxSize(std.VariateDatasPtrVector* o)
     {
         return 536870911;
     }
@@ -521,10 +521,10 @@ internal partial class Module1
     /// <summary>
     /// Moves r into the last slot, zeroes r, then advances last by 8. There is no room check here.
     /// </summary>
-    internal static unsafe void VariateDatasPtrVectorMoveToEnd(std.nd* o, std.hf* r)
+    internal static unsafe void VariateDatasPtrVectorMoveToEnd(std.VariateDatasPtrVectorCursor* o, std.VariateDatasSharedPtr* r)
     {
-        std.hf* slot;
-        slot = (std.hf*)*(int*)((nint)o + 4);
+        std.VariateDatasSharedPtr* slot;
+        slot = (std.VariateDatasSharedPtr*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
         *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
@@ -537,20 +537,20 @@ internal partial class Module1
     /// <summary>
     /// Passes each nonzero second word to SharedPtrDecrementReference.
     /// </summary>
-    internal static unsafe void VariateDatasPtrVectorDestroyRange(std.nd* o)
+    internal static unsafe void VariateDatasPtrVectorDestroyRange(std.VariateDatasPtrVectorCursor* o)
     {
-        std.hf* current;
+        std.VariateDatasSharedPtr* current;
         uint counter;
-        std.hf* end;
-        end = (std.hf*)*(int*)((nint)o + 4);
-        current = (std.hf*)*(int*)o;
+        std.VariateDatasSharedPtr* end;
+        end = (std.VariateDatasSharedPtr*)*(int*)((nint)o + 4);
+        current = (std.VariateDatasSharedPtr*)*(int*)o;
         if ((nint)current != (nint)end)
         {
             do
             {
                 counter = (uint)(*(int*)((nint)current + 4));
                 if (counter != 0) SharedPtrDecrementReference(counter);
-                current = (std.hf*)((nint)current + 8);
+                current = (std.VariateDatasSharedPtr*)((nint)current + 8);
             } while ((nint)current != (nint)end);
         }
     }
@@ -558,33 +558,33 @@ internal partial class Module1
     /// <summary>
     /// Same allocation split and overflow check as FontSizePairPtrVectorAllocate.
     /// </summary>
-    internal static unsafe std.hf* VariateDatasPtrVectorAllocate(std.nc* o, uint _Count)
+    internal static unsafe std.VariateDatasSharedPtr* VariateDatasPtrVectorAllocate(std.VariateDatasPtrVectorAllocator* o, uint _Count)
     {
         if (_Count > 536870911) ThrowVectorTooLong();
         uint n = _Count << 3;
         void* p;
         if (n == 0) p = (void*)0; else if (n >= 4096) p = AllocateAligned(n); else p = @new(n);
-        return (std.hf*)p;
+        return (std.VariateDatasSharedPtr*)p;
     }
 
     internal static unsafe short StatsFontGetFontNumber(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontNumber;
+        return ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FontNumber;
     }
 
     internal static unsafe void StatsFontSetFontNumber(CStatsFontProxy* o, short fontNumber)
     {
-        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontNumber = fontNumber;
+        ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FontNumber = fontNumber;
     }
 
     internal static unsafe float StatsFontGetFontSize(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontSize;
+        return ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FontSize;
     }
 
     internal static unsafe void StatsFontSetFontSize(CStatsFontProxy* o, float fontSize)
     {
-        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FontSize = fontSize;
+        ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FontSize = fontSize;
     }
 
     /// <summary>
@@ -593,34 +593,34 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StatsFontGetFlgBold(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgBold;
+        return ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgBold;
     }
 
     internal static unsafe void StatsFontSetFlgBold(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgBold)
     {
-        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgBold = flgBold;
+        ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgBold = flgBold;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StatsFontGetFlgItalic(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgItalic;
+        return ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgItalic;
     }
 
     internal static unsafe void StatsFontSetFlgItalic(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgItalic)
     {
-        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgItalic = flgItalic;
+        ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgItalic = flgItalic;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StatsFontGetFlgUnderline(CStatsFontProxy* o)
     {
-        return ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgUnderline;
+        return ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgUnderline;
     }
 
     internal static unsafe void StatsFontSetFlgUnderline(CStatsFontProxy* o, [MarshalAs(UnmanagedType.U1)] bool flgUnderline)
     {
-        ((StatsFont)GetObject((p*)((nint)o + ManagedObjectOffset))).FlgUnderline = flgUnderline;
+        ((StatsFont)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).FlgUnderline = flgUnderline;
     }
 
     /// <summary>
@@ -647,7 +647,7 @@ internal partial class Module1
         System.IntPtr owner;
         owner = new System.IntPtr((void*)hwndOwner);
         System.Nullable<bool> result;
-        result = ((TemplateSelectorMain)GetObject((p*)((nint)o + ManagedObjectOffset))).ShowTemplateSelectorDialog(owner);
+        result = ((TemplateSelectorMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ShowTemplateSelectorDialog(owner);
         if (result.HasValue && result.Value == expected) return 1;
         return 2;
     }
@@ -657,176 +657,176 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int TemplateSelectorPriorDefaultTile(CTemplateSelector* o)
     {
-        return (((TemplateSelectorMain)GetObject((p*)((nint)o + ManagedObjectOffset))).PriorDefaultTile()) ? 1 : 0;
+        return (((TemplateSelectorMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).PriorDefaultTile()) ? 1 : 0;
     }
 
-    internal static unsafe void ValueList2ColsSetCovariance(CValueList2ColsProxy* o, ATL.k* covariance)
+    internal static unsafe void ValueList2ColsSetCovariance(CValueList2ColsProxy* o, ATL.CStringT* covariance)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)covariance), (uint)CStringGetLength((ATL.ah*)covariance));
-        ((ValueList2Cols)GetObject((p*)((nint)o + ManagedObjectOffset))).Covariance = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)covariance), (uint)CStringGetLength((ATL.CSimpleStringT*)covariance));
+        ((ValueList2Cols)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Covariance = value;
     }
 
-    internal static unsafe void ValueList2ColsSetCorrelationCoefficient(CValueList2ColsProxy* o, ATL.k* correlationCoefficient)
+    internal static unsafe void ValueList2ColsSetCorrelationCoefficient(CValueList2ColsProxy* o, ATL.CStringT* correlationCoefficient)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)correlationCoefficient), (uint)CStringGetLength((ATL.ah*)correlationCoefficient));
-        ((ValueList2Cols)GetObject((p*)((nint)o + ManagedObjectOffset))).CorrelationCoefficient = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)correlationCoefficient), (uint)CStringGetLength((ATL.CSimpleStringT*)correlationCoefficient));
+        ((ValueList2Cols)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CorrelationCoefficient = value;
     }
 
     /// <summary>
     /// Fills the native list from the managed Frequence through IntVectorAssignFromList. The native list is the target.
     /// </summary>
-    internal static unsafe void ValueListGetFrequence(CValueListProxy* o, std.gm* frequence)
+    internal static unsafe void ValueListGetFrequence(CValueListProxy* o, std.Int32Vector* frequence)
     {
         ValueList valueList;
-        valueList = (ValueList)GetObject((p*)((nint)o + ManagedObjectOffset));
+        valueList = (ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset));
         IntVectorAssignFromList(frequence, valueList.Frequence);
     }
 
     /// <summary>
     /// Replaces the managed Frequence with a value built from the native list by IntVectorToList.
     /// </summary>
-    internal static unsafe void ValueListSetFrequence(CValueListProxy* o, std.gm* frequence)
+    internal static unsafe void ValueListSetFrequence(CValueListProxy* o, std.Int32Vector* frequence)
     {
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Frequence = IntVectorToList(frequence);
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Frequence = IntVectorToList(frequence);
     }
 
     /// <summary>
     /// Fills the native list from the managed RelativeFrequence through DoubleVectorAssignFromList.
     /// </summary>
-    internal static unsafe void ValueListGetRelativeFrequence(CValueListProxy* o, std.ks* relativeFrequence)
+    internal static unsafe void ValueListGetRelativeFrequence(CValueListProxy* o, std.DoubleVector* relativeFrequence)
     {
         ValueList valueList;
-        valueList = (ValueList)GetObject((p*)((nint)o + ManagedObjectOffset));
+        valueList = (ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset));
         DoubleVectorAssignFromList(relativeFrequence, valueList.RelativeFrequence);
     }
 
     /// <summary>
     /// Replaces the managed RelativeFrequence with a value built from the native list by DoubleVectorToList.
     /// </summary>
-    internal static unsafe void ValueListSetRelativeFrequence(CValueListProxy* o, std.ks* relativeFrequence)
+    internal static unsafe void ValueListSetRelativeFrequence(CValueListProxy* o, std.DoubleVector* relativeFrequence)
     {
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).RelativeFrequence = DoubleVectorToList(relativeFrequence);
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).RelativeFrequence = DoubleVectorToList(relativeFrequence);
     }
 
-    internal static unsafe void ValueListSetQ1(CValueListProxy* o, ATL.k* q1)
+    internal static unsafe void ValueListSetQ1(CValueListProxy* o, ATL.CStringT* q1)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)q1), (uint)CStringGetLength((ATL.ah*)q1));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Q1 = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q1), (uint)CStringGetLength((ATL.CSimpleStringT*)q1));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Q1 = value;
     }
 
-    internal static unsafe void ValueListSetQ2(CValueListProxy* o, ATL.k* q2)
+    internal static unsafe void ValueListSetQ2(CValueListProxy* o, ATL.CStringT* q2)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)q2), (uint)CStringGetLength((ATL.ah*)q2));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Q2 = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q2), (uint)CStringGetLength((ATL.CSimpleStringT*)q2));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Q2 = value;
     }
 
-    internal static unsafe void ValueListSetQ3(CValueListProxy* o, ATL.k* q3)
+    internal static unsafe void ValueListSetQ3(CValueListProxy* o, ATL.CStringT* q3)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)q3), (uint)CStringGetLength((ATL.ah*)q3));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Q3 = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q3), (uint)CStringGetLength((ATL.CSimpleStringT*)q3));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Q3 = value;
     }
 
-    internal static unsafe void ValueListSetMeanValue(CValueListProxy* o, ATL.k* meanValue)
+    internal static unsafe void ValueListSetMeanValue(CValueListProxy* o, ATL.CStringT* meanValue)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)meanValue), (uint)CStringGetLength((ATL.ah*)meanValue));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MeanValue = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)meanValue), (uint)CStringGetLength((ATL.CSimpleStringT*)meanValue));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MeanValue = value;
     }
 
-    internal static unsafe void ValueListSetMedianValue(CValueListProxy* o, ATL.k* medianValue)
+    internal static unsafe void ValueListSetMedianValue(CValueListProxy* o, ATL.CStringT* medianValue)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)medianValue), (uint)CStringGetLength((ATL.ah*)medianValue));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MedianValue = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)medianValue), (uint)CStringGetLength((ATL.CSimpleStringT*)medianValue));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MedianValue = value;
     }
 
-    internal static unsafe void ValueListSetModeValue(CValueListProxy* o, ATL.k* modeValue)
+    internal static unsafe void ValueListSetModeValue(CValueListProxy* o, ATL.CStringT* modeValue)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)modeValue), (uint)CStringGetLength((ATL.ah*)modeValue));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).ModeValue = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)modeValue), (uint)CStringGetLength((ATL.CSimpleStringT*)modeValue));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ModeValue = value;
     }
 
-    internal static unsafe void ValueListSetMinimumValue(CValueListProxy* o, ATL.k* minimumValue)
+    internal static unsafe void ValueListSetMinimumValue(CValueListProxy* o, ATL.CStringT* minimumValue)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)minimumValue), (uint)CStringGetLength((ATL.ah*)minimumValue));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MinimumValue = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)minimumValue), (uint)CStringGetLength((ATL.CSimpleStringT*)minimumValue));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MinimumValue = value;
     }
 
-    internal static unsafe void ValueListSetMaximumValue(CValueListProxy* o, ATL.k* maximumValue)
+    internal static unsafe void ValueListSetMaximumValue(CValueListProxy* o, ATL.CStringT* maximumValue)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)maximumValue), (uint)CStringGetLength((ATL.ah*)maximumValue));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).MaximumValue = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)maximumValue), (uint)CStringGetLength((ATL.CSimpleStringT*)maximumValue));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MaximumValue = value;
     }
 
-    internal static unsafe void ValueListSetInterquartileRange(CValueListProxy* o, ATL.k* interquartileRange)
+    internal static unsafe void ValueListSetInterquartileRange(CValueListProxy* o, ATL.CStringT* interquartileRange)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)interquartileRange), (uint)CStringGetLength((ATL.ah*)interquartileRange));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).InterquartileRange = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)interquartileRange), (uint)CStringGetLength((ATL.CSimpleStringT*)interquartileRange));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).InterquartileRange = value;
     }
 
-    internal static unsafe void ValueListSetInterquartileDistance(CValueListProxy* o, ATL.k* interquartileDistance)
+    internal static unsafe void ValueListSetInterquartileDistance(CValueListProxy* o, ATL.CStringT* interquartileDistance)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)interquartileDistance), (uint)CStringGetLength((ATL.ah*)interquartileDistance));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).InterquartileDistance = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)interquartileDistance), (uint)CStringGetLength((ATL.CSimpleStringT*)interquartileDistance));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).InterquartileDistance = value;
     }
 
-    internal static unsafe void ValueListSetSummation(CValueListProxy* o, ATL.k* summation)
+    internal static unsafe void ValueListSetSummation(CValueListProxy* o, ATL.CStringT* summation)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)summation), (uint)CStringGetLength((ATL.ah*)summation));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Summation = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)summation), (uint)CStringGetLength((ATL.CSimpleStringT*)summation));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Summation = value;
     }
 
-    internal static unsafe void ValueListSetRange(CValueListProxy* o, ATL.k* range)
+    internal static unsafe void ValueListSetRange(CValueListProxy* o, ATL.CStringT* range)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)range), (uint)CStringGetLength((ATL.ah*)range));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Range = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)range), (uint)CStringGetLength((ATL.CSimpleStringT*)range));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Range = value;
     }
 
-    internal static unsafe void ValueListSetOutliers(CValueListProxy* o, ATL.k* outliers)
+    internal static unsafe void ValueListSetOutliers(CValueListProxy* o, ATL.CStringT* outliers)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)outliers), (uint)CStringGetLength((ATL.ah*)outliers));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Outliers = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)outliers), (uint)CStringGetLength((ATL.CSimpleStringT*)outliers));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Outliers = value;
     }
 
-    internal static unsafe void ValueListSetVariance(CValueListProxy* o, ATL.k* variance)
+    internal static unsafe void ValueListSetVariance(CValueListProxy* o, ATL.CStringT* variance)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)variance), (uint)CStringGetLength((ATL.ah*)variance));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Variance = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variance), (uint)CStringGetLength((ATL.CSimpleStringT*)variance));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Variance = value;
     }
 
-    internal static unsafe void ValueListSetMagnitude(CValueListProxy* o, ATL.k* magnitude)
+    internal static unsafe void ValueListSetMagnitude(CValueListProxy* o, ATL.CStringT* magnitude)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)magnitude), (uint)CStringGetLength((ATL.ah*)magnitude));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).Magnitude = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)magnitude), (uint)CStringGetLength((ATL.CSimpleStringT*)magnitude));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Magnitude = value;
     }
 
-    internal static unsafe void ValueListSetStandardDeviation(CValueListProxy* o, ATL.k* standardDeviation)
+    internal static unsafe void ValueListSetStandardDeviation(CValueListProxy* o, ATL.CStringT* standardDeviation)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)standardDeviation), (uint)CStringGetLength((ATL.ah*)standardDeviation));
-        ((ValueList)GetObject((p*)((nint)o + ManagedObjectOffset))).StandardDeviation = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)standardDeviation), (uint)CStringGetLength((ATL.CSimpleStringT*)standardDeviation));
+        ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).StandardDeviation = value;
     }
 
     /// <summary>
     /// Appends r to the double list. With spare room it uses DoubleVectorPushBackInPlace, and when last equals end it uses
     /// DoubleVectorPushBackReallocate with the current last.
     /// </summary>
-    internal static unsafe double* DoubleVectorPushBack(std.ks* o, double* r)
+    internal static unsafe double* DoubleVectorPushBack(std.DoubleVector* o, double* r)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
@@ -837,7 +837,7 @@ internal partial class Module1
     /// <summary>
     /// Same split as DoubleVectorPushBack for the int list, using IntVectorEmplaceBackInPlace with spare room and IntVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe int* IntVectorPushBack(std.gm* o, int* r)
+    internal static unsafe int* IntVectorPushBack(std.Int32Vector* o, int* r)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
@@ -847,36 +847,36 @@ internal partial class Module1
 
     internal static unsafe double VariateDataGetData(CVariateDataProxy* o)
     {
-        return ((VariateData)GetObject((p*)((nint)o + ManagedObjectOffset))).Data;
+        return ((VariateData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Data;
     }
 
     internal static unsafe void VariateDataSetData(CVariateDataProxy* o, double data)
     {
-        ((VariateData)GetObject((p*)((nint)o + ManagedObjectOffset))).Data = data;
+        ((VariateData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Data = data;
     }
 
-    internal static unsafe void VariateDatasSetVariateDatasName(CVariateDatasProxy* o, ATL.k* variateDatasName)
+    internal static unsafe void VariateDatasSetVariateDatasName(CVariateDatasProxy* o, ATL.CStringT* variateDatasName)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)variateDatasName), (uint)CStringGetLength((ATL.ah*)variateDatasName));
-        ((VariateDatas)GetObject((p*)((nint)o + ManagedObjectOffset))).VariateDatasName = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variateDatasName), (uint)CStringGetLength((ATL.CSimpleStringT*)variateDatasName));
+        ((VariateDatas)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).VariateDatasName = value;
     }
 
-    internal static unsafe void VariateDatasSetVariateDatasUnit(CVariateDatasProxy* o, ATL.k* variateDatasUnit)
+    internal static unsafe void VariateDatasSetVariateDatasUnit(CVariateDatasProxy* o, ATL.CStringT* variateDatasUnit)
     {
         string value;
-        value = AnsiToString(CStringGetString((ATL.ah*)variateDatasUnit), (uint)CStringGetLength((ATL.ah*)variateDatasUnit));
-        ((VariateDatas)GetObject((p*)((nint)o + ManagedObjectOffset))).VariateDatasUnit = value;
+        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variateDatasUnit), (uint)CStringGetLength((ATL.CSimpleStringT*)variateDatasUnit));
+        ((VariateDatas)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).VariateDatasUnit = value;
     }
 
-    internal static unsafe void DestroySharedPtr(std.ne* o)
+    internal static unsafe void DestroySharedPtr(std.VariateDataPtrVectorSharedPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
-    internal static unsafe void DestroySharedPtr(std.ng* o)
+    internal static unsafe void DestroySharedPtr(std.VariateDataSharedPtr* o)
     {
         uint n;
         n = (uint)(*(int*)((nint)o + 4));
@@ -884,36 +884,36 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type nf, using SharedPtrCopyConstruct in place or SharedPtrVectorEmplaceReallocate when the list is full.
+    /// Same append as FontSizePairPtrVectorEmplaceBack for the list type VariateDataPtrVector, using SharedPtrCopyConstruct in place or SharedPtrVectorEmplaceReallocate when the list is full.
     /// </summary>
-    internal static unsafe std.ng* VariateDataPtrVectorEmplaceBack(std.nf* o, std.ng* r)
+    internal static unsafe std.VariateDataSharedPtr* VariateDataPtrVectorEmplaceBack(std.VariateDataPtrVector* o, std.VariateDataSharedPtr* r)
     {
-        std.nf* last;
-        std.ng** lastSlot;
+        std.VariateDataPtrVector* last;
+        std.VariateDataSharedPtr** lastSlot;
         int position;
         uint end;
-        last = (std.nf*)((nint)o + 4);
+        last = (std.VariateDataPtrVector*)((nint)o + 4);
         end = (uint)(*(int*)last);
         if ((int)end != *(int*)((nint)o + 8))
         {
-            lastSlot = (std.ng**)last;
-            SharedPtrCopyConstruct((std.ng*)*(int*)lastSlot, r);
+            lastSlot = (std.VariateDataSharedPtr**)last;
+            SharedPtrCopyConstruct((std.VariateDataSharedPtr*)*(int*)lastSlot, r);
             position = *(int*)lastSlot;
             int result = position;
             *(int*)lastSlot = position + 8;
-            return (std.ng*)result;
+            return (std.VariateDataSharedPtr*)result;
         }
         return SharedPtrVectorEmplaceReallocate(o, end, r);
     }
 
     /// <summary>
-    /// Frees the nf list at offset 12 through SharedPtrVectorTidy, then the 12-byte header. A null pointer does
+    /// Frees the VariateDataPtrVector list at offset 12 through SharedPtrVectorTidy, then the 12-byte header. A null pointer does
     /// nothing.
     /// </summary>
-    internal static unsafe void DestroyVariateDataPtrVectorHolder(std.nl* o)
+    internal static unsafe void DestroyVariateDataPtrVectorHolder(std.VariateDataPtrVectorHolder* o)
     {
-        std.nf* vector;
-        vector = (std.nf*)*(int*)((nint)o + 12);
+        std.VariateDataPtrVector* vector;
+        vector = (std.VariateDataPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -924,10 +924,10 @@ internal partial class Module1
     /// <summary>
     /// Same cleanup as DestroyVariateDataPtrVectorHolder, but the list pointer sits at offset 0.
     /// </summary>
-    internal static unsafe void DestroyVariateDataPtrVectorPointer(std.nm* o)
+    internal static unsafe void DestroyVariateDataPtrVectorPointer(std.VariateDataPtrVectorPointer* o)
     {
-        std.nf* vector;
-        vector = (std.nf*)*(int*)o;
+        std.VariateDataPtrVector* vector;
+        vector = (std.VariateDataPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -935,11 +935,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyTrivial(std.nj* o)
+    internal static unsafe void DestroyTrivial(std.VariateDataPtrVectorTrivial* o)
     {
     }
 
-    internal static unsafe void DestroyTrivial(std.nl* o)
+    internal static unsafe void DestroyTrivial(std.VariateDataPtrVectorHolder* o)
     {
     }
 }

@@ -71,32 +71,32 @@ internal partial class Module1
 		// The native proxy keeps a GCHandle to the BoxPlotDisp at byte offset 4. Every accessor in
 		// this file reads the handle from that same offset. If the native layout changes, all of
 		// these accessors must change with it.
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMinVal;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassMinVal;
 	}
 
 	internal static unsafe void set_ClassMinVal(CBoxPlotDispProxy* proxy, double classMinVal)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMinVal = classMinVal;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassMinVal = classMinVal;
 	}
 
 	internal static unsafe double get_ClassMaxVal(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMaxVal;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassMaxVal;
 	}
 
 	internal static unsafe void set_ClassMaxVal(CBoxPlotDispProxy* proxy, double classMaxVal)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassMaxVal = classMaxVal;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassMaxVal = classMaxVal;
 	}
 
 	internal static unsafe double get_ClassRange(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassRange;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassRange;
 	}
 
 	internal static unsafe void set_ClassRange(CBoxPlotDispProxy* proxy, double classRange)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassRange = classRange;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassRange = classRange;
 	}
 
 	/// <summary>
@@ -106,45 +106,45 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgDiscrete(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDiscrete;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgDiscrete;
 	}
 
 	internal static unsafe void set_FlgDiscrete(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgDiscrete)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDiscrete = flgDiscrete;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgDiscrete = flgDiscrete;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgUseData(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgUseData;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgUseData;
 	}
 
 	internal static unsafe void set_FlgUseData(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgUseData)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgUseData = flgUseData;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgUseData = flgUseData;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_CalcValueType(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).CalcValueType;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).CalcValueType;
 	}
 
 	internal static unsafe void set_CalcValueType(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool calcValueType)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).CalcValueType = calcValueType;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).CalcValueType = calcValueType;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgHorizontalDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgHorizontalDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgHorizontalDisplay;
 	}
 
 	internal static unsafe void set_FlgHorizontalDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgHorizontalDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgHorizontalDisplay = flgHorizontalDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgHorizontalDisplay = flgHorizontalDisplay;
 	}
 
 	/// <summary>
@@ -154,18 +154,18 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int get_FlgBoxPlotDisplay(CBoxPlotDispProxy* proxy, int* flgBoxPlotDisplay, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyBoolArrayToBuffer(flgBoxPlotDisplay, buffLength, boxPlotDisp.FlgBoxPlotDisplay);
 	}
 
 	internal static unsafe void set_FlgBoxPlotDisplay(CBoxPlotDispProxy* proxy, int* flgBoxPlotDisplay, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgBoxPlotDisplay = Module1.ToBoolArray(flgBoxPlotDisplay, length);
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgBoxPlotDisplay = Module1.ToBoolArray(flgBoxPlotDisplay, length);
 	}
 
 	internal static unsafe int get_BoxPlotLineColor(CBoxPlotDispProxy* proxy, short* boxPlotLineColor, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyShortArrayToBuffer(boxPlotLineColor, buffLength, boxPlotDisp.BoxPlotLineColor);
 	}
 
@@ -175,332 +175,332 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void set_BoxPlotLineColor(CBoxPlotDispProxy* proxy, short* boxPlotLineColor, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotLineColor = Module1.CalcValuePtr(boxPlotLineColor, length);
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotLineColor = Module1.CalcValuePtr(boxPlotLineColor, length);
 	}
 
 	internal static unsafe int get_BoxPlotLineStyle(CBoxPlotDispProxy* proxy, int* boxPlotLineStyle, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyIntArrayToBuffer(boxPlotLineStyle, buffLength, boxPlotDisp.BoxPlotLineStyle);
 	}
 
 	internal static unsafe void set_BoxPlotLineStyle(CBoxPlotDispProxy* proxy, int* boxPlotLineStyle, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotLineStyle = Module1.CalcValuePtr(boxPlotLineStyle, length);
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotLineStyle = Module1.CalcValuePtr(boxPlotLineStyle, length);
 	}
 
 	internal static unsafe int get_BoxPlotMeshColor(CBoxPlotDispProxy* proxy, short* boxPlotMeshColor, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyShortArrayToBuffer(boxPlotMeshColor, buffLength, boxPlotDisp.BoxPlotMeshColor);
 	}
 
 	internal static unsafe void set_BoxPlotMeshColor(CBoxPlotDispProxy* proxy, short* boxPlotMeshColor, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotMeshColor = Module1.CalcValuePtr(boxPlotMeshColor, length);
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotMeshColor = Module1.CalcValuePtr(boxPlotMeshColor, length);
 	}
 
 	internal static unsafe int get_BoxPlotMeshStyle(CBoxPlotDispProxy* proxy, int* boxPlotMeshStyle, int buffLength)
 	{
-		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset));
+		BoxPlotDisp boxPlotDisp = (BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset));
 		return Module1.CopyIntArrayToBuffer(boxPlotMeshStyle, buffLength, boxPlotDisp.BoxPlotMeshStyle);
 	}
 
 	internal static unsafe void set_BoxPlotMeshStyle(CBoxPlotDispProxy* proxy, int* boxPlotMeshStyle, int length)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotMeshStyle = Module1.CalcValuePtr(boxPlotMeshStyle, length);
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotMeshStyle = Module1.CalcValuePtr(boxPlotMeshStyle, length);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgMeanValDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgMeanValDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgMeanValDisplay;
 	}
 
 	internal static unsafe void set_FlgMeanValDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgMeanValDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgMeanValDisplay = flgMeanValDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgMeanValDisplay = flgMeanValDisplay;
 	}
 
 	internal static unsafe double get_BoxPlotScale(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotScale;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotScale;
 	}
 
 	internal static unsafe void set_BoxPlotScale(CBoxPlotDispProxy* proxy, double boxPlotScale)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotScale = boxPlotScale;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotScale = boxPlotScale;
 	}
 
 	internal static unsafe double get_BoxPlotEdgeScale(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotEdgeScale;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotEdgeScale;
 	}
 
 	internal static unsafe void set_BoxPlotEdgeScale(CBoxPlotDispProxy* proxy, double boxPlotEdgeScale)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).BoxPlotEdgeScale = boxPlotEdgeScale;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).BoxPlotEdgeScale = boxPlotEdgeScale;
 	}
 
 	internal static unsafe int get_MeanValMarkType(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkType;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkType;
 	}
 
 	internal static unsafe void set_MeanValMarkType(CBoxPlotDispProxy* proxy, int meanValMarkType)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkType = meanValMarkType;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkType = meanValMarkType;
 	}
 
 	internal static unsafe int get_MeanValMarkSize(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkSize;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkSize;
 	}
 
 	internal static unsafe void set_MeanValMarkSize(CBoxPlotDispProxy* proxy, int meanValMarkSize)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkSize = meanValMarkSize;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).MeanValMarkSize = meanValMarkSize;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgOutlierDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgOutlierDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgOutlierDisplay;
 	}
 
 	internal static unsafe void set_FlgOutlierDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgOutlierDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgOutlierDisplay = flgOutlierDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgOutlierDisplay = flgOutlierDisplay;
 	}
 
 	internal static unsafe int get_OutlierMarkType(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkType;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkType;
 	}
 
 	internal static unsafe void set_OutlierMarkType(CBoxPlotDispProxy* proxy, int outlierMarkType)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkType = outlierMarkType;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkType = outlierMarkType;
 	}
 
 	internal static unsafe int get_OutlierMarkSize(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkSize;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkSize;
 	}
 
 	internal static unsafe void set_OutlierMarkSize(CBoxPlotDispProxy* proxy, int outlineMarkSize)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkSize = outlineMarkSize;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).OutlierMarkSize = outlineMarkSize;
 	}
 
 	internal static unsafe int get_GridLineStyle(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineStyle;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).GridLineStyle;
 	}
 
 	internal static unsafe void set_GridLineStyle(CBoxPlotDispProxy* proxy, int gridLineStyle)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineStyle = gridLineStyle;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).GridLineStyle = gridLineStyle;
 	}
 
 	internal static unsafe short get_GridLineColor(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineColor;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).GridLineColor;
 	}
 
 	internal static unsafe void set_GridLineColor(CBoxPlotDispProxy* proxy, short gridLineColor)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).GridLineColor = gridLineColor;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).GridLineColor = gridLineColor;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgGridClassDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgGridClassDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgGridClassDisplay;
 	}
 
 	internal static unsafe void set_FlgGridClassDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgGridClassDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgGridClassDisplay = flgGridClassDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgGridClassDisplay = flgGridClassDisplay;
 	}
 
 	internal static unsafe short get_AxisColor(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisColor;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).AxisColor;
 	}
 
 	internal static unsafe void set_AxisColor(CBoxPlotDispProxy* proxy, short axisColor)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisColor = axisColor;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).AxisColor = axisColor;
 	}
 
 	internal static unsafe int get_AxisTopStyle(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisTopStyle;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).AxisTopStyle;
 	}
 
 	internal static unsafe void set_AxisTopStyle(CBoxPlotDispProxy* proxy, int axisTopStyle)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).AxisTopStyle = axisTopStyle;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).AxisTopStyle = axisTopStyle;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgAxisUnitDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgAxisUnitDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgAxisUnitDisplay;
 	}
 
 	internal static unsafe void set_FlgAxisUnitDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgAxisUnitDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgAxisUnitDisplay = flgAxisUnitDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgBoxAxisDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgBoxAxisDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgBoxAxisDisplay;
 	}
 
 	internal static unsafe void set_FlgBoxAxisDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgBoxAxisDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgBoxAxisDisplay = flgBoxAxisDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgBoxAxisDisplay = flgBoxAxisDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgDataNameDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDataNameDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgDataNameDisplay;
 	}
 
 	internal static unsafe void set_FlgDataNameDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgDataNameDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgDataNameDisplay = flgDataNameDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgDataNameDisplay = flgDataNameDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisDisplay;
 	}
 
 	internal static unsafe void set_FlgClassAxisDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisDisplay = flgClassAxisDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisDisplay = flgClassAxisDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassValueDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassValueDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassValueDisplay;
 	}
 
 	internal static unsafe void set_FlgClassValueDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassValueDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassValueDisplay = flgClassValueDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassValueDisplay = flgClassValueDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisScaleDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleDisplay;
 	}
 
 	internal static unsafe void set_FlgClassAxisScaleDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleDisplay = flgClassAxisScaleDisplay;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisScaleValDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleValDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleValDisplay;
 	}
 
 	internal static unsafe void set_FlgClassAxisScaleValDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisScaleValDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisScaleValDisplay = flgClassAxisScaleValDisplay;
 	}
 
 	internal static unsafe int get_ClassAxisScaleValInterval(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisScaleValInterval;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassAxisScaleValInterval;
 	}
 
 	internal static unsafe void set_ClassAxisScaleValInterval(CBoxPlotDispProxy* proxy, int classAxisScaleValInterval)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisScaleValInterval = classAxisScaleValInterval;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassAxisScaleValInterval = classAxisScaleValInterval;
 	}
 
 	/// <summary>
 	/// The native string is converted to a managed string before assignment, so the managed object
 	/// never holds a pointer into native memory.
 	/// </summary>
-	internal static unsafe void set_ClassAxisUnit(CBoxPlotDispProxy* proxy, ATL.k* classAxisUnit)
+	internal static unsafe void set_ClassAxisUnit(CBoxPlotDispProxy* proxy, ATL.CStringT* classAxisUnit)
 	{
-		string text = Module1.AnsiToString(Module1.CStringGetString((ATL.ah*)classAxisUnit), (uint)Module1.CStringGetLength((ATL.ah*)classAxisUnit));
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUnit = text;
+		string text = Module1.AnsiToString(Module1.CStringGetString((ATL.CSimpleStringT*)classAxisUnit), (uint)Module1.CStringGetLength((ATL.CSimpleStringT*)classAxisUnit));
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUnit = text;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgClassAxisRangeAutoCalc(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc;
 	}
 
 	internal static unsafe void set_FlgClassAxisRangeAutoCalc(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgClassAxisRangeAutoCalc)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgClassAxisRangeAutoCalc = flgClassAxisRangeAutoCalc;
 	}
 
 	internal static unsafe int get_ClassAxisLowerSpace(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisLowerSpace;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassAxisLowerSpace;
 	}
 
 	internal static unsafe void set_ClassAxisLowerSpace(CBoxPlotDispProxy* proxy, int classAxisLowerSpace)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisLowerSpace = classAxisLowerSpace;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassAxisLowerSpace = classAxisLowerSpace;
 	}
 
 	internal static unsafe int get_ClassAxisUpperSpace(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUpperSpace;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUpperSpace;
 	}
 
 	internal static unsafe void set_ClassAxisUpperSpace(CBoxPlotDispProxy* proxy, int classAxisUpperSpace)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUpperSpace = classAxisUpperSpace;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassAxisUpperSpace = classAxisUpperSpace;
 	}
 
 	internal static unsafe int get_ClassFractionalDigit(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassFractionalDigit;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassFractionalDigit;
 	}
 
 	internal static unsafe void set_ClassFractionalDigit(CBoxPlotDispProxy* proxy, int classFractionalDigit)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).ClassFractionalDigit = classFractionalDigit;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).ClassFractionalDigit = classFractionalDigit;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool get_FlgFrameDisplay(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgFrameDisplay;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgFrameDisplay;
 	}
 
 	internal static unsafe void set_FlgFrameDisplay(CBoxPlotDispProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool flgFrameDisplay)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FlgFrameDisplay = flgFrameDisplay;
 	}
 
 	internal static unsafe short get_FrameColor(CBoxPlotDispProxy* proxy)
 	{
-		return ((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FrameColor;
+		return ((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FrameColor;
 	}
 
 	internal static unsafe void set_FrameColor(CBoxPlotDispProxy* proxy, short frameColor)
 	{
-		((BoxPlotDisp)Module1.GetObject((p*)((byte*)proxy + ManagedObjectOffset))).FrameColor = frameColor;
+		((BoxPlotDisp)Module1.GetObject((GcRoot*)((byte*)proxy + ManagedObjectOffset))).FrameColor = frameColor;
 	}
 
 	/// <summary>
@@ -554,17 +554,17 @@ internal partial class Module1
 		return array;
 	}
 
-	internal static unsafe void FreeMarshalContext(msclr.interop.details.m* context)
+	internal static unsafe void FreeMarshalContext(msclr.interop.details.WideCharBuffer* context)
 	{
 		Module1.DeleteArray(*(int*)context);
 	}
 
-	internal static unsafe void FreeMarshalContext(msclr.interop.details.n* context)
+	internal static unsafe void FreeMarshalContext(msclr.interop.details.AnsiCharBuffer* context)
 	{
 		Module1.DeleteArray(*(int*)context);
 	}
 
-	internal static unsafe void ReleaseStorage(std.l* storage)
+	internal static unsafe void ReleaseStorage(std.Module1PropertyPtr* storage)
 	{
 		// The buffer pointer sits at byte offset 4 of the storage. A zero value means nothing was
 		// allocated, so nothing is released.
@@ -580,7 +580,7 @@ internal partial class Module1
 	/// slot must hold a live handle, and reading it as a 32-bit int assumes a 32-bit process.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe object GetObject(p* ptr)
+	internal static unsafe object GetObject(GcRoot* ptr)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)ptr);
 		GCHandle gchandle = (GCHandle)intPtr;
@@ -594,7 +594,7 @@ internal partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void DisposePtr(p* ptr)
+	internal static unsafe void DisposePtr(GcRoot* ptr)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)ptr);
 		GCHandle gchandle = (GCHandle)intPtr;
@@ -602,7 +602,7 @@ internal partial class Module1
 		*(int*)ptr = 0;
 	}
 
-	internal static unsafe void Destroy(std.q* value)
+	internal static unsafe void Destroy(std.Module1Trivial* value)
 	{
 	}
 }

@@ -64,10 +64,10 @@ namespace NativeHost
 			Result("search dialogs: Initialize,ShowUDBManagerToolDialog,ShowSimilarProblemSearchDialog=" + Join(dialogs) + " (2: cancelled) RegisterOldData returned", dialogs.All(d => d == 2));
 
 			// ネイティブのハンドララッパーとブリッジを作り、ハンドラのプロキシをグルーで SearchMain のイベントに付ける
-			gj* imageWrapper = Native.HandlerWrapper<gj, std.gl>(OnCreateImage, &G.SetHandler);
-			gu* textWrapper = Native.HandlerWrapper<gu, std.gw>(OnCreateText, &G.CreateTextEventHandlerBaseSetHandler);
-			gi imageBridge = new gi(imageWrapper);
-			gt textBridge = new gt(textWrapper);
+			CCreateImageEventHandlerBase* imageWrapper = Native.HandlerWrapper<CCreateImageEventHandlerBase, std.CreateImageHandlerFunction>(OnCreateImage, &G.SetHandler);
+			CCreateTextEventHandlerBase* textWrapper = Native.HandlerWrapper<CCreateTextEventHandlerBase, std.CreateTextHandlerFunction>(OnCreateText, &G.CreateTextEventHandlerBaseSetHandler);
+			CreateImageEventBridge imageBridge = new CreateImageEventBridge(imageWrapper);
+			CreateTextEventBridge textBridge = new CreateTextEventBridge(textWrapper);
 			CCreateImageEventHandlerProxy* ih = Native.Proxy<CCreateImageEventHandlerProxy>(new EventHandler<CreateImageEventArgs>(imageBridge.Handler));
 			CCreateTextEventHandlerProxy* th = Native.Proxy<CCreateTextEventHandlerProxy>(new EventHandler<CreateTextEventArgs>(textBridge.Handler));
 			G.CreateImage(sp, ih);
@@ -157,18 +157,18 @@ namespace NativeHost
 			foreach (bool common in made)
 			{
 				byte* item = SharedPtr(OwnedProxy(new JPrintData { IsCommon = common }));
-				G.SharedPtrVectorEmplaceBack((std.jq*)vector, (std.jr*)item);
+				G.SharedPtrVectorEmplaceBack((std.JPrintDataPtrVector*)vector, (std.JPrintDataSharedPtr*)item);
 				own.Add((IntPtr)item);
 			}
 			bool[] read = Targets(vector).Select(t => G.JPrintDataIsCommon((CJPrintDataProxy*)t)).ToArray();
 			// 一覧を壊し(要素の参照が離れる)、ホストの参照はプロキシのデストラクタと同じく gcroot を離してから放す
 			byte* holder = Native.Zeroed(4);
 			*(int*)holder = (int)vector;
-			G.DestroySharedPtrVectorPointer((std.jv*)holder);
+			G.DestroySharedPtrVectorPointer((std.JPrintDataPtrVectorPointer*)holder);
 			foreach (IntPtr item in own)
 			{
-				G.DisposePtr((p*)(*(int*)item + 4));
-				G.DestroySharedPtr((std.jr*)item);
+				G.DisposePtr((GcRoot*)(*(int*)item + 4));
+				G.DestroySharedPtr((std.JPrintDataSharedPtr*)item);
 			}
 			Result("jprint list: " + read.Length + " item(s) JPrintDataIsCommon=" + Join(read), read.SequenceEqual(made));
 		}
@@ -322,8 +322,8 @@ namespace NativeHost
 			G.PdfSettingsSetOwnerPassword((CPdfSettings*)ps, Native.CStr(set[4]));
 			G.PdfSettingsSetUserPassword((CPdfSettings*)ps, Native.CStr(set[5]));
 			// 件名 +8、キーワード +16、作成者 +20、PDF 作成 +24、オーナーパスワード +28、ユーザーパスワード +32
-			string[] got = new[] { 8, 16, 20, 24, 28, 32 }.Select(offset => Native.Str((ATL.k*)(ps + offset))).ToArray();
-			for (int offset = 0; offset <= 32; offset += 4) G.CStringDestroy((ATL.k*)(ps + offset));
+			string[] got = new[] { 8, 16, 20, 24, 28, 32 }.Select(offset => Native.Str((ATL.CStringT*)(ps + offset))).ToArray();
+			for (int offset = 0; offset <= 32; offset += 4) G.CStringDestroy((ATL.CStringT*)(ps + offset));
 			Result("pdf settings rest: Subject=" + got[0] + " Keywords=" + got[1] + " Creator=" + got[2] + " Producer=" + got[3] + " OwnerPassword=(" + got[4].Length + " chars) UserPassword=(" + got[5].Length + " chars)", got.SequenceEqual(set));
 
 			// しおり(16 バイト: 題名 +0、ページ +4、子の一覧の shared_ptr +8)を列ごとに作り、グルーの emplace_back で一覧に足す
@@ -335,18 +335,18 @@ namespace NativeHost
 				G.BookmarkSetTitle(mark, Native.CStr(columns[i][0]));
 				G.BookmarkSetPage(mark, i + 1);
 				byte* item = SharedPtr(mark);
-				G.BookmarkPtrVectorEmplaceBack((std.kf*)vector, (std.kg*)item);
+				G.BookmarkPtrVectorEmplaceBack((std.BookmarkPtrVector*)vector, (std.BookmarkSharedPtr*)item);
 				own.Add((IntPtr)item);
 			}
-			string[] marks = Targets(vector).Select(t => Native.Str((ATL.k*)t) + ":" + G.BookmarkGetPage((CPdfBookmark*)t)).ToArray();
+			string[] marks = Targets(vector).Select(t => Native.Str((ATL.CStringT*)t) + ":" + G.BookmarkGetPage((CPdfBookmark*)t)).ToArray();
 			byte* holder = Native.Zeroed(4);
 			*(int*)holder = (int)vector;
-			G.DestroyBookmarkPtrVectorPointer((std.kk*)holder);
+			G.DestroyBookmarkPtrVectorPointer((std.BookmarkPtrVectorPointer*)holder);
 			foreach (IntPtr item in own)
 			{
 				// 代役の制御ブロックはデストラクタを知らないので、しおりを壊して(解放はしない)から最後の参照を放す
 				G.BookmarkDestroy((CPdfBookmark*)(*(int*)item), 0);
-				G.DestroySharedPtr((std.kg*)item);
+				G.DestroySharedPtr((std.BookmarkSharedPtr*)item);
 			}
 			Result("pdf bookmark list: " + Join(marks), marks.SequenceEqual(columns.Select((c, i) => c[0] + ":" + (i + 1))));
 		}

@@ -47,7 +47,7 @@ namespace NativeHost
 		/// </summary>
 		public static object Target(void* proxy)
 		{
-			return G.GetObject((p*)((byte*)proxy + 4));
+			return G.GetObject((GcRoot*)((byte*)proxy + 4));
 		}
 
 		public static object Target(IntPtr proxy)
@@ -63,7 +63,7 @@ namespace NativeHost
 			where TWrapper : unmanaged where TFunction : unmanaged
 		{
 			byte* wrapper = Zeroed(56);
-			G.GcRootConstruct((p*)(wrapper + 12));
+			G.GcRootConstruct((GcRoot*)(wrapper + 12));
 			byte* function = (byte*)G.@new(40);
 			for (int i = 0; i < 40; i++) function[i] = 0;
 			*(int*)(function + 36) = GCHandle.ToIntPtr(GCHandle.Alloc(callback)).ToInt32();
@@ -84,24 +84,24 @@ namespace NativeHost
 		/// <summary>
 		/// CString (4 バイトの枠。文字はスレッドの ANSI コードページ)。終わりに壊す
 		/// </summary>
-		public static ATL.k* CStr(string value)
+		public static ATL.CStringT* CStr(string value)
 		{
 			byte* slot = Zeroed(4);
 			blocks[blocks.Count - 1] = new KeyValuePair<IntPtr, int>((IntPtr)slot, CStringSlot);
 			byte[] bytes = Ansi.GetBytes(value);
 			fixed (byte* chars = bytes)
 			{
-				G.CStringSetString((ATL.k*)slot, (sbyte*)chars, bytes.Length);
+				G.CStringSetString((ATL.CStringT*)slot, (sbyte*)chars, bytes.Length);
 			}
-			return (ATL.k*)slot;
+			return (ATL.CStringT*)slot;
 		}
 
 		/// <summary>
 		/// CString の枠を読む
 		/// </summary>
-		public static string Str(ATL.k* slot)
+		public static string Str(ATL.CStringT* slot)
 		{
-			return G.AnsiToString(G.CStringGetString((ATL.ah*)slot), (uint)G.CStringGetLength((ATL.ah*)slot));
+			return G.AnsiToString(G.CStringGetString((ATL.CSimpleStringT*)slot), (uint)G.CStringGetLength((ATL.CSimpleStringT*)slot));
 		}
 
 		public static short* Shorts(short[] values)
@@ -145,9 +145,9 @@ namespace NativeHost
 		/// <summary>
 		/// std::vector&lt;int&gt; (12 バイト。中身はグルーの push_back で作る)
 		/// </summary>
-		public static std.gm* IntVector(IEnumerable<int> values)
+		public static std.Int32Vector* IntVector(IEnumerable<int> values)
 		{
-			std.gm* vector = (std.gm*)Zeroed(12);
+			std.Int32Vector* vector = (std.Int32Vector*)Zeroed(12);
 			G.IntVectorAssignFromList(vector, values.ToList());
 			return vector;
 		}
@@ -155,9 +155,9 @@ namespace NativeHost
 		/// <summary>
 		/// std::vector&lt;double&gt;
 		/// </summary>
-		public static std.ks* DoubleVector(IEnumerable<double> values)
+		public static std.DoubleVector* DoubleVector(IEnumerable<double> values)
 		{
-			std.ks* vector = (std.ks*)Zeroed(12);
+			std.DoubleVector* vector = (std.DoubleVector*)Zeroed(12);
 			G.DoubleVectorAssignFromList(vector, values.ToList());
 			return vector;
 		}
@@ -169,8 +169,8 @@ namespace NativeHost
 		{
 			foreach (KeyValuePair<IntPtr, int> block in blocks)
 			{
-				if (block.Value == ProxyBlock) G.DisposePtr((p*)((byte*)block.Key + 4));
-				if (block.Value == CStringSlot) G.CStringDestroy((ATL.k*)block.Key);
+				if (block.Value == ProxyBlock) G.DisposePtr((GcRoot*)((byte*)block.Key + 4));
+				if (block.Value == CStringSlot) G.CStringDestroy((ATL.CStringT*)block.Key);
 				G.@delete((void*)block.Key);
 			}
 			blocks.Clear();

@@ -291,12 +291,12 @@ namespace NativeHost
 		}
 
 		/// <summary>
-		/// 一列の計算要求: CalcValue のブリッジ(al)へ管理イベントと同じに渡し、ネイティブのコールバックで答える
+		/// 一列の計算要求: CalcValue のブリッジ(CalcValueEventBridge)へ管理イベントと同じに渡し、ネイティブのコールバックで答える
 		/// </summary>
 		private static void CalcValue(CalcValueEventArgs e, string name, ExistingClassData classData)
 		{
-			aw* wrapper = Native.HandlerWrapper<aw, std.bg>(OnCalcValue, &NS.CalcValueEventHandlerBaseSetHandler);
-			al bridge = new al(wrapper);
+			CCalcValueEventHandlerBase* wrapper = Native.HandlerWrapper<CCalcValueEventHandlerBase, std.CalcValueHandlerFunction>(OnCalcValue, &NS.CalcValueEventHandlerBaseSetHandler);
+			CalcValueEventBridge bridge = new CalcValueEventBridge(wrapper);
 			bridge.Handler("NativeHost", e);
 			bridge.Detach();
 			Native.DestroyWrapper(wrapper);
@@ -304,7 +304,7 @@ namespace NativeHost
 		}
 
 		/// <summary>
-		/// 二列の計算要求: CalcValue2Cols のブリッジ(am)へ渡す(DataOnlyRegistrationWindow.setRepresentValue2Cols と同じ作り)
+		/// 二列の計算要求: CalcValue2Cols のブリッジ(CalcValue2ColsEventBridge)へ渡す(DataOnlyRegistrationWindow.setRepresentValue2Cols と同じ作り)
 		/// </summary>
 		private static void CalcValue2Cols(List<string> column1, List<string> column2)
 		{
@@ -312,8 +312,8 @@ namespace NativeHost
 			CalcValue2ColsEventArgs e = new CalcValue2ColsEventArgs();
 			e.Args1 = CreateCalcValueEventArgs(column1, noClass);
 			e.Args2 = CreateCalcValueEventArgs(column2, noClass);
-			ax* wrapper = Native.HandlerWrapper<ax, std.bi>(OnCalcValue2Cols, &NS.CalcValue2ColsEventHandlerBaseSetHandler);
-			am bridge = new am(wrapper);
+			CCalcValue2ColsEventHandlerBase* wrapper = Native.HandlerWrapper<CCalcValue2ColsEventHandlerBase, std.CalcValue2ColsHandlerFunction>(OnCalcValue2Cols, &NS.CalcValue2ColsEventHandlerBaseSetHandler);
+			CalcValue2ColsEventBridge bridge = new CalcValue2ColsEventBridge(wrapper);
 			bridge.Handler("NativeHost", e);
 			bridge.Detach();
 			Native.DestroyWrapper(wrapper);
@@ -402,8 +402,8 @@ namespace NativeHost
 			G.ValueListSetOutliers(vp, Native.CStr(Calculator.CutList(r.Outliers, digit)));
 			G.ValueListSetVariance(vp, Native.CStr(Calculator.Cut(r.Variance, digit)));
 			G.ValueListSetStandardDeviation(vp, Native.CStr(Calculator.Cut(r.StandardDeviation, digit)));
-			std.gm* frequence = Native.IntVector(r.Frequence);
-			std.ks* relativeFrequence = Native.DoubleVector(r.RelativeFrequence.Select(v => double.Parse(Calculator.Cut(v, digit), Inv)));
+			std.Int32Vector* frequence = Native.IntVector(r.Frequence);
+			std.DoubleVector* relativeFrequence = Native.DoubleVector(r.RelativeFrequence.Select(v => double.Parse(Calculator.Cut(v, digit), Inv)));
 			G.ValueListSetFrequence(vp, frequence);
 			G.ValueListSetRelativeFrequence(vp, relativeFrequence);
 			G.IntVectorTidy(frequence);
@@ -488,8 +488,8 @@ namespace NativeHost
 				existing.FrequencyData = frequencyMode ? CreateFrequencyData(name, columns, classData) : null;
 				existingDatas.Add(existing);
 			};
-			ay* wrapper = Native.HandlerWrapper<ay, std.bk>(answer, &NS.LoadExistingDataEventHandlerBaseSetHandler);
-			an bridge = new an(wrapper);
+			CLoadExistingDataEventHandlerBase* wrapper = Native.HandlerWrapper<CLoadExistingDataEventHandlerBase, std.LoadExistingDataHandlerFunction>(answer, &NS.LoadExistingDataEventHandlerBaseSetHandler);
+			LoadExistingDataEventBridge bridge = new LoadExistingDataEventBridge(wrapper);
 			CLoadExistingDataEventHandlerProxy* hp = Native.Proxy<CLoadExistingDataEventHandlerProxy>(new EventHandler<LoadExistingDataEventArgs>(bridge.Handler));
 			G.StatisticsMainBaseAddLoadExistingData(mp, hp);
 			// 作成画面の要求が届く先(InitializeWindow が購読する)
@@ -527,12 +527,12 @@ namespace NativeHost
 			// 作成画面が渡す作成データ: 表示設定に階級の設定(無ければ double.MaxValue のまま)
 			double min = classData.ClassMinVal, max = classData.ClassMaxVal, width = classData.ClassRange;
 			bool discrete = classData.Discrete;
-			Check<DataTableObjectData, CDataTableCheckCommandEventArgsProxy, az, std.bm>(new DataTableObjectData { StatsDatas = statsDatas, DispData = new DataDisp() }, &NS.DataTableCheckCommandEventHandlerBaseSetHandler, w => new ao((az*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<FrequencyTableObjectData, CFrequencyTableCheckCommandEventArgsProxy, ba, std.bo>(new FrequencyTableObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new FrequencyTableDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.FrequencyTableCheckCommandEventHandlerBaseSetHandler, w => new ap((ba*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<HistogramObjectData, CHistogramCheckCommandEventArgsProxy, bb, std.bq>(new HistogramObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, HistogramDispData = new HistogramDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.HistogramCheckCommandEventHandlerBaseSetHandler, w => new aq((bb*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<RelativeFrequencyLinePlotObjectData, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy, bc, std.bs>(new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, RelativeFrequencyData = new RelativeFrequencyData(), DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.RelativeFrequencyLinePlotCheckCommandEventHandlerBaseSetHandler, w => new at((bc*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<BoxPlotObjectData, CBoxPlotCheckCommandEventArgsProxy, bd, std.bu>(new BoxPlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new BoxPlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.BoxPlotCheckCommandEventHandlerBaseSetHandler, w => new au((bd*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
-			Check<ScatterPlotObjectData, CScatterPlotCheckCommandEventArgsProxy, be, std.bw>(new ScatterPlotObjectData { StatsDatas = statsDatas, DispData = new ScatterPlotDisp() }, &NS.ScatterPlotCheckCommandEventHandlerBaseSetHandler, w => new av((be*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<DataTableObjectData, CDataTableCheckCommandEventArgsProxy, CDataTableCheckCommandEventHandlerBase, std.DataTableCheckCommandHandlerFunction>(new DataTableObjectData { StatsDatas = statsDatas, DispData = new DataDisp() }, &NS.DataTableCheckCommandEventHandlerBaseSetHandler, w => new DataTableCheckCommandEventBridge((CDataTableCheckCommandEventHandlerBase*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<FrequencyTableObjectData, CFrequencyTableCheckCommandEventArgsProxy, CFrequencyTableCheckCommandEventHandlerBase, std.FrequencyTableCheckCommandHandlerFunction>(new FrequencyTableObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new FrequencyTableDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.FrequencyTableCheckCommandEventHandlerBaseSetHandler, w => new FrequencyTableCheckCommandEventBridge((CFrequencyTableCheckCommandEventHandlerBase*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<HistogramObjectData, CHistogramCheckCommandEventArgsProxy, CHistogramCheckCommandEventHandlerBase, std.HistogramCheckCommandHandlerFunction>(new HistogramObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, HistogramDispData = new HistogramDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.HistogramCheckCommandEventHandlerBaseSetHandler, w => new HistogramCheckCommandEventBridge((CHistogramCheckCommandEventHandlerBase*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<RelativeFrequencyLinePlotObjectData, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy, CRelativeFrequencyLinePlotCheckCommandEventHandlerBase, std.RelativeFrequencyLinePlotCheckCommandHandlerFunction>(new RelativeFrequencyLinePlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, RelativeFrequencyData = new RelativeFrequencyData(), DispData = new RelativeFrequencyLinePlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.RelativeFrequencyLinePlotCheckCommandEventHandlerBaseSetHandler, w => new RelativeFrequencyLinePlotCheckCommandEventBridge((CRelativeFrequencyLinePlotCheckCommandEventHandlerBase*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<BoxPlotObjectData, CBoxPlotCheckCommandEventArgsProxy, CBoxPlotCheckCommandEventHandlerBase, std.BoxPlotCheckCommandHandlerFunction>(new BoxPlotObjectData { StatsDatas = frequencyObjectStats, FrequencyData = frequencyData, DispData = new BoxPlotDisp { ClassMinVal = min, ClassMaxVal = max, ClassRange = width, FlgDiscrete = discrete } }, &NS.BoxPlotCheckCommandEventHandlerBaseSetHandler, w => new BoxPlotCheckCommandEventBridge((CBoxPlotCheckCommandEventHandlerBase*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
+			Check<ScatterPlotObjectData, CScatterPlotCheckCommandEventArgsProxy, CScatterPlotCheckCommandEventHandlerBase, std.ScatterPlotCheckCommandHandlerFunction>(new ScatterPlotObjectData { StatsDatas = statsDatas, DispData = new ScatterPlotDisp() }, &NS.ScatterPlotCheckCommandEventHandlerBaseSetHandler, w => new ScatterPlotCheckCommandEventBridge((CScatterPlotCheckCommandEventHandlerBase*)w), &G.GetCalledFromCreateWindow, &G.SetSuccessed);
 		}
 
 		/// <summary>
@@ -681,7 +681,7 @@ namespace NativeHost
 			G.PdfSettingsSetPermissions(ps, 0x0804u);
 			G.PdfSettingsSetEncryptionKeySize(ps, (CPdfSettings.PDF_ENCRYPTION_KEY_SIZE)128);
 			G.PdfSettingsSetOpenAfterCreate(ps, 1);
-			string path = Native.Str((ATL.k*)ps), got = Native.Str((ATL.k*)((byte*)ps + 4));
+			string path = Native.Str((ATL.CStringT*)ps), got = Native.Str((ATL.CStringT*)((byte*)ps + 4));
 			Result("pdf settings: PdfFilePath=" + path + " Title=" + got + " Permissions=0x" + ((int)G.PdfSettingsGetPermissions(ps)).ToString("X4") + " EncryptionKeySize=" + (int)G.PdfSettingsGetEncryptionKeySize(ps) + " OpenAfterCreate=" + G.PdfSettingsGetOpenAfterCreate(ps),
 				got == title && (int)G.PdfSettingsGetPermissions(ps) == 0x0804 && (int)G.PdfSettingsGetEncryptionKeySize(ps) == 128 && G.PdfSettingsGetOpenAfterCreate(ps) == 1);
 
@@ -690,7 +690,7 @@ namespace NativeHost
 			G.BookmarkSetTitle(mark, Native.CStr("statistics"));
 			G.BookmarkSetPage(mark, 3);
 			G.BookmarkCopy(copy, mark);
-			string markTitle = Native.Str((ATL.k*)copy);
+			string markTitle = Native.Str((ATL.CStringT*)copy);
 			Result("pdf bookmark: copy Title=" + markTitle + " Page=" + G.BookmarkGetPage(copy), markTitle == "statistics" && G.BookmarkGetPage(copy) == 3);
 		}
 
@@ -730,7 +730,7 @@ namespace NativeHost
 			string problemNums = "(not set: ProblemNums reads the vector's 4-byte slots through 8-byte pointers in a 64-bit process)";
 			if (IntPtr.Size == 4)
 			{
-				std.gm* vector = Native.IntVector(nums);
+				std.Int32Vector* vector = Native.IntVector(nums);
 				G.ProblemNums(ip, (std.IntVector*)vector);
 				G.IntVectorTidy(vector);
 				problemNums = Join(info.ProblemNums);

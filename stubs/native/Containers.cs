@@ -91,7 +91,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// shared_ptr のコピー代入 (CPdfBookmark の子リスト)。
 	/// </summary>
-	internal static std.kd* SharedPtrAssign(std.kd* dst, std.kd* src)
+	internal static std.BookmarkPtrVectorSharedPtr* SharedPtrAssign(std.BookmarkPtrVectorSharedPtr* dst, std.BookmarkPtrVectorSharedPtr* src)
 	{
 		uint old = *(uint*)((byte*)dst + 4);
 		SharedPtrCopy((byte*)dst, (byte*)src);
@@ -109,7 +109,7 @@ internal unsafe partial class Module1
 	internal static void* BookmarkDestroy(CPdfBookmark* o, uint flags)
 	{
 		SharedPtrRelease((byte*)o + 8);
-		CStringDestroy((ATL.k*)o);
+		CStringDestroy((ATL.CStringT*)o);
 		if ((flags & 1) != 0)
 		{
 			@delete(o, 16);
@@ -210,76 +210,76 @@ internal unsafe partial class Module1
 
 	#region vector<shared_ptr<…>> (8 バイトの要素)
 
-	internal static void SharedPtrCopyConstruct(std.fw* slot, std.fw* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.hs* slot, std.hs* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.ie* slot, std.ie* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.hh* slot, std.hh* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.jr* slot, std.jr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.kg* slot, std.kg* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.lt* slot, std.lt* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.mi* slot, std.mi* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.hf* slot, std.hf* value) => SharedPtrCopy((byte*)slot, (byte*)value);
-	internal static void SharedPtrCopyConstruct(std.ng* slot, std.ng* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.ClassDataSharedPtr* slot, std.ClassDataSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.ExistingDataSharedPtr* slot, std.ExistingDataSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.FrequencySharedPtr* slot, std.FrequencySharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.FrequenciesSharedPtr* slot, std.FrequenciesSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.JPrintDataSharedPtr* slot, std.JPrintDataSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.BookmarkSharedPtr* slot, std.BookmarkSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.FontSizePairSharedPtr* slot, std.FontSizePairSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.StatsDataSharedPtr* slot, std.StatsDataSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.VariateDatasSharedPtr* slot, std.VariateDatasSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
+	internal static void SharedPtrCopyConstruct(std.VariateDataSharedPtr* slot, std.VariateDataSharedPtr* value) => SharedPtrCopy((byte*)slot, (byte*)value);
 
-	internal static std.fw* SharedPtrVectorEmplaceReallocate(std.fv* o, uint where, std.fw* value) => (std.fw*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.hs* SharedPtrVectorEmplaceReallocate(std.hr* o, uint where, std.hs* value) => (std.hs*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.ie* SharedPtrVectorEmplaceReallocate(std.id* o, uint where, std.ie* value) => (std.ie*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.hh* SharedPtrVectorEmplaceReallocate(std.iq* o, uint where, std.hh* value) => (std.hh*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.jr* SharedPtrVectorEmplaceReallocate(std.jq* o, uint where, std.jr* value) => (std.jr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.kg* BookmarkPtrVectorEmplaceReallocate(std.kf* o, uint where, std.kg* value) => (std.kg*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.lt* SharedPtrVectorEmplaceReallocate(std.ls* o, uint where, std.lt* value) => (std.lt*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.mi* SharedPtrVectorEmplaceReallocate(std.mh* o, uint where, std.mi* value) => (std.mi*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.hf* SharedPtrVectorEmplaceReallocate(std.mv* o, uint where, std.hf* value) => (std.hf*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
-	internal static std.ng* SharedPtrVectorEmplaceReallocate(std.nf* o, uint where, std.ng* value) => (std.ng*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.ClassDataSharedPtr* SharedPtrVectorEmplaceReallocate(std.ClassDataPtrVector* o, uint where, std.ClassDataSharedPtr* value) => (std.ClassDataSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.ExistingDataSharedPtr* SharedPtrVectorEmplaceReallocate(std.ExistingDataPtrVector* o, uint where, std.ExistingDataSharedPtr* value) => (std.ExistingDataSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.FrequencySharedPtr* SharedPtrVectorEmplaceReallocate(std.FrequencyPtrVector* o, uint where, std.FrequencySharedPtr* value) => (std.FrequencySharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.FrequenciesSharedPtr* SharedPtrVectorEmplaceReallocate(std.FrequenciesPtrVector* o, uint where, std.FrequenciesSharedPtr* value) => (std.FrequenciesSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.JPrintDataSharedPtr* SharedPtrVectorEmplaceReallocate(std.JPrintDataPtrVector* o, uint where, std.JPrintDataSharedPtr* value) => (std.JPrintDataSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.BookmarkSharedPtr* BookmarkPtrVectorEmplaceReallocate(std.BookmarkPtrVector* o, uint where, std.BookmarkSharedPtr* value) => (std.BookmarkSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.FontSizePairSharedPtr* SharedPtrVectorEmplaceReallocate(std.FontSizePairPtrVector* o, uint where, std.FontSizePairSharedPtr* value) => (std.FontSizePairSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.StatsDataSharedPtr* SharedPtrVectorEmplaceReallocate(std.StatsDataPtrVector* o, uint where, std.StatsDataSharedPtr* value) => (std.StatsDataSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.VariateDatasSharedPtr* SharedPtrVectorEmplaceReallocate(std.VariateDatasPtrVector* o, uint where, std.VariateDatasSharedPtr* value) => (std.VariateDatasSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
+	internal static std.VariateDataSharedPtr* SharedPtrVectorEmplaceReallocate(std.VariateDataPtrVector* o, uint where, std.VariateDataSharedPtr* value) => (std.VariateDataSharedPtr*)EmplaceReallocate(o, (byte*)where, value, 8, &SharedPtrCopy);
 
-	internal static void SharedPtrVectorTidy(std.fv* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.hr* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.id* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.iq* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.jq* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void BookmarkPtrVectorTidy(std.kf* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.ls* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.mh* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.mv* o) => Tidy(o, 8, &SharedPtrRelease);
-	internal static void SharedPtrVectorTidy(std.nf* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.ClassDataPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.ExistingDataPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.FrequencyPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.FrequenciesPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.JPrintDataPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void BookmarkPtrVectorTidy(std.BookmarkPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.FontSizePairPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.StatsDataPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.VariateDatasPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
+	internal static void SharedPtrVectorTidy(std.VariateDataPtrVector* o) => Tidy(o, 8, &SharedPtrRelease);
 
 	#endregion
 
 	#region vector<CString>
 
-	static void CStringCopy(byte* slot, byte* value) => CStringCopyConstruct((ATL.k*)slot, (ATL.k*)value);
+	static void CStringCopy(byte* slot, byte* value) => CStringCopyConstruct((ATL.CStringT*)slot, (ATL.CStringT*)value);
 
-	static void CStringDestroy(byte* slot) => CStringDestroy((ATL.k*)slot);
+	static void CStringDestroy(byte* slot) => CStringDestroy((ATL.CStringT*)slot);
 
-	internal static ATL.k* StringVectorEmplaceReallocate(std.jj* o, uint where, ATL.k* value) => (ATL.k*)EmplaceReallocate(o, (byte*)where, value, 4, &CStringCopy);
+	internal static ATL.CStringT* StringVectorEmplaceReallocate(std.StringVector* o, uint where, ATL.CStringT* value) => (ATL.CStringT*)EmplaceReallocate(o, (byte*)where, value, 4, &CStringCopy);
 
-	internal static void StringVectorTidy(std.jj* o) => Tidy(o, 4, &CStringDestroy);
+	internal static void StringVectorTidy(std.StringVector* o) => Tidy(o, 4, &CStringDestroy);
 
 	#endregion
 
 	#region vector<int>・vector<double>・vector<vector<double>>
 
-	internal static void IntVectorTidy(std.gm* o) => Tidy(o, 4, null);
+	internal static void IntVectorTidy(std.Int32Vector* o) => Tidy(o, 4, null);
 
-	internal static int* IntVectorEmplaceBackInPlace(std.gm* o, int* value) => (int*)ConstructAtEnd(o, value, 4);
+	internal static int* IntVectorEmplaceBackInPlace(std.Int32Vector* o, int* value) => (int*)ConstructAtEnd(o, value, 4);
 
-	internal static int* IntVectorEmplaceReallocate(std.gm* o, uint where, int* value) => (int*)EmplaceReallocate(o, (byte*)where, value, 4, null);
+	internal static int* IntVectorEmplaceReallocate(std.Int32Vector* o, uint where, int* value) => (int*)EmplaceReallocate(o, (byte*)where, value, 4, null);
 
-	internal static void DoubleVectorTidy(std.ks* o) => Tidy(o, 8, null);
+	internal static void DoubleVectorTidy(std.DoubleVector* o) => Tidy(o, 8, null);
 
-	internal static double* DoubleVectorEmplaceBackInPlace(std.ks* o, double* value) => (double*)ConstructAtEnd(o, value, 8);
+	internal static double* DoubleVectorEmplaceBackInPlace(std.DoubleVector* o, double* value) => (double*)ConstructAtEnd(o, value, 8);
 
-	internal static double* DoubleVectorPushBackInPlace(std.ks* o, double* value) => DoubleVectorEmplaceBackInPlace(o, value);
+	internal static double* DoubleVectorPushBackInPlace(std.DoubleVector* o, double* value) => DoubleVectorEmplaceBackInPlace(o, value);
 
-	internal static double* DoubleVectorEmplaceReallocate(std.ks* o, double* where, double* value) => (double*)EmplaceReallocate(o, (byte*)where, value, 8, null);
+	internal static double* DoubleVectorEmplaceReallocate(std.DoubleVector* o, double* where, double* value) => (double*)EmplaceReallocate(o, (byte*)where, value, 8, null);
 
-	internal static double* DoubleVectorPushBackReallocate(std.ks* o, uint where, double* value) => DoubleVectorEmplaceReallocate(o, (double*)where, value);
+	internal static double* DoubleVectorPushBackReallocate(std.DoubleVector* o, uint where, double* value) => DoubleVectorEmplaceReallocate(o, (double*)where, value);
 
 	/// <summary>
 	/// vector&lt;double&gt;::_Construct_n: count 要素の領域を確保し、[*first, *last) を写す (first・last は
 	/// 元の vector の枠を指す)。
 	/// </summary>
-	internal static void DoubleVectorConstructFromRange(std.ks* o, uint count, double** first, double** last)
+	internal static void DoubleVectorConstructFromRange(std.DoubleVector* o, uint count, double** first, double** last)
 	{
 		if (count == 0)
 		{
@@ -306,15 +306,15 @@ internal unsafe partial class Module1
 		SetSlot(slot, null);
 		SetSlot(slot + 4, null);
 		SetSlot(slot + 8, null);
-		DoubleVectorConstructFromRange((std.ks*)slot, (uint)(Slot(value + 4) - Slot(value)) / 8, (double**)value, (double**)(value + 4));
+		DoubleVectorConstructFromRange((std.DoubleVector*)slot, (uint)(Slot(value + 4) - Slot(value)) / 8, (double**)value, (double**)(value + 4));
 	}
 
-	internal static std.ks* DoubleVectorVectorEmplaceReallocate(std.kq* o, std.ks* where, std.ks* value) => (std.ks*)EmplaceReallocate(o, (byte*)where, value, 12, &DoubleVectorCopy);
+	internal static std.DoubleVector* DoubleVectorVectorEmplaceReallocate(std.DoubleVectorVector* o, std.DoubleVector* where, std.DoubleVector* value) => (std.DoubleVector*)EmplaceReallocate(o, (byte*)where, value, 12, &DoubleVectorCopy);
 
 	/// <summary>
 	/// List&lt;int&gt; → std::vector&lt;int&gt;: 中身を空にしてから順に push_back する。
 	/// </summary>
-	internal static void IntVectorAssignFromList(std.gm* o, List<int> values)
+	internal static void IntVectorAssignFromList(std.Int32Vector* o, List<int> values)
 	{
 		SetSlot((byte*)o + 4, Slot(o));
 		foreach (int value in values)
@@ -327,9 +327,9 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// std::vector&lt;int&gt; → 新しい List&lt;int&gt;。
 	/// </summary>
-	internal static List<int> IntVectorToList(std.gm* o) => ReadVector<int>(o);
+	internal static List<int> IntVectorToList(std.Int32Vector* o) => ReadVector<int>(o);
 
-	internal static void DoubleVectorAssignFromList(std.ks* o, List<double> values)
+	internal static void DoubleVectorAssignFromList(std.DoubleVector* o, List<double> values)
 	{
 		SetSlot((byte*)o + 4, Slot(o));
 		foreach (double value in values)
@@ -339,7 +339,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static List<double> DoubleVectorToList(std.ks* o) => ReadVector<double>(o);
+	internal static List<double> DoubleVectorToList(std.DoubleVector* o) => ReadVector<double>(o);
 
 	/// <summary>
 	/// std::vector&lt;T&gt; の [first, last) を新しい List&lt;T&gt; に写す。

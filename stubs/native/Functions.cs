@@ -4,7 +4,7 @@
 // 管理コールバック Action<IntPtr, IntPtr> (引数は sender と args のプロキシのアドレス) の GCHandle を int で置く:
 //   *(int*)(f + 36) = GCHandle.ToIntPtr(GCHandle.Alloc(callback)).ToInt32();
 // 呼び出しはその Action を呼び、代入は同じ Action に新しい GCHandle を作り、破棄は GCHandle を解放して 0 にする。
-// ラッパー (gj, gu, bb, bc, bd, be) は +8 に CManagedObjectProxy、+16 に std::function を持つ。
+// ラッパー (C…EventHandlerBase) は +8 に CManagedObjectProxy、+16 に std::function を持つ。
 // (stand-in for the std::function internals and the handler-wrapper base destructors; the impl word holds a
 // GCHandle of a managed Action<IntPtr, IntPtr>)
 using System;
@@ -71,14 +71,14 @@ internal unsafe partial class Module1
 	#endregion
 
 	// CreateImage / CreateText
-	internal static std.gl* CreateImageFunctionAssign(std.gl* dst, std.gl* src) => (std.gl*)FunctionAssign(dst, src);
-	internal static std.gw* CreateTextFunctionAssign(std.gw* dst, std.gw* src) => (std.gw*)FunctionAssign(dst, src);
-	internal static void CreateImageFunctionTidy(std.gn* f) => FunctionTidy(f);
-	internal static void CreateTextFunctionTidy(std.gx* f) => FunctionTidy(f);
-	internal static void CreateImageFunctionInvoke(std.gn* f, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args) => FunctionInvoke(f, sender, args);
-	internal static void CreateTextFunctionInvoke(std.gx* f, CManagedObjectProxy* sender, CCreateTextEventArgsProxy* args) => FunctionInvoke(f, sender, args);
-	internal static void CreateImageEventHandlerBaseDestroy(gj* o) => HandlerDestroy(o);
-	internal static void CreateTextEventHandlerBaseDestroy(gu* o) => HandlerDestroy(o);
+	internal static std.CreateImageHandlerFunction* CreateImageFunctionAssign(std.CreateImageHandlerFunction* dst, std.CreateImageHandlerFunction* src) => (std.CreateImageHandlerFunction*)FunctionAssign(dst, src);
+	internal static std.CreateTextHandlerFunction* CreateTextFunctionAssign(std.CreateTextHandlerFunction* dst, std.CreateTextHandlerFunction* src) => (std.CreateTextHandlerFunction*)FunctionAssign(dst, src);
+	internal static void CreateImageFunctionTidy(std.CreateImageHandlerFunctionBase* f) => FunctionTidy(f);
+	internal static void CreateTextFunctionTidy(std.CreateTextHandlerFunctionBase* f) => FunctionTidy(f);
+	internal static void CreateImageFunctionInvoke(std.CreateImageHandlerFunctionBase* f, CManagedObjectProxy* sender, CCreateImageEventArgsProxy* args) => FunctionInvoke(f, sender, args);
+	internal static void CreateTextFunctionInvoke(std.CreateTextHandlerFunctionBase* f, CManagedObjectProxy* sender, CCreateTextEventArgsProxy* args) => FunctionInvoke(f, sender, args);
+	internal static void CreateImageEventHandlerBaseDestroy(CCreateImageEventHandlerBase* o) => HandlerDestroy(o);
+	internal static void CreateTextEventHandlerBaseDestroy(CCreateTextEventHandlerBase* o) => HandlerDestroy(o);
 }
 
 namespace Dorlania.CYTETEC.PrintCreator
@@ -92,42 +92,42 @@ namespace Dorlania.CYTETEC.PrintCreator
 	internal unsafe partial class Module1
 	{
 		// 代入
-		internal static std.bq* HistogramCheckCommandFunctionAssign(std.bq* dst, std.bq* src) => (std.bq*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bs* RelativeFrequencyLinePlotCheckCommandFunctionAssign(std.bs* dst, std.bs* src) => (std.bs*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bu* BoxPlotCheckCommandFunctionAssign(std.bu* dst, std.bu* src) => (std.bu*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bw* ScatterPlotCheckCommandFunctionAssign(std.bw* dst, std.bw* src) => (std.bw*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bo* FrequencyTableCheckCommandFunctionAssign(std.bo* dst, std.bo* src) => (std.bo*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bm* DataTableCheckCommandFunctionAssign(std.bm* dst, std.bm* src) => (std.bm*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bk* LoadExistingDataFunctionAssign(std.bk* dst, std.bk* src) => (std.bk*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bi* CalcValue2ColsFunctionAssign(std.bi* dst, std.bi* src) => (std.bi*)global::Module1.FunctionAssign(dst, src);
-		internal static std.bg* CalcValueFunctionAssign(std.bg* dst, std.bg* src) => (std.bg*)global::Module1.FunctionAssign(dst, src);
+		internal static std.HistogramCheckCommandHandlerFunction* HistogramCheckCommandFunctionAssign(std.HistogramCheckCommandHandlerFunction* dst, std.HistogramCheckCommandHandlerFunction* src) => (std.HistogramCheckCommandHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* RelativeFrequencyLinePlotCheckCommandFunctionAssign(std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* dst, std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* src) => (std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.BoxPlotCheckCommandHandlerFunction* BoxPlotCheckCommandFunctionAssign(std.BoxPlotCheckCommandHandlerFunction* dst, std.BoxPlotCheckCommandHandlerFunction* src) => (std.BoxPlotCheckCommandHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.ScatterPlotCheckCommandHandlerFunction* ScatterPlotCheckCommandFunctionAssign(std.ScatterPlotCheckCommandHandlerFunction* dst, std.ScatterPlotCheckCommandHandlerFunction* src) => (std.ScatterPlotCheckCommandHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.FrequencyTableCheckCommandHandlerFunction* FrequencyTableCheckCommandFunctionAssign(std.FrequencyTableCheckCommandHandlerFunction* dst, std.FrequencyTableCheckCommandHandlerFunction* src) => (std.FrequencyTableCheckCommandHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.DataTableCheckCommandHandlerFunction* DataTableCheckCommandFunctionAssign(std.DataTableCheckCommandHandlerFunction* dst, std.DataTableCheckCommandHandlerFunction* src) => (std.DataTableCheckCommandHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.LoadExistingDataHandlerFunction* LoadExistingDataFunctionAssign(std.LoadExistingDataHandlerFunction* dst, std.LoadExistingDataHandlerFunction* src) => (std.LoadExistingDataHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.CalcValue2ColsHandlerFunction* CalcValue2ColsFunctionAssign(std.CalcValue2ColsHandlerFunction* dst, std.CalcValue2ColsHandlerFunction* src) => (std.CalcValue2ColsHandlerFunction*)global::Module1.FunctionAssign(dst, src);
+		internal static std.CalcValueHandlerFunction* CalcValueFunctionAssign(std.CalcValueHandlerFunction* dst, std.CalcValueHandlerFunction* src) => (std.CalcValueHandlerFunction*)global::Module1.FunctionAssign(dst, src);
 
 		// 破棄
-		internal static void HistogramCheckCommandFunctionTidy(std.cc* f) => global::Module1.FunctionTidy(f);
-		internal static void RelativeFrequencyLinePlotCheckCommandFunctionTidy(std.cb* f) => global::Module1.FunctionTidy(f);
-		internal static void BoxPlotCheckCommandFunctionTidy(std.ca* f) => global::Module1.FunctionTidy(f);
-		internal static void ScatterPlotCheckCommandFunctionTidy(std.bz* f) => global::Module1.FunctionTidy(f);
-		internal static void FrequencyTableCheckCommandFunctionTidy(std.cd* f) => global::Module1.FunctionTidy(f);
-		internal static void DataTableCheckCommandFunctionTidy(std.ce* f) => global::Module1.FunctionTidy(f);
-		internal static void LoadExistingDataFunctionTidy(std.cf* f) => global::Module1.FunctionTidy(f);
-		internal static void CalcValue2ColsFunctionTidy(std.cg* f) => global::Module1.FunctionTidy(f);
-		internal static void CalcValueFunctionTidy(std.ch* f) => global::Module1.FunctionTidy(f);
+		internal static void HistogramCheckCommandFunctionTidy(std.HistogramCheckCommandHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void RelativeFrequencyLinePlotCheckCommandFunctionTidy(std.RelativeFrequencyLinePlotCheckCommandHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void BoxPlotCheckCommandFunctionTidy(std.BoxPlotCheckCommandHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void ScatterPlotCheckCommandFunctionTidy(std.ScatterPlotCheckCommandHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void FrequencyTableCheckCommandFunctionTidy(std.FrequencyTableCheckCommandHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void DataTableCheckCommandFunctionTidy(std.DataTableCheckCommandHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void LoadExistingDataFunctionTidy(std.LoadExistingDataHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void CalcValue2ColsFunctionTidy(std.CalcValue2ColsHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
+		internal static void CalcValueFunctionTidy(std.CalcValueHandlerFunctionBase* f) => global::Module1.FunctionTidy(f);
 
 		// 呼び出し
-		internal static void HistogramCheckCommandFunctionInvoke(std.cc* f, CManagedObjectProxy* sender, CHistogramCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void RelativeFrequencyLinePlotCheckCommandFunctionInvoke(std.cb* f, CManagedObjectProxy* sender, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void BoxPlotCheckCommandFunctionInvoke(std.ca* f, CManagedObjectProxy* sender, CBoxPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void ScatterPlotCheckCommandFunctionInvoke(std.bz* f, CManagedObjectProxy* sender, CScatterPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void FrequencyTableCheckCommandFunctionInvoke(std.cd* f, CManagedObjectProxy* sender, CFrequencyTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void DataTableCheckCommandFunctionInvoke(std.ce* f, CManagedObjectProxy* sender, CDataTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void LoadExistingDataFunctionInvoke(std.cf* f, CManagedObjectProxy* sender, CLoadExistingDataEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void CalcValue2ColsFunctionInvoke(std.cg* f, CManagedObjectProxy* sender, CCalcValue2ColsEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
-		internal static void CalcValueFunctionInvoke(std.ch* f, CManagedObjectProxy* sender, CCalcValueEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void HistogramCheckCommandFunctionInvoke(std.HistogramCheckCommandHandlerFunctionBase* f, CManagedObjectProxy* sender, CHistogramCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void RelativeFrequencyLinePlotCheckCommandFunctionInvoke(std.RelativeFrequencyLinePlotCheckCommandHandlerFunctionBase* f, CManagedObjectProxy* sender, CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void BoxPlotCheckCommandFunctionInvoke(std.BoxPlotCheckCommandHandlerFunctionBase* f, CManagedObjectProxy* sender, CBoxPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void ScatterPlotCheckCommandFunctionInvoke(std.ScatterPlotCheckCommandHandlerFunctionBase* f, CManagedObjectProxy* sender, CScatterPlotCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void FrequencyTableCheckCommandFunctionInvoke(std.FrequencyTableCheckCommandHandlerFunctionBase* f, CManagedObjectProxy* sender, CFrequencyTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void DataTableCheckCommandFunctionInvoke(std.DataTableCheckCommandHandlerFunctionBase* f, CManagedObjectProxy* sender, CDataTableCheckCommandEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void LoadExistingDataFunctionInvoke(std.LoadExistingDataHandlerFunctionBase* f, CManagedObjectProxy* sender, CLoadExistingDataEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void CalcValue2ColsFunctionInvoke(std.CalcValue2ColsHandlerFunctionBase* f, CManagedObjectProxy* sender, CCalcValue2ColsEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
+		internal static void CalcValueFunctionInvoke(std.CalcValueHandlerFunctionBase* f, CManagedObjectProxy* sender, CCalcValueEventArgsProxy* args) => global::Module1.FunctionInvoke(f, sender, args);
 
 		// ハンドララッパー基底のデストラクタ
-		internal static void HistogramCheckCommandEventHandlerBaseDestroy(bb* o) => global::Module1.HandlerDestroy(o);
-		internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerBaseDestroy(bc* o) => global::Module1.HandlerDestroy(o);
-		internal static void BoxPlotCheckCommandEventHandlerBaseDestroy(bd* o) => global::Module1.HandlerDestroy(o);
-		internal static void ScatterPlotCheckCommandEventHandlerBaseDestroy(be* o) => global::Module1.HandlerDestroy(o);
+		internal static void HistogramCheckCommandEventHandlerBaseDestroy(CHistogramCheckCommandEventHandlerBase* o) => global::Module1.HandlerDestroy(o);
+		internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerBaseDestroy(CRelativeFrequencyLinePlotCheckCommandEventHandlerBase* o) => global::Module1.HandlerDestroy(o);
+		internal static void BoxPlotCheckCommandEventHandlerBaseDestroy(CBoxPlotCheckCommandEventHandlerBase* o) => global::Module1.HandlerDestroy(o);
+		internal static void ScatterPlotCheckCommandEventHandlerBaseDestroy(CScatterPlotCheckCommandEventHandlerBase* o) => global::Module1.HandlerDestroy(o);
 	}
 }

@@ -196,7 +196,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ManagedObjectDestroy(CManagedObjectProxy* o)
 	{
-		p* root = (p*)((byte*)o + ManagedObjectOffset);
+		GcRoot* root = (GcRoot*)((byte*)o + ManagedObjectOffset);
 		if (*(int*)root != 0)
 		{
 			DisposePtr(root);

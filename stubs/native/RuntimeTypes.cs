@@ -4,13 +4,13 @@
 #pragma warning disable CS8981
 
 /// <summary>msclr gcroot&lt;Object^&gt;: GCHandle の値を持つ 4 バイトの枠</summary>
-public struct p { }
+public struct GcRoot { }
 /// <summary>Win32 ウィンドウハンドル</summary>
 public struct HWND__ { }
 /// <summary>C++/CLI の配置 new タグを持つ型 (3 つの配置 delete を分ける)</summary>
-public struct c { public struct __clr_placement_new_t { } }
-public struct d { public struct __clr_placement_new_t { } }
-public struct e { public struct __clr_placement_new_t { } }
+public struct CreateTextPlacementNew { public struct __clr_placement_new_t { } }
+public struct StatisticsHandlerPlacementNew { public struct __clr_placement_new_t { } }
+public struct CreateImagePlacementNew { public struct __clr_placement_new_t { } }
 // MFC
 public struct CObject { }
 public struct CArchive { }
@@ -21,9 +21,9 @@ public struct AFX_EXCEPTION_LINK { }
 namespace ATL
 {
 	/// <summary>CStringT&lt;char&gt;: 文字列データへのポインタ 1 語 (長さは文字の前の CStringData ヘッダ)</summary>
-	public struct k { }
+	public struct CStringT { }
 	/// <summary>CSimpleStringT&lt;char&gt;</summary>
-	public struct ah { }
+	public struct CSimpleStringT { }
 	/// <summary>CStringT&lt;char&gt; (Module1.ScatterPlotSearchAndSpr の名前)</summary>
 	public struct CString { }
 }
@@ -31,58 +31,58 @@ namespace ATL
 namespace msclr.interop.details
 {
 	/// <summary>char_buffer&lt;wchar_t&gt;: バッファのポインタ 1 語</summary>
-	public struct m { }
+	public struct WideCharBuffer { }
 	/// <summary>char_buffer&lt;char&gt;</summary>
-	public struct n { }
+	public struct AnsiCharBuffer { }
 }
 
 namespace std
 {
 	// std::function<void(CManagedObjectProxy*, X*)> (40 バイト, impl 語は +36)
-	public struct bg { } public struct bi { } public struct bk { } public struct bm { } public struct bo { }
-	public struct bq { } public struct bs { } public struct bu { } public struct bw { } public struct gl { }
-	public struct gw { }
+	public struct CalcValueHandlerFunction { } public struct CalcValue2ColsHandlerFunction { } public struct LoadExistingDataHandlerFunction { } public struct DataTableCheckCommandHandlerFunction { } public struct FrequencyTableCheckCommandHandlerFunction { }
+	public struct HistogramCheckCommandHandlerFunction { } public struct RelativeFrequencyLinePlotCheckCommandHandlerFunction { } public struct BoxPlotCheckCommandHandlerFunction { } public struct ScatterPlotCheckCommandHandlerFunction { } public struct CreateImageHandlerFunction { }
+	public struct CreateTextHandlerFunction { }
 	// その _Func_class 基底
-	public struct ch { } public struct cg { } public struct cf { } public struct ce { } public struct cd { }
-	public struct cc { } public struct cb { } public struct ca { } public struct bz { } public struct gn { }
-	public struct gx { }
+	public struct CalcValueHandlerFunctionBase { } public struct CalcValue2ColsHandlerFunctionBase { } public struct LoadExistingDataHandlerFunctionBase { } public struct DataTableCheckCommandHandlerFunctionBase { } public struct FrequencyTableCheckCommandHandlerFunctionBase { }
+	public struct HistogramCheckCommandHandlerFunctionBase { } public struct RelativeFrequencyLinePlotCheckCommandHandlerFunctionBase { } public struct BoxPlotCheckCommandHandlerFunctionBase { } public struct ScatterPlotCheckCommandHandlerFunctionBase { } public struct CreateImageHandlerFunctionBase { }
+	public struct CreateTextHandlerFunctionBase { }
 	// shared_ptr {ptr@0, ctrl@4}
-	public struct bx { } public struct em { } public struct ep { } public struct eq { } public struct ew { }
-	public struct ex { } public struct fc { } public struct fd { } public struct fe { } public struct ff { }
-	public struct fg { } public struct fu { } public struct hb { } public struct he { } public struct hg { }
-	public struct hq { } public struct ic { } public struct ip { } public struct iz { } public struct jf { }
-	public struct ji { } public struct jp { } public struct jz { } public struct kd { } public struct kx { }
-	public struct ky { } public struct l { } public struct mc { } public struct mf { } public struct mg { }
-	public struct mt { } public struct mu { } public struct ne { } public struct fw { } public struct hf { }
-	public struct hh { } public struct hs { } public struct ie { } public struct jr { } public struct kg { }
-	public struct lt { } public struct mi { } public struct ng { } public struct ke { }
+	public struct StatisticsHandlerPropertyPtr { } public struct CalcValueArgsPropertyPtr1 { } public struct CalcValueArgsPropertyPtr3 { } public struct CalcValueArgsPropertyPtr2 { } public struct CalcValueArgsPropertyPtr5 { }
+	public struct CalcValueArgsPropertyPtr4 { } public struct CheckCommandArgsPropertyPtr5 { } public struct CheckCommandArgsPropertyPtr4 { } public struct CheckCommandArgsPropertyPtr3 { } public struct CheckCommandArgsPropertyPtr2 { }
+	public struct CheckCommandArgsPropertyPtr1 { } public struct ClassDataPtrVectorSharedPtr { } public struct DataTableMainPropertyPtr { } public struct DialogCommonParamPropertyPtr2 { } public struct DialogCommonParamPropertyPtr1 { }
+	public struct ExistingDataPtrVectorSharedPtr { } public struct FrequencyPtrVectorSharedPtr { } public struct FrequenciesPtrVectorSharedPtr { } public struct FrequencyTableMainPropertyPtr { } public struct HistogramMainPropertyPtr { }
+	public struct StringVectorSharedPtr { } public struct JPrintDataPtrVectorSharedPtr { } public struct LoadExistingDataPropertyPtr { } public struct BookmarkPtrVectorSharedPtr { } public struct RelativeFrequencyLinePlotMainPropertyPtr2 { }
+	public struct RelativeFrequencyLinePlotMainPropertyPtr1 { } public struct Module1PropertyPtr { } public struct StatisticsMainBasePropertyPtr { } public struct StatsDataPtrVectorSharedPtr { } public struct StatisticsObjectBaseDataPropertyPtr { }
+	public struct VariateDatasPtrVectorSharedPtr { } public struct StatsDataPropertyPtr { } public struct VariateDataPtrVectorSharedPtr { } public struct ClassDataSharedPtr { } public struct VariateDatasSharedPtr { }
+	public struct FrequenciesSharedPtr { } public struct ExistingDataSharedPtr { } public struct FrequencySharedPtr { } public struct JPrintDataSharedPtr { } public struct BookmarkSharedPtr { }
+	public struct FontSizePairSharedPtr { } public struct StatsDataSharedPtr { } public struct VariateDataSharedPtr { } public struct BookmarkPtrVectorPtrBase { }
 	// vector {first@0, last@4, end@8}
-	public struct fv { } public struct hr { } public struct id { } public struct iq { } public struct jq { }
-	public struct kf { } public struct ls { } public struct mh { } public struct mv { } public struct nf { }
-	public struct gm { } public struct jj { } public struct ks { } public struct kq { }
+	public struct ClassDataPtrVector { } public struct ExistingDataPtrVector { } public struct FrequencyPtrVector { } public struct FrequenciesPtrVector { } public struct JPrintDataPtrVector { }
+	public struct BookmarkPtrVector { } public struct FontSizePairPtrVector { } public struct StatsDataPtrVector { } public struct VariateDatasPtrVector { } public struct VariateDataPtrVector { }
+	public struct Int32Vector { } public struct StringVector { } public struct DoubleVector { } public struct DoubleVectorVector { }
 	// アロケータ
-	public struct gd { } public struct go { } public struct hz { } public struct im { } public struct iw { }
-	public struct jm { } public struct jw { } public struct kl { } public struct kt { } public struct ku { }
-	public struct ma { } public struct mr { } public struct nc { }
+	public struct ClassDataPtrVectorAllocator { } public struct Int32VectorAllocator { } public struct ExistingDataPtrVectorAllocator { } public struct FrequencyPtrVectorAllocator { } public struct FrequenciesPtrVectorAllocator { }
+	public struct StringVectorAllocator { } public struct JPrintDataPtrVectorAllocator { } public struct BookmarkPtrVectorAllocator { } public struct DoubleVectorVectorAllocator { } public struct DoubleVectorAllocator { }
+	public struct FontSizePairPtrVectorAllocator { } public struct StatsDataPtrVectorAllocator { } public struct VariateDatasPtrVectorAllocator { }
 	// 構築カーソル {first@0, last@4}・反復子
-	public struct ge { } public struct ia { } public struct io { } public struct ix { } public struct jn { }
-	public struct jx { } public struct km { } public struct mb { } public struct ms { } public struct nd { }
-	public struct kv { } public struct kr { }
+	public struct ClassDataPtrVectorCursor { } public struct ExistingDataPtrVectorCursor { } public struct FrequencyPtrVectorCursor { } public struct FrequenciesPtrVectorCursor { } public struct StringVectorCursor { }
+	public struct JPrintDataPtrVectorCursor { } public struct BookmarkPtrVectorCursor { } public struct FontSizePairPtrVectorCursor { } public struct StatsDataPtrVectorCursor { } public struct VariateDatasPtrVectorCursor { }
+	public struct DoubleVectorVectorCursor { } public struct DoubleVectorVectorIterator { }
 	// 所有ポインタ (+12 または +0) と _Tidy_guard
-	public struct gb { } public struct hx { } public struct ik { } public struct iu { } public struct jk { }
-	public struct ju { } public struct kh { } public struct kj { } public struct ly { } public struct mp { }
-	public struct my { } public struct nl { } public struct gc { } public struct hy { } public struct il { }
-	public struct iv { } public struct jl { } public struct jv { } public struct ki { } public struct kk { }
-	public struct lz { } public struct mq { } public struct mz { } public struct nm { } public struct gp { }
-	public struct kw { }
+	public struct ClassDataPtrVectorHolder { } public struct ExistingDataPtrVectorHolder { } public struct FrequencyPtrVectorHolder { } public struct FrequenciesPtrVectorHolder { } public struct StringVectorHolder { }
+	public struct JPrintDataPtrVectorHolder { } public struct BookmarkHolder { } public struct BookmarkPtrVectorHolder { } public struct FontSizePairPtrVectorHolder { } public struct StatsDataPtrVectorHolder { }
+	public struct VariateDatasPtrVectorHolder { } public struct VariateDataPtrVectorHolder { } public struct ClassDataPtrVectorPointer { } public struct ExistingDataPtrVectorPointer { } public struct FrequencyPtrVectorPointer { }
+	public struct FrequenciesPtrVectorPointer { } public struct StringVectorPointer { } public struct JPrintDataPtrVectorPointer { } public struct BookmarkPointer { } public struct BookmarkPtrVectorPointer { }
+	public struct FontSizePairPtrVectorPointer { } public struct StatsDataPtrVectorPointer { } public struct VariateDatasPtrVectorPointer { } public struct VariateDataPtrVectorPointer { } public struct Int32VectorTidyGuard { }
+	public struct DoubleVectorTidyGuard { }
 	// 自明に破棄される型
-	public struct q { } public struct ci { } public struct en { } public struct er { } public struct et { }
-	public struct ey { } public struct fa { } public struct fh { } public struct fj { } public struct fl { }
-	public struct fn { } public struct fp { } public struct fz { } public struct hc { } public struct hi { }
-	public struct hk { } public struct hm { } public struct ho { } public struct hv { } public struct ii { }
-	public struct ja { } public struct jg { } public struct js { } public struct ka { } public struct kz { }
-	public struct lb { } public struct lw { } public struct md { } public struct ml { } public struct mn { }
-	public struct na { } public struct nj { }
+	public struct Module1Trivial { } public struct StatisticsHandlerTrivial { } public struct CalcValueArgsTrivial1 { } public struct CalcValueArgsTrivial2 { } public struct CalcValueArgsTrivial3 { }
+	public struct CalcValueArgsTrivial4 { } public struct CalcValueArgsTrivial5 { } public struct CheckCommandArgsTrivial1 { } public struct CheckCommandArgsTrivial2 { } public struct CheckCommandArgsTrivial3 { }
+	public struct CheckCommandArgsTrivial4 { } public struct CheckCommandArgsTrivial5 { } public struct ClassDataPtrVectorTrivial { } public struct DataTableMainTrivial { } public struct DialogCommonParamTrivial1 { }
+	public struct DialogCommonParamTrivial2 { } public struct DialogCommonParamTrivial3 { } public struct DialogCommonParamTrivial4 { } public struct ExistingDataPtrVectorTrivial { } public struct FrequencyPtrVectorTrivial { }
+	public struct FrequencyTableMainTrivial { } public struct HistogramMainTrivial { } public struct JPrintDataPtrVectorTrivial { } public struct LoadExistingDataTrivial { } public struct RelativeFrequencyLinePlotMainTrivial1 { }
+	public struct RelativeFrequencyLinePlotMainTrivial2 { } public struct FontSizePairPtrVectorTrivial { } public struct StatisticsMainBaseTrivial { } public struct StatsDataPtrVectorTrivial1 { } public struct StatsDataPtrVectorTrivial2 { }
+	public struct VariateDatasPtrVectorTrivial { } public struct VariateDataPtrVectorTrivial { }
 	// 名前付き
 	public struct _Ref_count_base { } public struct _Container_base0 { } public struct IntVector { }
 }

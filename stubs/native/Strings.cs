@@ -52,14 +52,14 @@ internal unsafe partial class Module1
 		}
 		finally
 		{
-			FreeMarshalContext((msclr.interop.details.m*)&buffer);
+			FreeMarshalContext((msclr.interop.details.WideCharBuffer*)&buffer);
 		}
 	}
 
 	/// <summary>
 	/// CSimpleStringT::GetString(): 文字データへのポインタ (空なら null)。
 	/// </summary>
-	internal static sbyte* CStringGetString(ATL.ah* s)
+	internal static sbyte* CStringGetString(ATL.CSimpleStringT* s)
 	{
 		return (sbyte*)*(uint*)s;
 	}
@@ -67,7 +67,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CSimpleStringT::GetLength(): CStringData ヘッダの nDataLength。
 	/// </summary>
-	internal static int CStringGetLength(ATL.ah* s)
+	internal static int CStringGetLength(ATL.CSimpleStringT* s)
 	{
 		uint data = *(uint*)s;
 		return data == 0 ? 0 : *(int*)(data - 12);
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
 	/// CSimpleStringT::SetString(): 枠の文字列を length バイトの ANSI 文字列で置き換える (新しいデータを確保し、
 	/// 古いデータの参照を離す)。
 	/// </summary>
-	internal static void CStringSetString(ATL.k* s, sbyte* chars, int length)
+	internal static void CStringSetString(ATL.CStringT* s, sbyte* chars, int length)
 	{
 		uint old = *(uint*)s;
 		uint data = 0;
@@ -107,11 +107,11 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CStringT::operator=(const CStringT&amp;)。
 	/// </summary>
-	internal static ATL.k* CStringAssign(ATL.k* dst, ATL.k* src)
+	internal static ATL.CStringT* CStringAssign(ATL.CStringT* dst, ATL.CStringT* src)
 	{
 		if (*(uint*)dst != *(uint*)src)
 		{
-			CStringSetString(dst, CStringGetString((ATL.ah*)src), CStringGetLength((ATL.ah*)src));
+			CStringSetString(dst, CStringGetString((ATL.CSimpleStringT*)src), CStringGetLength((ATL.CSimpleStringT*)src));
 		}
 		return dst;
 	}
@@ -119,16 +119,16 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CStringT のコピーコンストラクタ (vector&lt;CString&gt; の空き枠に作る)。
 	/// </summary>
-	internal static void CStringCopyConstruct(ATL.k* slot, ATL.k* src)
+	internal static void CStringCopyConstruct(ATL.CStringT* slot, ATL.CStringT* src)
 	{
 		*(uint*)slot = 0;
-		CStringSetString(slot, CStringGetString((ATL.ah*)src), CStringGetLength((ATL.ah*)src));
+		CStringSetString(slot, CStringGetString((ATL.CSimpleStringT*)src), CStringGetLength((ATL.CSimpleStringT*)src));
 	}
 
 	/// <summary>
 	/// CStringT のデストラクタ。
 	/// </summary>
-	internal static void CStringDestroy(ATL.k* s)
+	internal static void CStringDestroy(ATL.CStringT* s)
 	{
 		CStringRelease(*(uint*)s);
 		*(uint*)s = 0;
@@ -137,8 +137,8 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// CSimpleStringT::Empty()。
 	/// </summary>
-	internal static void CStringEmpty(ATL.ah* s)
+	internal static void CStringEmpty(ATL.CSimpleStringT* s)
 	{
-		CStringDestroy((ATL.k*)s);
+		CStringDestroy((ATL.CStringT*)s);
 	}
 }

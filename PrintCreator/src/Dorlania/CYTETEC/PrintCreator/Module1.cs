@@ -30,7 +30,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void HistogramCheckCommandEventHandlerDestroy(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* o)
 		{
-			HistogramCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.bb*)o);
+			HistogramCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventHandlerBase*)o);
 		}
 		
 		/// <summary>
@@ -41,32 +41,32 @@ namespace Dorlania.CYTETEC.PrintCreator
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* HistogramCheckCommandEventHandlerAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			HistogramCheckCommandFunctionAssign((std.bq*)((byte*)o + 16), (std.bq*)((byte*)source + 16));
+			HistogramCheckCommandFunctionAssign((std.HistogramCheckCommandHandlerFunction*)((byte*)o + 16), (std.HistogramCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bb* HistogramCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.bb* o, Dorlania.CYTETEC.Common.Proxy.bb* source)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventHandlerBase* HistogramCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventHandlerBase* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			HistogramCheckCommandFunctionAssign((std.bq*)((byte*)o + 16), (std.bq*)((byte*)source + 16));
+			HistogramCheckCommandFunctionAssign((std.HistogramCheckCommandHandlerFunction*)((byte*)o + 16), (std.HistogramCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* HistogramCheckCommandEventHandlerCopyConstruct(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			HistogramCheckCommandFunctionAssign((std.bq*)((byte*)o + 16), (std.bq*)((byte*)source + 16));
+			HistogramCheckCommandFunctionAssign((std.HistogramCheckCommandHandlerFunction*)((byte*)o + 16), (std.HistogramCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static void HistogramCheckCommandBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.bp* o)
+		unsafe internal static void HistogramCheckCommandEventBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventBridgeProxy* o)
 		{
 			global::Module1.ManagedObjectDestroy((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
-		unsafe internal static void HistogramCheckCommandFunctionDestroy(std.bq* o)
+		unsafe internal static void HistogramCheckCommandFunctionDestroy(std.HistogramCheckCommandHandlerFunction* o)
 		{
-			HistogramCheckCommandFunctionTidy((std.cc*)o);
+			HistogramCheckCommandFunctionTidy((std.HistogramCheckCommandHandlerFunctionBase*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandlerProxy* HistogramCheckCommandEventHandlerProxyAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventHandlerProxy* r)
@@ -88,7 +88,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerDestroy(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* o)
 		{
-			RelativeFrequencyLinePlotCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.bc*)o);
+			RelativeFrequencyLinePlotCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventHandlerBase*)o);
 		}
 		
 		/// <summary>
@@ -98,32 +98,32 @@ namespace Dorlania.CYTETEC.PrintCreator
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* RelativeFrequencyLinePlotCheckCommandEventHandlerAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.bs*)((byte*)o + 16), (std.bs*)((byte*)source + 16));
+			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bc* RelativeFrequencyLinePlotCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.bc* o, Dorlania.CYTETEC.Common.Proxy.bc* source)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventHandlerBase* RelativeFrequencyLinePlotCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventHandlerBase* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.bs*)((byte*)o + 16), (std.bs*)((byte*)source + 16));
+			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* RelativeFrequencyLinePlotCheckCommandEventHandlerCopyConstruct(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.bs*)((byte*)o + 16), (std.bs*)((byte*)source + 16));
+			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static void RelativeFrequencyLinePlotCheckCommandBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.br* o)
+		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventBridgeProxy* o)
 		{
 			global::Module1.ManagedObjectDestroy((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
-		unsafe internal static void RelativeFrequencyLinePlotCheckCommandFunctionDestroy(std.bs* o)
+		unsafe internal static void RelativeFrequencyLinePlotCheckCommandFunctionDestroy(std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* o)
 		{
-			RelativeFrequencyLinePlotCheckCommandFunctionTidy((std.cb*)o);
+			RelativeFrequencyLinePlotCheckCommandFunctionTidy((std.RelativeFrequencyLinePlotCheckCommandHandlerFunctionBase*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* RelativeFrequencyLinePlotCheckCommandEventHandlerProxyAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventHandlerProxy* r)
@@ -145,7 +145,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void BoxPlotCheckCommandEventHandlerDestroy(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* o)
 		{
-			BoxPlotCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.bd*)o);
+			BoxPlotCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventHandlerBase*)o);
 		}
 		
 		/// <summary>
@@ -155,32 +155,32 @@ namespace Dorlania.CYTETEC.PrintCreator
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* BoxPlotCheckCommandEventHandlerAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			BoxPlotCheckCommandFunctionAssign((std.bu*)((byte*)o + 16), (std.bu*)((byte*)source + 16));
+			BoxPlotCheckCommandFunctionAssign((std.BoxPlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.BoxPlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bd* BoxPlotCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.bd* o, Dorlania.CYTETEC.Common.Proxy.bd* source)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventHandlerBase* BoxPlotCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventHandlerBase* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			BoxPlotCheckCommandFunctionAssign((std.bu*)((byte*)o + 16), (std.bu*)((byte*)source + 16));
+			BoxPlotCheckCommandFunctionAssign((std.BoxPlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.BoxPlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* BoxPlotCheckCommandEventHandlerCopyConstruct(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			BoxPlotCheckCommandFunctionAssign((std.bu*)((byte*)o + 16), (std.bu*)((byte*)source + 16));
+			BoxPlotCheckCommandFunctionAssign((std.BoxPlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.BoxPlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static void BoxPlotCheckCommandBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.bt* o)
+		unsafe internal static void BoxPlotCheckCommandEventBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventBridgeProxy* o)
 		{
 			global::Module1.ManagedObjectDestroy((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
-		unsafe internal static void BoxPlotCheckCommandFunctionDestroy(std.bu* o)
+		unsafe internal static void BoxPlotCheckCommandFunctionDestroy(std.BoxPlotCheckCommandHandlerFunction* o)
 		{
-			BoxPlotCheckCommandFunctionTidy((std.ca*)o);
+			BoxPlotCheckCommandFunctionTidy((std.BoxPlotCheckCommandHandlerFunctionBase*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* BoxPlotCheckCommandEventHandlerProxyAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* r)
@@ -202,7 +202,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void ScatterPlotCheckCommandEventHandlerDestroy(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* o)
 		{
-			ScatterPlotCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.be*)o);
+			ScatterPlotCheckCommandEventHandlerBaseDestroy((Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventHandlerBase*)o);
 		}
 		
 		/// <summary>
@@ -212,32 +212,32 @@ namespace Dorlania.CYTETEC.PrintCreator
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* ScatterPlotCheckCommandEventHandlerAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			ScatterPlotCheckCommandFunctionAssign((std.bw*)((byte*)o + 16), (std.bw*)((byte*)source + 16));
+			ScatterPlotCheckCommandFunctionAssign((std.ScatterPlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.ScatterPlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.be* ScatterPlotCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.be* o, Dorlania.CYTETEC.Common.Proxy.be* source)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventHandlerBase* ScatterPlotCheckCommandEventHandlerBaseAssign(Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventHandlerBase* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			ScatterPlotCheckCommandFunctionAssign((std.bw*)((byte*)o + 16), (std.bw*)((byte*)source + 16));
+			ScatterPlotCheckCommandFunctionAssign((std.ScatterPlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.ScatterPlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* ScatterPlotCheckCommandEventHandlerCopyConstruct(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* o, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandler* source)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)o + 8), (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)((byte*)source + 8));
-			ScatterPlotCheckCommandFunctionAssign((std.bw*)((byte*)o + 16), (std.bw*)((byte*)source + 16));
+			ScatterPlotCheckCommandFunctionAssign((std.ScatterPlotCheckCommandHandlerFunction*)((byte*)o + 16), (std.ScatterPlotCheckCommandHandlerFunction*)((byte*)source + 16));
 			return o;
 		}
 		
-		unsafe internal static void ScatterPlotCheckCommandBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.bv* o)
+		unsafe internal static void ScatterPlotCheckCommandEventBridgeDestroy(Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventBridgeProxy* o)
 		{
 			global::Module1.ManagedObjectDestroy((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o);
 		}
 		
-		unsafe internal static void ScatterPlotCheckCommandFunctionDestroy(std.bw* o)
+		unsafe internal static void ScatterPlotCheckCommandFunctionDestroy(std.ScatterPlotCheckCommandHandlerFunction* o)
 		{
-			ScatterPlotCheckCommandFunctionTidy((std.bz*)o);
+			ScatterPlotCheckCommandFunctionTidy((std.ScatterPlotCheckCommandHandlerFunctionBase*)o);
 		}
 		
 		unsafe internal static Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandlerProxy* ScatterPlotCheckCommandEventHandlerProxyAssign(Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandlerProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventHandlerProxy* r)
@@ -275,7 +275,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 			// The managed dialog object is fetched from the handle stored 4 bytes into the proxy
 			// and must be a BoxPlotMain; any other type stored there makes the cast throw before
 			// the dialog opens.
-			System.Nullable<System.Boolean> result = ((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((p*)((byte*)o + 4))).ShowDialog(owner);
+			System.Nullable<System.Boolean> result = ((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).ShowDialog(owner);
 			// HasValue is tested first because reading Value on an empty Nullable throws, and a
 			// dialog may close with no result.
 			if (result.HasValue && result.Value == expected)
@@ -293,8 +293,8 @@ namespace Dorlania.CYTETEC.PrintCreator
 		{
 			// The stored object must be an EventHandler of CheckCommandEventArgs of
 			// BoxPlotObjectData, or the cast throws and nothing is subscribed.
-			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((p*)((byte*)checkCommandEventHandler + 4));
-			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((p*)((byte*)o + 4))).CheckCommand += handler;
+			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((GcRoot*)((byte*)checkCommandEventHandler + 4));
+			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).CheckCommand += handler;
 		}
 		
 		/// <summary>
@@ -304,16 +304,16 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static void BoxPlotMainRemoveCheckCommand(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* checkCommandEventHandler)
 		{
-			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((p*)((byte*)checkCommandEventHandler + 4));
-			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((p*)((byte*)o + 4))).CheckCommand -= handler;
+			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((GcRoot*)((byte*)checkCommandEventHandler + 4));
+			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).CheckCommand -= handler;
 		}
 		
-		unsafe internal static void ScatterPlotCheckCommandFunctionBaseDestroy(std.bz* o)
+		unsafe internal static void ScatterPlotCheckCommandFunctionBaseDestroy(std.ScatterPlotCheckCommandHandlerFunctionBase* o)
 		{
 			ScatterPlotCheckCommandFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bv* ScatterPlotCheckCommandBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bv* o, Dorlania.CYTETEC.Common.Proxy.bv* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventBridgeProxy* ScatterPlotCheckCommandEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -324,12 +324,12 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// wrapper, but only while the flag at offset 36 of that handler is nonzero, so events
 		/// raised after detaching are dropped.
 		/// </summary>
-		unsafe internal static void ScatterPlotCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.be* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventArgsProxy* args)
+		unsafe internal static void ScatterPlotCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CScatterPlotCheckCommandEventArgsProxy* args)
 		{
-			std.bw* handler = (std.bw*)((byte*)o + 16);
+			std.ScatterPlotCheckCommandHandlerFunction* handler = (std.ScatterPlotCheckCommandHandlerFunction*)((byte*)o + 16);
 			if (ScatterPlotCheckCommandFunctionIsCallable(handler))
 			{
-				ScatterPlotCheckCommandFunctionInvoke((std.bz*)handler, sender, args);
+				ScatterPlotCheckCommandFunctionInvoke((std.ScatterPlotCheckCommandHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
@@ -337,17 +337,17 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Replaces the scatter-plot wrapper's native handler at offset 16 with a copy of the given
 		/// one.
 		/// </summary>
-		unsafe internal static void ScatterPlotCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.be* o, std.bw* eventHandler)
+		unsafe internal static void ScatterPlotCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventHandlerBase* o, std.ScatterPlotCheckCommandHandlerFunction* eventHandler)
 		{
-			ScatterPlotCheckCommandFunctionAssign((std.bw*)((byte*)o + 16), eventHandler);
+			ScatterPlotCheckCommandFunctionAssign((std.ScatterPlotCheckCommandHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
-		unsafe internal static void BoxPlotCheckCommandFunctionBaseDestroy(std.ca* o)
+		unsafe internal static void BoxPlotCheckCommandFunctionBaseDestroy(std.BoxPlotCheckCommandHandlerFunctionBase* o)
 		{
 			BoxPlotCheckCommandFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bt* BoxPlotCheckCommandBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bt* o, Dorlania.CYTETEC.Common.Proxy.bt* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventBridgeProxy* BoxPlotCheckCommandEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -357,12 +357,12 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a box-plot check event to the native handler at offset 16 only while its flag
 		/// at offset 36 is nonzero; otherwise the event is ignored.
 		/// </summary>
-		unsafe internal static void BoxPlotCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.bd* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventArgsProxy* args)
+		unsafe internal static void BoxPlotCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventArgsProxy* args)
 		{
-			std.bu* handler = (std.bu*)((byte*)o + 16);
+			std.BoxPlotCheckCommandHandlerFunction* handler = (std.BoxPlotCheckCommandHandlerFunction*)((byte*)o + 16);
 			if (BoxPlotCheckCommandFunctionIsCallable(handler))
 			{
-				BoxPlotCheckCommandFunctionInvoke((std.ca*)handler, sender, args);
+				BoxPlotCheckCommandFunctionInvoke((std.BoxPlotCheckCommandHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
@@ -370,17 +370,17 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Replaces the box-plot wrapper's native handler at offset 16 with a copy of the given
 		/// one.
 		/// </summary>
-		unsafe internal static void BoxPlotCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.bd* o, std.bu* eventHandler)
+		unsafe internal static void BoxPlotCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventHandlerBase* o, std.BoxPlotCheckCommandHandlerFunction* eventHandler)
 		{
-			BoxPlotCheckCommandFunctionAssign((std.bu*)((byte*)o + 16), eventHandler);
+			BoxPlotCheckCommandFunctionAssign((std.BoxPlotCheckCommandHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
-		unsafe internal static void RelativeFrequencyLinePlotCheckCommandFunctionBaseDestroy(std.cb* o)
+		unsafe internal static void RelativeFrequencyLinePlotCheckCommandFunctionBaseDestroy(std.RelativeFrequencyLinePlotCheckCommandHandlerFunctionBase* o)
 		{
 			RelativeFrequencyLinePlotCheckCommandFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.br* RelativeFrequencyLinePlotCheckCommandBridgeAssign(Dorlania.CYTETEC.Common.Proxy.br* o, Dorlania.CYTETEC.Common.Proxy.br* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventBridgeProxy* RelativeFrequencyLinePlotCheckCommandEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -390,26 +390,26 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a relative-frequency line-plot check event to the native handler at offset 16
 		/// only while its flag at offset 36 is nonzero.
 		/// </summary>
-		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.bc* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* args)
+		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CRelativeFrequencyLinePlotCheckCommandEventArgsProxy* args)
 		{
-			std.bs* handler = (std.bs*)((byte*)o + 16);
+			std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* handler = (std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)o + 16);
 			if (RelativeFrequencyLinePlotCheckCommandFunctionIsCallable(handler))
 			{
-				RelativeFrequencyLinePlotCheckCommandFunctionInvoke((std.cb*)handler, sender, args);
+				RelativeFrequencyLinePlotCheckCommandFunctionInvoke((std.RelativeFrequencyLinePlotCheckCommandHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
-		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.bc* o, std.bs* eventHandler)
+		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventHandlerBase* o, std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* eventHandler)
 		{
-			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.bs*)((byte*)o + 16), eventHandler);
+			RelativeFrequencyLinePlotCheckCommandFunctionAssign((std.RelativeFrequencyLinePlotCheckCommandHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
-		unsafe internal static void HistogramCheckCommandFunctionBaseDestroy(std.cc* o)
+		unsafe internal static void HistogramCheckCommandFunctionBaseDestroy(std.HistogramCheckCommandHandlerFunctionBase* o)
 		{
 			HistogramCheckCommandFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bp* HistogramCheckCommandBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bp* o, Dorlania.CYTETEC.Common.Proxy.bp* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventBridgeProxy* HistogramCheckCommandEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -419,26 +419,26 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a histogram check event to the native handler at offset 16 only while its flag
 		/// at offset 36 is nonzero.
 		/// </summary>
-		unsafe internal static void HistogramCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.bb* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventArgsProxy* args)
+		unsafe internal static void HistogramCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CHistogramCheckCommandEventArgsProxy* args)
 		{
-			std.bq* handler = (std.bq*)((byte*)o + 16);
+			std.HistogramCheckCommandHandlerFunction* handler = (std.HistogramCheckCommandHandlerFunction*)((byte*)o + 16);
 			if (HistogramCheckCommandFunctionIsCallable(handler))
 			{
-				HistogramCheckCommandFunctionInvoke((std.cc*)handler, sender, args);
+				HistogramCheckCommandFunctionInvoke((std.HistogramCheckCommandHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
-		unsafe internal static void HistogramCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.bb* o, std.bq* eventHandler)
+		unsafe internal static void HistogramCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventHandlerBase* o, std.HistogramCheckCommandHandlerFunction* eventHandler)
 		{
-			HistogramCheckCommandFunctionAssign((std.bq*)((byte*)o + 16), eventHandler);
+			HistogramCheckCommandFunctionAssign((std.HistogramCheckCommandHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
-		unsafe internal static void FrequencyTableCheckCommandFunctionBaseDestroy(std.cd* o)
+		unsafe internal static void FrequencyTableCheckCommandFunctionBaseDestroy(std.FrequencyTableCheckCommandHandlerFunctionBase* o)
 		{
 			FrequencyTableCheckCommandFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bn* FrequencyTableCheckCommandBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bn* o, Dorlania.CYTETEC.Common.Proxy.bn* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CFrequencyTableCheckCommandEventBridgeProxy* FrequencyTableCheckCommandEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CFrequencyTableCheckCommandEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CFrequencyTableCheckCommandEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -448,26 +448,26 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a frequency-table check event to the native handler at offset 16 only while its
 		/// flag at offset 36 is nonzero.
 		/// </summary>
-		unsafe internal static void FrequencyTableCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.ba* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableCheckCommandEventArgsProxy* args)
+		unsafe internal static void FrequencyTableCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CFrequencyTableCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CFrequencyTableCheckCommandEventArgsProxy* args)
 		{
-			std.bo* handler = (std.bo*)((byte*)o + 16);
+			std.FrequencyTableCheckCommandHandlerFunction* handler = (std.FrequencyTableCheckCommandHandlerFunction*)((byte*)o + 16);
 			if (FrequencyTableCheckCommandFunctionIsCallable(handler))
 			{
-				FrequencyTableCheckCommandFunctionInvoke((std.cd*)handler, sender, args);
+				FrequencyTableCheckCommandFunctionInvoke((std.FrequencyTableCheckCommandHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
-		unsafe internal static void FrequencyTableCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.ba* o, std.bo* eventHandler)
+		unsafe internal static void FrequencyTableCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CFrequencyTableCheckCommandEventHandlerBase* o, std.FrequencyTableCheckCommandHandlerFunction* eventHandler)
 		{
-			FrequencyTableCheckCommandFunctionAssign((std.bo*)((byte*)o + 16), eventHandler);
+			FrequencyTableCheckCommandFunctionAssign((std.FrequencyTableCheckCommandHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
-		unsafe internal static void DataTableCheckCommandFunctionBaseDestroy(std.ce* o)
+		unsafe internal static void DataTableCheckCommandFunctionBaseDestroy(std.DataTableCheckCommandHandlerFunctionBase* o)
 		{
 			DataTableCheckCommandFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bl* DataTableCheckCommandBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bl* o, Dorlania.CYTETEC.Common.Proxy.bl* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CDataTableCheckCommandEventBridgeProxy* DataTableCheckCommandEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CDataTableCheckCommandEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CDataTableCheckCommandEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -477,25 +477,25 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a data-table check event to the native handler at offset 16 only while its flag
 		/// at offset 36 is nonzero.
 		/// </summary>
-		unsafe internal static void DataTableCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.az* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventArgsProxy* args)
+		unsafe internal static void DataTableCheckCommandEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CDataTableCheckCommandEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CDataTableCheckCommandEventArgsProxy* args)
 		{
-			std.bm* handler = (std.bm*)((byte*)o + 16);
+			std.DataTableCheckCommandHandlerFunction* handler = (std.DataTableCheckCommandHandlerFunction*)((byte*)o + 16);
 			if (DataTableCheckCommandFunctionIsCallable(handler))
 			{
-				DataTableCheckCommandFunctionInvoke((std.ce*)handler, sender, args);
+				DataTableCheckCommandFunctionInvoke((std.DataTableCheckCommandHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
-		unsafe internal static void DataTableCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.az* o, std.bm* eventHandler)
+		unsafe internal static void DataTableCheckCommandEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CDataTableCheckCommandEventHandlerBase* o, std.DataTableCheckCommandHandlerFunction* eventHandler)
 		{
-			DataTableCheckCommandFunctionAssign((std.bm*)((byte*)o + 16), eventHandler);
+			DataTableCheckCommandFunctionAssign((std.DataTableCheckCommandHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
 		/// <summary>
 		/// Releases the value stored 4 bytes into the object only when it is nonzero, so an empty
 		/// slot is skipped and never passed to SharedPtrDecrementReference.
 		/// </summary>
-		unsafe internal static void SharedPtrReleaseReference(std.bx* o)
+		unsafe internal static void SharedPtrReleaseReference(std.StatisticsHandlerPropertyPtr* o)
 		{
 			uint value = *(uint*)((byte*)o + 4);
 			if (value != 0u)
@@ -504,12 +504,12 @@ namespace Dorlania.CYTETEC.PrintCreator
 			}
 		}
 		
-		unsafe internal static void LoadExistingDataFunctionBaseDestroy(std.cf* o)
+		unsafe internal static void LoadExistingDataFunctionBaseDestroy(std.LoadExistingDataHandlerFunctionBase* o)
 		{
 			LoadExistingDataFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bj* LoadExistingDataBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bj* o, Dorlania.CYTETEC.Common.Proxy.bj* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CLoadExistingDataEventBridgeProxy* LoadExistingDataEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CLoadExistingDataEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CLoadExistingDataEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -519,26 +519,26 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a load-existing-data event to the native handler at offset 16 only while its
 		/// flag at offset 36 is nonzero.
 		/// </summary>
-		unsafe internal static void LoadExistingDataEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.ay* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CLoadExistingDataEventArgsProxy* args)
+		unsafe internal static void LoadExistingDataEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CLoadExistingDataEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CLoadExistingDataEventArgsProxy* args)
 		{
-			std.bk* handler = (std.bk*)((byte*)o + 16);
+			std.LoadExistingDataHandlerFunction* handler = (std.LoadExistingDataHandlerFunction*)((byte*)o + 16);
 			if (LoadExistingDataFunctionIsCallable(handler))
 			{
-				LoadExistingDataFunctionInvoke((std.cf*)handler, sender, args);
+				LoadExistingDataFunctionInvoke((std.LoadExistingDataHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
-		unsafe internal static void LoadExistingDataEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.ay* o, std.bk* eventHandler)
+		unsafe internal static void LoadExistingDataEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CLoadExistingDataEventHandlerBase* o, std.LoadExistingDataHandlerFunction* eventHandler)
 		{
-			LoadExistingDataFunctionAssign((std.bk*)((byte*)o + 16), eventHandler);
+			LoadExistingDataFunctionAssign((std.LoadExistingDataHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
-		unsafe internal static void CalcValue2ColsFunctionBaseDestroy(std.cg* o)
+		unsafe internal static void CalcValue2ColsFunctionBaseDestroy(std.CalcValue2ColsHandlerFunctionBase* o)
 		{
 			CalcValue2ColsFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bh* CalcValue2ColsBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bh* o, Dorlania.CYTETEC.Common.Proxy.bh* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CCalcValue2ColsEventBridgeProxy* CalcValue2ColsEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CCalcValue2ColsEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CCalcValue2ColsEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -548,26 +548,26 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a two-column calculation event to the native handler at offset 16 only while
 		/// its flag at offset 36 is nonzero.
 		/// </summary>
-		unsafe internal static void CalcValue2ColsEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.ax* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CCalcValue2ColsEventArgsProxy* args)
+		unsafe internal static void CalcValue2ColsEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CCalcValue2ColsEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CCalcValue2ColsEventArgsProxy* args)
 		{
-			std.bi* handler = (std.bi*)((byte*)o + 16);
+			std.CalcValue2ColsHandlerFunction* handler = (std.CalcValue2ColsHandlerFunction*)((byte*)o + 16);
 			if (global::Module1.IsCallable(handler))
 			{
-				CalcValue2ColsFunctionInvoke((std.cg*)handler, sender, args);
+				CalcValue2ColsFunctionInvoke((std.CalcValue2ColsHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
-		unsafe internal static void CalcValue2ColsEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.ax* o, std.bi* eventHandler)
+		unsafe internal static void CalcValue2ColsEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CCalcValue2ColsEventHandlerBase* o, std.CalcValue2ColsHandlerFunction* eventHandler)
 		{
-			CalcValue2ColsFunctionAssign((std.bi*)((byte*)o + 16), eventHandler);
+			CalcValue2ColsFunctionAssign((std.CalcValue2ColsHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
-		unsafe internal static void CalcValueFunctionBaseDestroy(std.ch* o)
+		unsafe internal static void CalcValueFunctionBaseDestroy(std.CalcValueHandlerFunctionBase* o)
 		{
 			CalcValueFunctionTidy(o);
 		}
 		
-		unsafe internal static Dorlania.CYTETEC.Common.Proxy.bf* CalcValueBridgeAssign(Dorlania.CYTETEC.Common.Proxy.bf* o, Dorlania.CYTETEC.Common.Proxy.bf* r)
+		unsafe internal static Dorlania.CYTETEC.Common.Proxy.CCalcValueEventBridgeProxy* CalcValueEventBridgeAssign(Dorlania.CYTETEC.Common.Proxy.CCalcValueEventBridgeProxy* o, Dorlania.CYTETEC.Common.Proxy.CCalcValueEventBridgeProxy* r)
 		{
 			global::Module1.ManagedObjectAssign((Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)o, (Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy*)r);
 			return o;
@@ -577,102 +577,102 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// Forwards a single-value calculation event to the native handler at offset 16 only while
 		/// its flag at offset 36 is nonzero.
 		/// </summary>
-		unsafe internal static void CalcValueEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.aw* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CCalcValueEventArgsProxy* args)
+		unsafe internal static void CalcValueEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CCalcValueEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Statistics.CCalcValueEventArgsProxy* args)
 		{
-			std.bg* handler = (std.bg*)((byte*)o + 16);
+			std.CalcValueHandlerFunction* handler = (std.CalcValueHandlerFunction*)((byte*)o + 16);
 			if (global::Module1.IsCallable(handler))
 			{
-				CalcValueFunctionInvoke((std.ch*)handler, sender, args);
+				CalcValueFunctionInvoke((std.CalcValueHandlerFunctionBase*)handler, sender, args);
 			}
 		}
 		
-		unsafe internal static void CalcValueEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.aw* o, std.bg* eventHandler)
+		unsafe internal static void CalcValueEventHandlerBaseSetHandler(Dorlania.CYTETEC.Common.Proxy.CCalcValueEventHandlerBase* o, std.CalcValueHandlerFunction* eventHandler)
 		{
-			CalcValueFunctionAssign((std.bg*)((byte*)o + 16), eventHandler);
+			CalcValueFunctionAssign((std.CalcValueHandlerFunction*)((byte*)o + 16), eventHandler);
 		}
 		
 		/// <summary>
 		/// Calls Detach on the managed object behind this proxy, which is held 4 bytes into it.
 		/// </summary>
-		unsafe internal static void ScatterPlotCheckCommandBridgeDetach(Dorlania.CYTETEC.Common.Proxy.bv* o)
+		unsafe internal static void ScatterPlotCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.av)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.ScatterPlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 		/// <summary>
 		/// Marshals the result as a single byte so native callers read one byte for the bool, not a
 		/// four-byte value.
 		/// </summary>
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-		unsafe internal static bool ScatterPlotCheckCommandFunctionIsCallable(std.bw* o)
+		unsafe internal static bool ScatterPlotCheckCommandFunctionIsCallable(std.ScatterPlotCheckCommandHandlerFunction* o)
 		{
 			// The handler counts as attached when the int at offset 36 is nonzero; the forwarding
 			// methods test this before each call.
 			return *(int*)((byte*)o + 36) != 0;
 		}
 		
-		unsafe internal static void BoxPlotCheckCommandBridgeDetach(Dorlania.CYTETEC.Common.Proxy.bt* o)
+		unsafe internal static void BoxPlotCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.au)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.BoxPlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-		unsafe internal static bool BoxPlotCheckCommandFunctionIsCallable(std.bu* o)
+		unsafe internal static bool BoxPlotCheckCommandFunctionIsCallable(std.BoxPlotCheckCommandHandlerFunction* o)
 		{
 			return *(int*)((byte*)o + 36) != 0;
 		}
 		
-		unsafe internal static void RelativeFrequencyLinePlotCheckCommandBridgeDetach(Dorlania.CYTETEC.Common.Proxy.br* o)
+		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.at)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.RelativeFrequencyLinePlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-		unsafe internal static bool RelativeFrequencyLinePlotCheckCommandFunctionIsCallable(std.bs* o)
+		unsafe internal static bool RelativeFrequencyLinePlotCheckCommandFunctionIsCallable(std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* o)
 		{
 			return *(int*)((byte*)o + 36) != 0;
 		}
 		
-		unsafe internal static void HistogramCheckCommandBridgeDetach(Dorlania.CYTETEC.Common.Proxy.bp* o)
+		unsafe internal static void HistogramCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.aq)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.HistogramCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-		unsafe internal static bool HistogramCheckCommandFunctionIsCallable(std.bq* o)
+		unsafe internal static bool HistogramCheckCommandFunctionIsCallable(std.HistogramCheckCommandHandlerFunction* o)
 		{
 			return *(int*)((byte*)o + 36) != 0;
 		}
 		
-		unsafe internal static void FrequencyTableCheckCommandBridgeDetach(Dorlania.CYTETEC.Common.Proxy.bn* o)
+		unsafe internal static void FrequencyTableCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CFrequencyTableCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.ap)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.FrequencyTableCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-		unsafe internal static bool FrequencyTableCheckCommandFunctionIsCallable(std.bo* o)
+		unsafe internal static bool FrequencyTableCheckCommandFunctionIsCallable(std.FrequencyTableCheckCommandHandlerFunction* o)
 		{
 			return *(int*)((byte*)o + 36) != 0;
 		}
 		
-		unsafe internal static void DataTableCheckCommandBridgeDetach(Dorlania.CYTETEC.Common.Proxy.bl* o)
+		unsafe internal static void DataTableCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CDataTableCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.ao)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.DataTableCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-		unsafe internal static bool DataTableCheckCommandFunctionIsCallable(std.bm* o)
+		unsafe internal static bool DataTableCheckCommandFunctionIsCallable(std.DataTableCheckCommandHandlerFunction* o)
 		{
 			return *(int*)((byte*)o + 36) != 0;
 		}
 		
-		unsafe internal static void LoadExistingDataBridgeDetach(Dorlania.CYTETEC.Common.Proxy.bj* o)
+		unsafe internal static void LoadExistingDataEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CLoadExistingDataEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.an)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.LoadExistingDataEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
-		unsafe internal static bool LoadExistingDataFunctionIsCallable(std.bk* o)
+		unsafe internal static bool LoadExistingDataFunctionIsCallable(std.LoadExistingDataHandlerFunction* o)
 		{
 			return *(int*)((byte*)o + 36) != 0;
 		}
 		
-		unsafe internal static void CalcValue2ColsBridgeDetach(Dorlania.CYTETEC.Common.Proxy.bh* o)
+		unsafe internal static void CalcValue2ColsEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CCalcValue2ColsEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.am)global::Module1.GetObject((p*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.CalcValue2ColsEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
 		}
 	}
 }
