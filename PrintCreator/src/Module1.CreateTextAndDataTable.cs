@@ -99,11 +99,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CreateTextEventHandlerBaseInvoke(Dorlania.CYTETEC.Common.Proxy.CCreateTextEventHandlerBase* o, Dorlania.CYTETEC.Common.Proxy.CManagedObjectProxy* sender, Dorlania.CYTETEC.PrintCreator.Search.CCreateTextEventArgsProxy* args)
     {
-        Dorlania.CYTETEC.Common.Proxy.CCreateTextEventHandlerBase* gu = (Dorlania.CYTETEC.Common.Proxy.CCreateTextEventHandlerBase*)((IntPtr)o + 16);
-        bool flag = CreateTextFunctionIsCallable((std.CreateTextHandlerFunction*)gu);
-        if (flag)
+        std.CreateTextHandlerFunction* handler = (std.CreateTextHandlerFunction*)((IntPtr)o + 16);
+        if (CreateTextFunctionIsCallable(handler))
         {
-            CreateTextFunctionInvoke((std.CreateTextHandlerFunctionBase*)gu, sender, args);
+            CreateTextFunctionInvoke((std.CreateTextHandlerFunctionBase*)handler, sender, args);
         }
     }
 
@@ -126,7 +125,7 @@ internal partial class Module1
         // The handler counts as bound when the word at offset 36 of the stored callable is
         // non-zero. CreateTextEventHandlerBaseInvoke calls through only in that case, so an empty handler is ignored rather
         // than invoked.
-        return (sbyte)((!(*(int*)((IntPtr)o + 36) == 0)) ? 1 : 0) != 0;
+        return *(int*)((IntPtr)o + 36) != 0;
     }
 
     /// <summary>

@@ -132,21 +132,21 @@ internal partial class Module1
         ((FrequencyTableMain)GetObject((GcRoot*)((byte*)o + ManagedObjectOffset))).CheckCommand -= handler;
     }
 
-    internal static unsafe void StdBufferDestroy(std.FrequencyTableMainPropertyPtr* o)
+    internal static unsafe void DestroySharedPtr(std.FrequencyTableMainPropertyPtr* o)
     {
-        // The 32-bit value at offset 4 is the buffer handle; zero means nothing was allocated, so
+        // The 32-bit value at offset 4 is the control block; zero means the pointer is empty, so
         // release is skipped.
-        uint buffer = (uint)(*(int*)((byte*)o + 4));
-        if (buffer != 0u)
+        uint controlBlock = (uint)(*(int*)((byte*)o + 4));
+        if (controlBlock != 0u)
         {
-            SharedPtrDecrementReference(buffer);
+            SharedPtrDecrementReference(controlBlock);
         }
     }
 
     /// <summary>
-    /// This buffer type holds no resources, so destruction has nothing to do.
+    /// This type holds no resources, so destruction has nothing to do.
     /// </summary>
-    internal static unsafe void StdEmptyDestroy(std.FrequencyTableMainTrivial* o)
+    internal static unsafe void DestroyTrivial(std.FrequencyTableMainTrivial* o)
     {
     }
 

@@ -40,8 +40,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyFontSizePairPtrVectorHolder(std.FontSizePairPtrVectorHolder* o)
     {
-        std.FontSizePairPtrVector* vector;
-        vector = (std.FontSizePairPtrVector*)*(int*)((nint)o + 12);
+        std.FontSizePairPtrVector* vector = (std.FontSizePairPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -55,8 +54,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyFontSizePairPtrVectorPointer(std.FontSizePairPtrVectorPointer* o)
     {
-        std.FontSizePairPtrVector* vector;
-        vector = (std.FontSizePairPtrVector*)*(int*)o;
+        std.FontSizePairPtrVector* vector = (std.FontSizePairPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -104,8 +102,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void FontSizePairPtrVectorMoveToEnd(std.FontSizePairPtrVectorCursor* o, std.FontSizePairSharedPtr* r)
     {
-        std.FontSizePairSharedPtr* slot;
-        slot = (std.FontSizePairSharedPtr*)*(int*)((nint)o + 4);
+        std.FontSizePairSharedPtr* slot = (std.FontSizePairSharedPtr*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
         *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
@@ -123,8 +120,7 @@ internal partial class Module1
     {
         std.FontSizePairSharedPtr* current;
         uint counter;
-        std.FontSizePairSharedPtr* end;
-        end = (std.FontSizePairSharedPtr*)*(int*)((nint)o + 4);
+        std.FontSizePairSharedPtr* end = (std.FontSizePairSharedPtr*)*(int*)((nint)o + 4);
         current = (std.FontSizePairSharedPtr*)*(int*)o;
         // An empty range, where begin equals last, skips the loop entirely.
         if ((nint)current != (nint)end)
@@ -202,8 +198,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroySharedPtr(std.StatisticsMainBasePropertyPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -227,12 +222,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint StatisticsMainShowDialog(CStatisticsMainProxy* o, HWND__* hwndOwner)
     {
-        bool expected;
-        expected = true;
-        System.IntPtr owner;
-        owner = new System.IntPtr((void*)hwndOwner);
-        System.Nullable<bool> result;
-        result = ((StatisticsMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ShowMainDialog(owner);
+        bool expected = true;
+        System.IntPtr owner = new System.IntPtr((void*)hwndOwner);
+        System.Nullable<bool> result = ((StatisticsMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ShowMainDialog(owner);
         // A null result, where the dialog closed without a decision, falls through to 2 together
         // with false.
         if (result.HasValue && result.Value == expected) return 1;
@@ -263,22 +255,19 @@ internal partial class Module1
 
     internal static unsafe void DestroySharedPtr(std.StatisticsObjectBaseDataPropertyPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.StatsDataPtrVectorSharedPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.StatsDataSharedPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -312,8 +301,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyStatsDataPtrVectorHolder(std.StatsDataPtrVectorHolder* o)
     {
-        std.StatsDataPtrVector* vector;
-        vector = (std.StatsDataPtrVector*)*(int*)((nint)o + 12);
+        std.StatsDataPtrVector* vector = (std.StatsDataPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -323,8 +311,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyStatsDataPtrVectorPointer(std.StatsDataPtrVectorPointer* o)
     {
-        std.StatsDataPtrVector* vector;
-        vector = (std.StatsDataPtrVector*)*(int*)o;
+        std.StatsDataPtrVector* vector = (std.StatsDataPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -371,8 +358,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StatsDataPtrVectorMoveToEnd(std.StatsDataPtrVectorCursor* o, std.StatsDataSharedPtr* r)
     {
-        std.StatsDataSharedPtr* slot;
-        slot = (std.StatsDataSharedPtr*)*(int*)((nint)o + 4);
+        std.StatsDataSharedPtr* slot = (std.StatsDataSharedPtr*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
         *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
@@ -389,8 +375,7 @@ internal partial class Module1
     {
         std.StatsDataSharedPtr* current;
         uint counter;
-        std.StatsDataSharedPtr* end;
-        end = (std.StatsDataSharedPtr*)*(int*)((nint)o + 4);
+        std.StatsDataSharedPtr* end = (std.StatsDataSharedPtr*)*(int*)((nint)o + 4);
         current = (std.StatsDataSharedPtr*)*(int*)o;
         if ((nint)current != (nint)end)
         {
@@ -421,22 +406,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StatsDataSetStatsDataName(CStatsDataProxy* o, ATL.CStringT* statsDataName)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)statsDataName), (uint)CStringGetLength((ATL.CSimpleStringT*)statsDataName));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)statsDataName), (uint)CStringGetLength((ATL.CSimpleStringT*)statsDataName));
         ((StatsData)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).StatsDataName = value;
     }
 
     internal static unsafe void DestroySharedPtr(std.StatsDataPropertyPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.VariateDatasPtrVectorSharedPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -469,8 +451,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyVariateDatasPtrVectorHolder(std.VariateDatasPtrVectorHolder* o)
     {
-        std.VariateDatasPtrVector* vector;
-        vector = (std.VariateDatasPtrVector*)*(int*)((nint)o + 12);
+        std.VariateDatasPtrVector* vector = (std.VariateDatasPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -480,8 +461,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyVariateDatasPtrVectorPointer(std.VariateDatasPtrVectorPointer* o)
     {
-        std.VariateDatasPtrVector* vector;
-        vector = (std.VariateDatasPtrVector*)*(int*)o;
+        std.VariateDatasPtrVector* vector = (std.VariateDatasPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -523,8 +503,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void VariateDatasPtrVectorMoveToEnd(std.VariateDatasPtrVectorCursor* o, std.VariateDatasSharedPtr* r)
     {
-        std.VariateDatasSharedPtr* slot;
-        slot = (std.VariateDatasSharedPtr*)*(int*)((nint)o + 4);
+        std.VariateDatasSharedPtr* slot = (std.VariateDatasSharedPtr*)*(int*)((nint)o + 4);
         *(int*)slot = 0;
         *(int*)((nint)slot + 4) = 0;
         *(int*)slot = *(int*)r;
@@ -541,8 +520,7 @@ internal partial class Module1
     {
         std.VariateDatasSharedPtr* current;
         uint counter;
-        std.VariateDatasSharedPtr* end;
-        end = (std.VariateDatasSharedPtr*)*(int*)((nint)o + 4);
+        std.VariateDatasSharedPtr* end = (std.VariateDatasSharedPtr*)*(int*)((nint)o + 4);
         current = (std.VariateDatasSharedPtr*)*(int*)o;
         if ((nint)current != (nint)end)
         {
@@ -642,12 +620,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint TemplateSelectorShowDialog(CTemplateSelector* o, HWND__* hwndOwner)
     {
-        bool expected;
-        expected = true;
-        System.IntPtr owner;
-        owner = new System.IntPtr((void*)hwndOwner);
-        System.Nullable<bool> result;
-        result = ((TemplateSelectorMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ShowTemplateSelectorDialog(owner);
+        bool expected = true;
+        System.IntPtr owner = new System.IntPtr((void*)hwndOwner);
+        System.Nullable<bool> result = ((TemplateSelectorMain)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ShowTemplateSelectorDialog(owner);
         if (result.HasValue && result.Value == expected) return 1;
         return 2;
     }
@@ -662,15 +637,13 @@ internal partial class Module1
 
     internal static unsafe void ValueList2ColsSetCovariance(CValueList2ColsProxy* o, ATL.CStringT* covariance)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)covariance), (uint)CStringGetLength((ATL.CSimpleStringT*)covariance));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)covariance), (uint)CStringGetLength((ATL.CSimpleStringT*)covariance));
         ((ValueList2Cols)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Covariance = value;
     }
 
     internal static unsafe void ValueList2ColsSetCorrelationCoefficient(CValueList2ColsProxy* o, ATL.CStringT* correlationCoefficient)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)correlationCoefficient), (uint)CStringGetLength((ATL.CSimpleStringT*)correlationCoefficient));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)correlationCoefficient), (uint)CStringGetLength((ATL.CSimpleStringT*)correlationCoefficient));
         ((ValueList2Cols)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).CorrelationCoefficient = value;
     }
 
@@ -679,8 +652,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ValueListGetFrequence(CValueListProxy* o, std.Int32Vector* frequence)
     {
-        ValueList valueList;
-        valueList = (ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset));
+        ValueList valueList = (ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset));
         IntVectorAssignFromList(frequence, valueList.Frequence);
     }
 
@@ -697,8 +669,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ValueListGetRelativeFrequence(CValueListProxy* o, std.DoubleVector* relativeFrequence)
     {
-        ValueList valueList;
-        valueList = (ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset));
+        ValueList valueList = (ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset));
         DoubleVectorAssignFromList(relativeFrequence, valueList.RelativeFrequence);
     }
 
@@ -712,113 +683,97 @@ internal partial class Module1
 
     internal static unsafe void ValueListSetQ1(CValueListProxy* o, ATL.CStringT* q1)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q1), (uint)CStringGetLength((ATL.CSimpleStringT*)q1));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q1), (uint)CStringGetLength((ATL.CSimpleStringT*)q1));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Q1 = value;
     }
 
     internal static unsafe void ValueListSetQ2(CValueListProxy* o, ATL.CStringT* q2)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q2), (uint)CStringGetLength((ATL.CSimpleStringT*)q2));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q2), (uint)CStringGetLength((ATL.CSimpleStringT*)q2));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Q2 = value;
     }
 
     internal static unsafe void ValueListSetQ3(CValueListProxy* o, ATL.CStringT* q3)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q3), (uint)CStringGetLength((ATL.CSimpleStringT*)q3));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)q3), (uint)CStringGetLength((ATL.CSimpleStringT*)q3));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Q3 = value;
     }
 
     internal static unsafe void ValueListSetMeanValue(CValueListProxy* o, ATL.CStringT* meanValue)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)meanValue), (uint)CStringGetLength((ATL.CSimpleStringT*)meanValue));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)meanValue), (uint)CStringGetLength((ATL.CSimpleStringT*)meanValue));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MeanValue = value;
     }
 
     internal static unsafe void ValueListSetMedianValue(CValueListProxy* o, ATL.CStringT* medianValue)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)medianValue), (uint)CStringGetLength((ATL.CSimpleStringT*)medianValue));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)medianValue), (uint)CStringGetLength((ATL.CSimpleStringT*)medianValue));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MedianValue = value;
     }
 
     internal static unsafe void ValueListSetModeValue(CValueListProxy* o, ATL.CStringT* modeValue)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)modeValue), (uint)CStringGetLength((ATL.CSimpleStringT*)modeValue));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)modeValue), (uint)CStringGetLength((ATL.CSimpleStringT*)modeValue));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).ModeValue = value;
     }
 
     internal static unsafe void ValueListSetMinimumValue(CValueListProxy* o, ATL.CStringT* minimumValue)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)minimumValue), (uint)CStringGetLength((ATL.CSimpleStringT*)minimumValue));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)minimumValue), (uint)CStringGetLength((ATL.CSimpleStringT*)minimumValue));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MinimumValue = value;
     }
 
     internal static unsafe void ValueListSetMaximumValue(CValueListProxy* o, ATL.CStringT* maximumValue)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)maximumValue), (uint)CStringGetLength((ATL.CSimpleStringT*)maximumValue));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)maximumValue), (uint)CStringGetLength((ATL.CSimpleStringT*)maximumValue));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).MaximumValue = value;
     }
 
     internal static unsafe void ValueListSetInterquartileRange(CValueListProxy* o, ATL.CStringT* interquartileRange)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)interquartileRange), (uint)CStringGetLength((ATL.CSimpleStringT*)interquartileRange));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)interquartileRange), (uint)CStringGetLength((ATL.CSimpleStringT*)interquartileRange));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).InterquartileRange = value;
     }
 
     internal static unsafe void ValueListSetInterquartileDistance(CValueListProxy* o, ATL.CStringT* interquartileDistance)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)interquartileDistance), (uint)CStringGetLength((ATL.CSimpleStringT*)interquartileDistance));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)interquartileDistance), (uint)CStringGetLength((ATL.CSimpleStringT*)interquartileDistance));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).InterquartileDistance = value;
     }
 
     internal static unsafe void ValueListSetSummation(CValueListProxy* o, ATL.CStringT* summation)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)summation), (uint)CStringGetLength((ATL.CSimpleStringT*)summation));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)summation), (uint)CStringGetLength((ATL.CSimpleStringT*)summation));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Summation = value;
     }
 
     internal static unsafe void ValueListSetRange(CValueListProxy* o, ATL.CStringT* range)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)range), (uint)CStringGetLength((ATL.CSimpleStringT*)range));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)range), (uint)CStringGetLength((ATL.CSimpleStringT*)range));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Range = value;
     }
 
     internal static unsafe void ValueListSetOutliers(CValueListProxy* o, ATL.CStringT* outliers)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)outliers), (uint)CStringGetLength((ATL.CSimpleStringT*)outliers));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)outliers), (uint)CStringGetLength((ATL.CSimpleStringT*)outliers));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Outliers = value;
     }
 
     internal static unsafe void ValueListSetVariance(CValueListProxy* o, ATL.CStringT* variance)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variance), (uint)CStringGetLength((ATL.CSimpleStringT*)variance));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variance), (uint)CStringGetLength((ATL.CSimpleStringT*)variance));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Variance = value;
     }
 
     internal static unsafe void ValueListSetMagnitude(CValueListProxy* o, ATL.CStringT* magnitude)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)magnitude), (uint)CStringGetLength((ATL.CSimpleStringT*)magnitude));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)magnitude), (uint)CStringGetLength((ATL.CSimpleStringT*)magnitude));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).Magnitude = value;
     }
 
     internal static unsafe void ValueListSetStandardDeviation(CValueListProxy* o, ATL.CStringT* standardDeviation)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)standardDeviation), (uint)CStringGetLength((ATL.CSimpleStringT*)standardDeviation));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)standardDeviation), (uint)CStringGetLength((ATL.CSimpleStringT*)standardDeviation));
         ((ValueList)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).StandardDeviation = value;
     }
 
@@ -828,8 +783,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double* DoubleVectorPushBack(std.DoubleVector* o, double* r)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if ((int)n != *(int*)((nint)o + 8)) return DoubleVectorPushBackInPlace(o, r);
         return DoubleVectorPushBackReallocate(o, n, r);
     }
@@ -839,8 +793,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int* IntVectorPushBack(std.Int32Vector* o, int* r)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if ((int)n != *(int*)((nint)o + 8)) return IntVectorEmplaceBackInPlace(o, r);
         return IntVectorEmplaceReallocate(o, n, r);
     }
@@ -857,29 +810,25 @@ internal partial class Module1
 
     internal static unsafe void VariateDatasSetVariateDatasName(CVariateDatasProxy* o, ATL.CStringT* variateDatasName)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variateDatasName), (uint)CStringGetLength((ATL.CSimpleStringT*)variateDatasName));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variateDatasName), (uint)CStringGetLength((ATL.CSimpleStringT*)variateDatasName));
         ((VariateDatas)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).VariateDatasName = value;
     }
 
     internal static unsafe void VariateDatasSetVariateDatasUnit(CVariateDatasProxy* o, ATL.CStringT* variateDatasUnit)
     {
-        string value;
-        value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variateDatasUnit), (uint)CStringGetLength((ATL.CSimpleStringT*)variateDatasUnit));
+        string value = AnsiToString(CStringGetString((ATL.CSimpleStringT*)variateDatasUnit), (uint)CStringGetLength((ATL.CSimpleStringT*)variateDatasUnit));
         ((VariateDatas)GetObject((GcRoot*)((nint)o + ManagedObjectOffset))).VariateDatasUnit = value;
     }
 
     internal static unsafe void DestroySharedPtr(std.VariateDataPtrVectorSharedPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
     internal static unsafe void DestroySharedPtr(std.VariateDataSharedPtr* o)
     {
-        uint n;
-        n = (uint)(*(int*)((nint)o + 4));
+        uint n = (uint)(*(int*)((nint)o + 4));
         if (n != 0) SharedPtrDecrementReference(n);
     }
 
@@ -912,8 +861,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyVariateDataPtrVectorHolder(std.VariateDataPtrVectorHolder* o)
     {
-        std.VariateDataPtrVector* vector;
-        vector = (std.VariateDataPtrVector*)*(int*)((nint)o + 12);
+        std.VariateDataPtrVector* vector = (std.VariateDataPtrVector*)*(int*)((nint)o + 12);
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
@@ -926,8 +874,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyVariateDataPtrVectorPointer(std.VariateDataPtrVectorPointer* o)
     {
-        std.VariateDataPtrVector* vector;
-        vector = (std.VariateDataPtrVector*)*(int*)o;
+        std.VariateDataPtrVector* vector = (std.VariateDataPtrVector*)*(int*)o;
         if (vector != null)
         {
             SharedPtrVectorTidy(vector);
