@@ -5,8 +5,6 @@ using Dorlania.CYTETEC.PrintCreator.Search;
 using Dorlania.CYTETEC.PrintCreator.Statistics;
 using PC = Dorlania.CYTETEC.PrintCreator.Module1;
 
-#pragma warning disable CS8981
-
 namespace Dorlania.CYTETEC.Common.Proxy
 {
 	/// <summary>

@@ -1,6 +1,5 @@
 // 製品のネイティブ型の宣言: グルーはこれらをポインタとしてのみ扱い、中身はバイトオフセットで読み書きする。
 // (native C++ types of the product that the glue only points at; their layouts live in the native host)
-#pragma warning disable CS8981
 
 namespace Dorlania.CYTETEC.Common.Proxy
 {

@@ -5,7 +5,6 @@ using Dorlania.CYTETEC.Common.Proxy;
 using Dorlania.CYTETEC.PrintCreator.PrintControls;
 using Dorlania.CYTETEC.PrintCreator.Statistics;
 
-#pragma warning disable CS0169, CS0649, CS8981
 internal partial class Module1
 {
     /// <summary>

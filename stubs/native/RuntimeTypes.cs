@@ -1,7 +1,6 @@
 // 代役: MSVC ランタイム (STL・ATL・msclr・MFC・Win32) の型宣言。グルーはこれらをポインタとしてのみ扱い、
 // 中身は x86 のレイアウトでバイトオフセットから読み書きする (名前ごとに別の型: オーバーロードが型で分かれる)。
 // (stand-in for the MSVC/CRT/ATL/MFC/Win32 types the glue points at; each name is its own type)
-#pragma warning disable CS8981
 
 /// <summary>msclr gcroot&lt;Object^&gt;: GCHandle の値を持つ 4 バイトの枠</summary>
 public struct GcRoot { }
