@@ -59,7 +59,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             // HeaderAllList starts empty and is replaced by the grid's list only for a new
             // registration in BaseWindow_Loaded.
             HeaderAllList = new List<string>();
-            VariateLabelName = "項目名";
+            VariateLabelName = ConstMembers.DefaultLabelName;
         }
 
         /// <summary>
@@ -634,10 +634,10 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 {
                     checkValue = columnStr.Max(length => length.Length);
                     // Header names are limited to 24 characters.
-                    if (checkValue > 24)
+                    if (checkValue > ConstMembers.MaxStringLength)
                     {
                         MessageBoxEx.Show(
-                            string.Format("項目名に長すぎるものが存在します。\n{0}文字以内で入力してください。", 24),
+                            string.Format("項目名に長すぎるものが存在します。\n{0}文字以内で入力してください。", ConstMembers.MaxStringLength),
                             MessageBoxButton.OK, MessageBoxImage.Warning);
                         return false;
                     }
@@ -795,7 +795,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
         private void BaseWindow_Loaded(object sender, RoutedEventArgs e)
         {
             // 項目名を初期化
-            this.VariateLabelName = "項目名";
+            this.VariateLabelName = ConstMembers.DefaultLabelName;
 
             // オーナーウィンドウの取得
             ownerWindow = Owner as StatisticsBaseWindow;

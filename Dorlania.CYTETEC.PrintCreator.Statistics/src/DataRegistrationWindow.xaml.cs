@@ -85,7 +85,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             // HeaderAllList starts empty; for a new grid it is replaced with the grid's own list
             // when the window loads.
             this.HeaderAllList = new List<string>();
-			VariateLabelName = "項目名";
+			VariateLabelName = ConstMembers.DefaultLabelName;
         }
 		#endregion
 		
@@ -484,7 +484,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 			stlBaseClass = ListCreate.CreateClass(this.textBoxMin.Text, this.textBoxMax.Text, this.textBoxSpace.Text, this.checkBoxSpace.IsChecked.Value);
 			// More than 30 classes is rejected, e.g. A=0, B=100 with width 1 gives far more than
 			// 30 rows.
-			if (stlBaseClass.Count > 30)
+			if (stlBaseClass.Count > ConstMembers.rowMaxFrequency)
 			{
 				MessageBoxEx.Show("作成される階級の行数が制限（30行）を超えています。\n階級の設定を変更してください。",
 								MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
@@ -918,7 +918,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 		private void BaseWindow_Loaded(object sender, RoutedEventArgs e)
 		{
 			
-			this.VariateLabelName = "項目名";
+			this.VariateLabelName = ConstMembers.DefaultLabelName;
 			// Without a StatisticsBaseWindow owner, the display mode and the grid are never set
 			// up.
 			this.ownerWindow = this.Owner as StatisticsBaseWindow;

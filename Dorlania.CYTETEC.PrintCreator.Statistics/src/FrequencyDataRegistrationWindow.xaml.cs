@@ -554,7 +554,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             checkBoxSpace.IsChecked = LoadDispClassValue.FlgDiscrete;
             //階級（行）３０以上の場合は　初期に戻す
             if (ListCreate.CreateClass(textBoxMin.Text, textBoxMax.Text, textBoxSpace.Text,
-                        (bool)LoadDispClassValue.FlgDiscrete).Count > 30)
+                        LoadDispClassValue.FlgDiscrete).Count > ConstMembers.rowMaxFrequency)
             {
                 LoadDispClassValue.ClassMinVal = 0;
                 LoadDispClassValue.ClassMaxVal = 0;

@@ -596,7 +596,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     resultList.Add(add);
 
                     // Stops after 31 classes so a zero or tiny width cannot loop forever.
-                    if (resultList.Count > 30)//BUG00650 度数分布表で階級の幅が「0」の場合の対応
+                    if (resultList.Count > ConstMembers.rowMaxFrequency)//BUG00650 度数分布表で階級の幅が「0」の場合の対応
                     {
                         break;
                     }
@@ -615,7 +615,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     resultList.Add(add);
 
                     // Same 31-class cap as above.
-                    if (resultList.Count > 30)
+                    if (resultList.Count > ConstMembers.rowMaxFrequency)
                     {
                         break;
                     }

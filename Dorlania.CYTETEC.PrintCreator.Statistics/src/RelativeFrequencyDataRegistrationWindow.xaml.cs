@@ -517,7 +517,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             checkBoxSpace.IsChecked = LoadDispClassValue.FlgDiscrete;   //段階：左閉右開
             // Settings that would create more than 30 classes are reset to min 0, max 0, width 1,
             // continuous.
-            if (30 < ListCreate.CreateClass(textBoxMin.Text, textBoxMax.Text, textBoxSpace.Text, LoadDispClassValue.FlgDiscrete).Count)  //クラスが30を超えて作成される場合は強制的に初期値をセットする
+            if (ConstMembers.rowMaxFrequency < ListCreate.CreateClass(textBoxMin.Text, textBoxMax.Text, textBoxSpace.Text, LoadDispClassValue.FlgDiscrete).Count)  //クラスが30を超えて作成される場合は強制的に初期値をセットする
             {
                 LoadDispClassValue.ClassMinVal = 0;
                 LoadDispClassValue.ClassMaxVal = 0;
