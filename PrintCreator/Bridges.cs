@@ -62,7 +62,7 @@ namespace Dorlania.CYTETEC.Common.Proxy
 
 		private static void Release(CManagedObjectProxy* proxy)
 		{
-			global::Module1.DisposePtr((GcRoot*)((byte*)proxy + 4));
+			global::Module1.DisposePtr((GcRoot*)((byte*)proxy + global::Module1.ManagedObjectOffset));
 			global::Module1.delete(proxy, 8);
 		}
 	}

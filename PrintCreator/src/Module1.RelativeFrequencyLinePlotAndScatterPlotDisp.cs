@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// プロキシ内で管理オブジェクトを保持する位置
     /// </summary>
-    private const int ManagedObjectOffset = 4;
+    internal const int ManagedObjectOffset = 4;
 
     /// <summary>
     /// ネイティブ文字列内でバッファを保持する位置

@@ -275,7 +275,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 			// The managed dialog object is fetched from the handle stored 4 bytes into the proxy
 			// and must be a BoxPlotMain; any other type stored there makes the cast throw before
 			// the dialog opens.
-			System.Nullable<System.Boolean> result = ((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).ShowDialog(owner);
+			System.Nullable<System.Boolean> result = ((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).ShowDialog(owner);
 			// HasValue is tested first because reading Value on an empty Nullable throws, and a
 			// dialog may close with no result.
 			if (result.HasValue && result.Value == expected)
@@ -293,8 +293,8 @@ namespace Dorlania.CYTETEC.PrintCreator
 		{
 			// The stored object must be an EventHandler of CheckCommandEventArgs of
 			// BoxPlotObjectData, or the cast throws and nothing is subscribed.
-			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((GcRoot*)((byte*)checkCommandEventHandler + 4));
-			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).CheckCommand += handler;
+			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((GcRoot*)((byte*)checkCommandEventHandler + global::Module1.ManagedObjectOffset));
+			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).CheckCommand += handler;
 		}
 		
 		/// <summary>
@@ -304,8 +304,8 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static void BoxPlotMainRemoveCheckCommand(Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotMainProxy* o, Dorlania.CYTETEC.PrintCreator.Statistics.CBoxPlotCheckCommandEventHandlerProxy* checkCommandEventHandler)
 		{
-			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((GcRoot*)((byte*)checkCommandEventHandler + 4));
-			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).CheckCommand -= handler;
+			System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>> handler = (System.EventHandler<Dorlania.CYTETEC.PrintCreator.Statistics.CheckCommandEventArgs<Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotObjectData>>)global::Module1.GetObject((GcRoot*)((byte*)checkCommandEventHandler + global::Module1.ManagedObjectOffset));
+			((Dorlania.CYTETEC.PrintCreator.Statistics.BoxPlotMain)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).CheckCommand -= handler;
 		}
 		
 		unsafe internal static void ScatterPlotCheckCommandFunctionBaseDestroy(std.ScatterPlotCheckCommandHandlerFunctionBase* o)
@@ -596,7 +596,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		/// </summary>
 		unsafe internal static void ScatterPlotCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CScatterPlotCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.ScatterPlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.ScatterPlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 		/// <summary>
 		/// Marshals the result as a single byte so native callers read one byte for the bool, not a
@@ -612,7 +612,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void BoxPlotCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CBoxPlotCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.BoxPlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.BoxPlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool BoxPlotCheckCommandFunctionIsCallable(std.BoxPlotCheckCommandHandlerFunction* o)
@@ -622,7 +622,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void RelativeFrequencyLinePlotCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CRelativeFrequencyLinePlotCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.RelativeFrequencyLinePlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.RelativeFrequencyLinePlotCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool RelativeFrequencyLinePlotCheckCommandFunctionIsCallable(std.RelativeFrequencyLinePlotCheckCommandHandlerFunction* o)
@@ -632,7 +632,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void HistogramCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CHistogramCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.HistogramCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.HistogramCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool HistogramCheckCommandFunctionIsCallable(std.HistogramCheckCommandHandlerFunction* o)
@@ -642,7 +642,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void FrequencyTableCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CFrequencyTableCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.FrequencyTableCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.FrequencyTableCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool FrequencyTableCheckCommandFunctionIsCallable(std.FrequencyTableCheckCommandHandlerFunction* o)
@@ -652,7 +652,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void DataTableCheckCommandEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CDataTableCheckCommandEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.DataTableCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.DataTableCheckCommandEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool DataTableCheckCommandFunctionIsCallable(std.DataTableCheckCommandHandlerFunction* o)
@@ -662,7 +662,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void LoadExistingDataEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CLoadExistingDataEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.LoadExistingDataEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.LoadExistingDataEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 		unsafe internal static bool LoadExistingDataFunctionIsCallable(std.LoadExistingDataHandlerFunction* o)
@@ -672,7 +672,7 @@ namespace Dorlania.CYTETEC.PrintCreator
 		
 		unsafe internal static void CalcValue2ColsEventBridgeDetach(Dorlania.CYTETEC.Common.Proxy.CCalcValue2ColsEventBridgeProxy* o)
 		{
-			((Dorlania.CYTETEC.Common.Proxy.CalcValue2ColsEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + 4))).Detach();
+			((Dorlania.CYTETEC.Common.Proxy.CalcValue2ColsEventBridge)global::Module1.GetObject((GcRoot*)((byte*)o + global::Module1.ManagedObjectOffset))).Detach();
 		}
 	}
 }
