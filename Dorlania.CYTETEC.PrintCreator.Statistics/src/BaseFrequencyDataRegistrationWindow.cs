@@ -204,7 +204,9 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 MessageBoxEx.Show("階級の設定が不正です。" + "\n修正してください。", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
                 return;
             }
-            if (!StatisticsCommonMethod.CheckDataDegit(classSettings.ClassMinVal, 8, 5) || !StatisticsCommonMethod.CheckDataDegit(classSettings.ClassMaxVal, 8, 5) || !StatisticsCommonMethod.CheckDataDegit(classSettings.ClassRange, 8, 5))
+            if (!StatisticsCommonMethod.CheckDataDegit(classSettings.ClassMinVal, ConstMembers.DataMaxValue.IntegerPlaces, ConstMembers.DataMaxValue.DecimalPlaces) ||
+                !StatisticsCommonMethod.CheckDataDegit(classSettings.ClassMaxVal, ConstMembers.DataMaxValue.IntegerPlaces, ConstMembers.DataMaxValue.DecimalPlaces) ||
+                !StatisticsCommonMethod.CheckDataDegit(classSettings.ClassRange, ConstMembers.DataMaxValue.IntegerPlaces, ConstMembers.DataMaxValue.DecimalPlaces))
             {
                 MessageBoxEx.Show("階級設定の入力桁数が大きすぎます。" + "\n整数部は8桁,小数部は5桁までに修正してください。", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
                 return;

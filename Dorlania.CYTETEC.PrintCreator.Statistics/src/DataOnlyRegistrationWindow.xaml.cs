@@ -367,15 +367,11 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 List<VariateLabel> source = variateLabels.VariateLabelList;
 
                 // 0番目と総当たりする。一度でも異なった場合中断してfalseをcheckLabelListResにセットする。
-                VariateLabels target = null;
-
                 if (IsReuse)
                 {
-                    foreach (SingleVariateDatas existingData in existingList)
+                    foreach (SingleVariateDatas reused in existingList)
                     {
-                        target = existingData.StatsVariateLabels;
-
-                        if (!checkLabelList(source, target))
+                        if (!checkLabelList(source, reused.StatsVariateLabels))
                         {
                             checkLabelListRes = false;
 
@@ -387,9 +383,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 {
                     foreach (var statsData in objectData.StatsDatas)
                     {
-                        target = statsData.StatsVariateLabels;
-
-                        if (!checkLabelList(source, target))
+                        if (!checkLabelList(source, statsData.StatsVariateLabels))
                         {
                             checkLabelListRes = false;
 
@@ -448,18 +442,13 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
         /// <returns>同じラベルを持つ場合はtrue、異なったらfalse</returns>
         private bool checkLabelList(List<VariateLabel> source, VariateLabels target)
         {
-            // 比較対象のIEnumrable
-            List<VariateLabel> checking = null;
-
             // targetがnullでなくVariateLabel配列を持っていた場合
             if (target != null && target.VariateLabelList != null && target.VariateLabelList.Any())
             {
                 // A target with no labels counts as matching, so data without labels never forces
                 // blank labels.
-                checking = target.VariateLabelList;
-
                 // targetと比較
-                if (!source.SequenceEqual(checking))
+                if (!source.SequenceEqual(target.VariateLabelList))
                 {
                     return false;
                 }
@@ -492,16 +481,16 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     // three items, keeping the two columns fixed for a scatter plot.
                     if (menu != null && menu.Items.Count == 3)
                     {
-                        MenuItem item1 = menu.Items[2] as MenuItem;
-                        if (item1 != null)
+                        MenuItem deleteColumnItem = menu.Items[2] as MenuItem;
+                        if (deleteColumnItem != null)
                         {
-                            item1.Visibility = System.Windows.Visibility.Collapsed;
+                            deleteColumnItem.Visibility = System.Windows.Visibility.Collapsed;
                         }
 
-                        MenuItem item2 = menu.Items[1] as MenuItem;
-                        if (item2 != null)
+                        MenuItem insertColumnItem = menu.Items[1] as MenuItem;
+                        if (insertColumnItem != null)
                         {
-                            item2.Visibility = System.Windows.Visibility.Collapsed;
+                            insertColumnItem.Visibility = System.Windows.Visibility.Collapsed;
                         }
                     }
                 }
@@ -779,11 +768,11 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
         {
             if (displayMode == ConstMembers.DisplayMode.DataTable)
             {
-                Help.ShowHelp("0794");
+                Help.ShowHelp(ConstMembers.HelpID.DataRegistDataTable);
             }
             else if (displayMode == ConstMembers.DisplayMode.ScatterPlot)
             {
-                Help.ShowHelp("0795");
+                Help.ShowHelp(ConstMembers.HelpID.DataRegistScatterPlot);
             }
         }
 
@@ -815,7 +804,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     // until registration.
                     dispData = ((DataTableObjectData)objectData).DispData.Clone();
                 }
-                folderPath = GlobalMethod.CYTETECRootPath + @"\Data\StatsData\Csv\01_Flat";
+                folderPath = GlobalMethod.CYTETECRootPath + ConstMembers.FolderPathFlat;
             }
             else if (ownerWindow is CreateScatterPlotWindow)
             {
@@ -829,7 +818,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 {
                     dispData = ((ScatterPlotObjectData)objectData).DispData.Clone();
                 }
-                folderPath = GlobalMethod.CYTETECRootPath + @"\Data\StatsData\Csv\02_Flat2";
+                folderPath = GlobalMethod.CYTETECRootPath + ConstMembers.FolderPathFlat2;
             }
             else
             {
@@ -844,9 +833,8 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             // 新規登録ではないか使いまわし画面である場合
             if (!ownerWindow.Settings.IsNew || IsReuse)
             {
-                List<List<string>> dataGridDataList = new List<List<string>>();
                 // データの読込
-                dataGridDataList = loadData(0);
+                List<List<string>> dataGridDataList = loadData(0);
                 // 読み込んだ値がnullならば、フォームを閉じる
                 if (dataGridDataList != null)
                 {

@@ -148,13 +148,12 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 				if (valueList.Frequence.Count != 0)
 				{
 					bool blnFirst = true;
-					List<string> stlBaseClass = new List<string>();
 					List<int> intFrequency = valueList.Frequence;
 					List<double> dblRelativeFrequency = valueList.RelativeFrequence;
 
 					// The class labels are rebuilt from the text boxes as they are now, so they
 					// match the settings the calculation just checked.
-					stlBaseClass = formatClass(ListCreate.CreateClass(this.textBoxMin.Text, this.textBoxMax.Text, this.textBoxSpace.Text, this.checkBoxSpace.IsChecked.Value), this.checkBoxSpace.IsChecked.Value);
+					List<string> stlBaseClass = formatClass(ListCreate.CreateClass(this.textBoxMin.Text, this.textBoxMax.Text, this.textBoxSpace.Text, this.checkBoxSpace.IsChecked.Value), this.checkBoxSpace.IsChecked.Value);
 
 					//カウントの取得(時4行12)
 					if ((intFrequency != null) && (dblRelativeFrequency != null))
@@ -167,7 +166,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 							// blnFirst is always true here, so this branch always runs.
 							if (blnFirst == true)
 							{//初回の読み込みの場合
-								CollectionViewSource wDataGridSource = new CollectionViewSource();
+								CollectionViewSource viewSource = new CollectionViewSource();
 								ObservableCollection<FrequencyDataTable> fqList = new ObservableCollection<FrequencyDataTable>();
 
 								for (int rowIndex = 0; rowIndex < stlBaseClass.Count; rowIndex++)
@@ -175,12 +174,12 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 										var addData = new FrequencyDataTable();
 										addData.Class = stlBaseClass[ rowIndex ];
 										addData.Frequency = intFrequency[ rowIndex ];
-										addData.RelativeFrequency = (double)dblRelativeFrequency[ rowIndex ];
+										addData.RelativeFrequency = dblRelativeFrequency[ rowIndex ];
 										fqList.Add(addData);
 								}
 
-								wDataGridSource.Source = fqList;
-								this.listViewFrequency.DataContext = wDataGridSource;
+								viewSource.Source = fqList;
+								this.listViewFrequency.DataContext = viewSource;
 							}
 						}
 					}
@@ -414,19 +413,19 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 					return false;
 				}
 				//A 桁数チェック
-				if (!StatisticsCommonMethod.CheckDataDegit(this.textBoxMin.Text, 8, 5))
+				if (!StatisticsCommonMethod.CheckDataDegit(this.textBoxMin.Text, ConstMembers.DataMaxValue.IntegerPlaces, ConstMembers.DataMaxValue.DecimalPlaces))
 				{
 					MessageBoxEx.Show("階級設定の「A」の入力桁数が大きすぎます。" + "\n整数部は8桁,小数部は5桁までに修正してください。", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
 					return false;
 				}
 				//B 桁数チェック
-				if (!StatisticsCommonMethod.CheckDataDegit(this.textBoxMax.Text, 8, 5))
+				if (!StatisticsCommonMethod.CheckDataDegit(this.textBoxMax.Text, ConstMembers.DataMaxValue.IntegerPlaces, ConstMembers.DataMaxValue.DecimalPlaces))
 				{
 					MessageBoxEx.Show("階級設定の「B」の入力桁数が大きすぎます。" + "\n整数部は8桁,小数部は5桁までに修正してください。", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
 					return false;
 				}
 				//I 桁数チェック
-				if (!StatisticsCommonMethod.CheckDataDegit(this.textBoxSpace.Text, 8, 5))
+				if (!StatisticsCommonMethod.CheckDataDegit(this.textBoxSpace.Text, ConstMembers.DataMaxValue.IntegerPlaces, ConstMembers.DataMaxValue.DecimalPlaces))
 				{
 					MessageBoxEx.Show(this.messageClassRange + "の入力桁数が大きすぎます。" + "\n整数部は8桁,小数部は5桁までに修正してください。", MessageBoxButton.OK, MessageBoxImage.Warning, MessageBoxResult.OK);
 					return false;
@@ -480,8 +479,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 		/// <returns>true:OK, false:NG</returns>
 		private bool checkClassList()
 		{
-			List<List<string>> stlBaseClass = new List<List<string>>();
-			stlBaseClass = ListCreate.CreateClass(this.textBoxMin.Text, this.textBoxMax.Text, this.textBoxSpace.Text, this.checkBoxSpace.IsChecked.Value);
+			List<List<string>> stlBaseClass = ListCreate.CreateClass(this.textBoxMin.Text, this.textBoxMax.Text, this.textBoxSpace.Text, this.checkBoxSpace.IsChecked.Value);
 			// More than 30 classes is rejected, e.g. A=0, B=100 with width 1 gives far more than
 			// 30 rows.
 			if (stlBaseClass.Count > ConstMembers.rowMaxFrequency)
@@ -856,7 +854,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 		/// </summary>
 		private void buttonHelp_Click(object sender, RoutedEventArgs e)
 		{
-			CreateCYTETEC.Help.ShowHelp("0772");
+			CreateCYTETEC.Help.ShowHelp(ConstMembers.HelpID.DataRegist);
 		}
 		
 		/// <summary>
@@ -935,7 +933,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     // the owner's object until it is registered.
                     this.dispData = ((FrequencyTableObjectData)objectData).DispData.Clone();
                 }
-                this.folderPath = GlobalMethod.CYTETECRootPath + "\\Data\\StatsData\\Csv\\00_Jag";
+                this.folderPath = GlobalMethod.CYTETECRootPath + ConstMembers.FolderPathJag;
 			}
 			else if (this.ownerWindow is CreateHistogramWindow)
 			{
@@ -944,7 +942,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 {
                     this.dispData = ((HistogramObjectData)objectData).HistogramDispData.Clone();
                 }
-				this.folderPath = GlobalMethod.CYTETECRootPath + "\\Data\\StatsData\\Csv\\00_Jag";
+				this.folderPath = GlobalMethod.CYTETECRootPath + ConstMembers.FolderPathJag;
 			}
 			else if (this.ownerWindow is CreateBoxPlotWindow)
 			{
@@ -953,7 +951,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 {
                     this.dispData = ((BoxPlotObjectData)objectData).DispData.Clone();
                 }
-				this.folderPath = GlobalMethod.CYTETECRootPath + "\\Data\\StatsData\\Csv\\00_Jag";
+				this.folderPath = GlobalMethod.CYTETECRootPath + ConstMembers.FolderPathJag;
 			}
 			else if (this.ownerWindow is CreateRelativeFrequencyLinePlotWindow)
 			{
@@ -962,7 +960,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 				{
 					this.dispData = ((RelativeFrequencyLinePlotObjectData)this.objectData).DispData.Clone();
                 }
-				this.folderPath = GlobalMethod.CYTETECRootPath + "\\Data\\StatsData\\Csv\\00_Jag";
+				this.folderPath = GlobalMethod.CYTETECRootPath + ConstMembers.FolderPathJag;
 				//度数分布表と相対度数分布折線図はチェックボックスに依らず表示するように固定
 				this.columnRelativeFrequency.Width = 100;
 				(columnRelativeFrequency.Header as GridViewColumnHeader).IsEnabled = true;
@@ -972,8 +970,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 			if (this.IsReuse && existingList != null)
 			{
 				//データの取り込み
-				List<List<string>> dataItems = new List<List<string>>();
-				dataItems = loadData(0);
+				List<List<string>> dataItems = loadData(0);
 				if(dataItems != null)
 				{
 					dataGridSpace.Children.Clear();
@@ -1002,9 +999,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 				//編集、複数登録の場合
 				if (!ownerWindow.Settings.IsNew && this.objectData.StatsDatas != null)
 				{
-					List<List<string>> dataItems = new List<List<string>>();
-
-					dataItems = loadData(0);
+					List<List<string>> dataItems = loadData(0);
 
 					//データの取り込み
 					if (dataItems != null)

@@ -47,7 +47,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 
         private void buttonHelp_Click(object sender, RoutedEventArgs e)
         {
-            Help.ShowHelp("0773");
+            Help.ShowHelp(ConstMembers.HelpID.FrequencyDataRegist);
         }
 
         private void buttonRegister_Click(object sender, RoutedEventArgs e)
@@ -276,7 +276,6 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             FrequenciesName = dataGridInput.FrequenciesName;
             List<List<String>> data = ListCreate.SetDataListColumn(dataGridInput.dataGridDataList, ClassName, FrequenciesName, null);
             string[] splitStrings = new string[] { "～" };
-            string[] classes = new string[2];
             ListCreate.deleteBackSpace(data);
             //	階級作成部分
             ClassDatas classDatas = new ClassDatas();
@@ -296,7 +295,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 {
                     // Continuous class labels have the form "lower～upper", and both parts must
                     // parse as doubles.
-                    classes = data[0][i].Split(splitStrings, StringSplitOptions.RemoveEmptyEntries);
+                    string[] classes = data[0][i].Split(splitStrings, StringSplitOptions.RemoveEmptyEntries);
                     ClassData classData = new ClassData(Double.Parse(classes[0]), Double.Parse(classes[1]));
                     classDatas.ClassDataList.Add(classData);
                 }
@@ -358,10 +357,9 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             if (displayMode == ConstMembers.DisplayMode.RelativeFrequency)
             {
                 bool usedOwn = true;
-                List<string> listTemp = new List<string>();
                 List<double> relativeFrequences = values.RelativeFrequence;
                 // Class labels are rebuilt from the text boxes, not from the grid.
-                listTemp = formatClass(ListCreate.CreateClass(textBoxMin.Text, textBoxMax.Text, textBoxSpace.Text,
+                List<string> listTemp = formatClass(ListCreate.CreateClass(textBoxMin.Text, textBoxMax.Text, textBoxSpace.Text,
                     (bool)checkBoxSpace.IsChecked), (bool)checkBoxSpace.IsChecked);
 
                 //　表の行数が足りないと表示不能のためオリジナル計算をしない
@@ -625,7 +623,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 {
                     // Row 0 holds the column name, so 31 entries means 30 classes. Anything larger
                     // is replaced by a single "0～0" class with empty frequency columns.
-                    if (lists[0].Count > 31) //階級30行以上の場合には初期化
+                    if (lists[0].Count > ConstMembers.rowMaxFrequency + 1) //階級30行以上の場合には初期化
                     {
                         MessageBoxEx.Show("データが不正なため、読み込めませんでした。", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
                         int freqColCount = lists.Count;
@@ -742,42 +740,42 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
         /// <returns></returns>
         protected bool checkInputData(int columnIndex = 0)
         {
-            List<List<int>> outBoundsList = new List<List<int>>();
-            List<List<int>> stringList = new List<List<int>>();
-            List<List<int>> divList = new List<List<int>>();
-            List<int> totalList = new List<int>();
+            List<List<int>> blankList = new List<List<int>>();
+            List<List<int>> notNumericList = new List<List<int>>();
+            List<List<int>> outOfRangeList = new List<List<int>>();
+            List<int> overTotalList = new List<int>();
             if (columnIndex == 0)
             {
-                dataGridInput.CheckDataGrid(ref outBoundsList, ref stringList, ref divList, ref totalList, false, 0);
+                dataGridInput.CheckDataGrid(ref blankList, ref notNumericList, ref outOfRangeList, ref overTotalList, false, 0);
             }
             else
             {
-                dataGridInput.CheckDataGrid(ref outBoundsList, ref stringList, ref divList, ref totalList, true, columnIndex);
+                dataGridInput.CheckDataGrid(ref blankList, ref notNumericList, ref outOfRangeList, ref overTotalList, true, columnIndex);
             }
 
-            if (stringList.Count != 0)
+            if (notNumericList.Count != 0)
             {
                 string columnName = "列名：";
                 // Row indexes are 0-based, so 1 is added for the row number shown to the user.
                 // Only the first offending cell is named.
-                string lineNo = "行番号：" + (stringList[0][1] + 1).ToString();//ポイントは＋１
-                List<int> string_columnIndex = new List<int>();
+                string lineNo = "行番号：" + (notNumericList[0][1] + 1).ToString();//ポイントは＋１
+                List<int> columnIndexes = new List<int>();
                 int i = 0;
                 // Column indexes are collected without duplicates, in the order they were first
                 // met, for the column list in the message.
-                string_columnIndex.Add(stringList[i][0]);
+                columnIndexes.Add(notNumericList[i][0]);
                 i++;
-                for (; i < stringList.Count; i++)
+                for (; i < notNumericList.Count; i++)
                 {
-                    if (!string_columnIndex.Contains(stringList[i][0]))
+                    if (!columnIndexes.Contains(notNumericList[i][0]))
                     {
-                        string_columnIndex.Add(stringList[i][0]);
+                        columnIndexes.Add(notNumericList[i][0]);
                     }
                 }
-                for (int j = 0; j < string_columnIndex.Count; j++)
+                for (int j = 0; j < columnIndexes.Count; j++)
                 {
-                    columnName += dataGridInput.FrequenciesName[string_columnIndex[j]];
-                    if (j != string_columnIndex.Count - 1)
+                    columnName += dataGridInput.FrequenciesName[columnIndexes[j]];
+                    if (j != columnIndexes.Count - 1)
                     {
                         columnName += ",";
                     }
@@ -794,26 +792,26 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 }
                 return (false);
             }
-            else if (divList.Count != 0)
+            else if (outOfRangeList.Count != 0)
             {
                 string columnName = "列名：";
-                string lineNo = "行番号：" + (divList[0][1] + 1).ToString();//ポイントは＋１
-                List<int> String_columnIndex = new List<int>();
+                string lineNo = "行番号：" + (outOfRangeList[0][1] + 1).ToString();//ポイントは＋１
+                List<int> columnIndexes = new List<int>();
                 int i = 0;
-                String_columnIndex.Add(divList[i][0]);
+                columnIndexes.Add(outOfRangeList[i][0]);
                 i++;
-                for (; i < divList.Count; i++)
+                for (; i < outOfRangeList.Count; i++)
                 {
 
-                    if (!String_columnIndex.Contains(divList[i][0]))
+                    if (!columnIndexes.Contains(outOfRangeList[i][0]))
                     {
-                        String_columnIndex.Add(divList[i][0]);
+                        columnIndexes.Add(outOfRangeList[i][0]);
                     }
                 }
-                for (int j = 0; j < String_columnIndex.Count; j++)
+                for (int j = 0; j < columnIndexes.Count; j++)
                 {
-                    columnName += dataGridInput.FrequenciesName[String_columnIndex[j]];
-                    if (j != String_columnIndex.Count - 1)
+                    columnName += dataGridInput.FrequenciesName[columnIndexes[j]];
+                    if (j != columnIndexes.Count - 1)
                     {
                         columnName += ",";
                     }
@@ -828,14 +826,14 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 }
                 return (false);
             }
-            else if (totalList.Count != 0)//度数の合計
+            else if (overTotalList.Count != 0)//度数の合計
 
             {
                 string columnName = "列名：";
-                for (int j = 0; j < totalList.Count; j++)
+                for (int j = 0; j < overTotalList.Count; j++)
                 {
-                    columnName += dataGridInput.FrequenciesName[totalList[j]];
-                    if (j != totalList.Count - 1)
+                    columnName += dataGridInput.FrequenciesName[overTotalList[j]];
+                    if (j != overTotalList.Count - 1)
                     {
                         columnName += ",";
                     }

@@ -48,7 +48,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     for (int i = 1; i < columns; i++)                   //表の名称以外の数
                     {
                         address.Add("");                                //要素の追加
-                        address[i] = listName[(int)(i - 1)];            //要素に格納
+                        address[i] = listName[i - 1];                   //要素に格納
                     }
                 }
                 else
@@ -56,7 +56,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     for (int i = 1; i < columns; i++)                   //表の名称以外の数
                     {
                         address.Add("");                                //要素の追加
-                        address[i] = listName[(int)(i - 1)];            //要素に格納
+                        address[i] = listName[i - 1];                   //要素に格納
                     }
                 }
                 // A fresh list is appended before each row is filled, so a trailing empty list is
@@ -131,11 +131,11 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     {
                         if (listUnit != null)
                         {
-                            address[0] = listName[(int)(i - 1)];
+                            address[0] = listName[i - 1];
                         }
                         else
                         {
-                            address[0] = listName[(int)(i - 1)];
+                            address[0] = listName[i - 1];
                         }
                     }
 
@@ -176,7 +176,6 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             // Pads every inner list to the longest length, then transposes, so rows become columns
             // and vice versa.
             List<List<String>> resultList = new List<List<String>>();
-            List<String> address = new List<String>();
 
             //容量の定義
             var maxCount = list[0].Count;
@@ -195,7 +194,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             {
                 if (list[i].Count != maxCount)
                 {
-                    address = new List<string>();
+                    List<String> address = new List<string>();
 
                     var k = 0;
                     for (k = 0; k < list[i].Count; k++)
@@ -544,19 +543,19 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             //小数点以下の桁数が 表示桁数になるので、
             //階級の最小 最大 幅の小数点以下の桁数から最大の値を取得し、表示桁数とする
 
-            String[] splitData = min.Split((char)'.');
+            String[] splitData = min.Split('.');
             // Display decimals take the largest fraction length among min, max and width, e.g.
             // "0.5", "10", "0.25" give "F2".
             if (splitData.Length == 2 && keta < splitData[1].Length)
             {
                 keta = splitData[1].Length;
             }
-            splitData = max.Split((char)'.');
+            splitData = max.Split('.');
             if (splitData.Length == 2 && keta < splitData[1].Length)
             {
                 keta = splitData[1].Length;
             }
-            splitData = space.Split((char)'.');
+            splitData = space.Split('.');
             if (splitData.Length == 2 && keta < splitData[1].Length)
             {
                 keta = splitData[1].Length;

@@ -139,7 +139,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 
         private void buttonHelp_Click(object sender, RoutedEventArgs e)
         {
-            Help.ShowHelp("0805");
+            Help.ShowHelp(ConstMembers.HelpID.RelativeFrequencyDataRegist);
         }
 
         private void buttonRegister_Click(object sender, RoutedEventArgs e)
@@ -588,10 +588,10 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 if (dispFrequenciesList != null)
                 {
                     //階級数が上限を超えていないかをチェック
-                    if (dispFrequenciesList[0].Count > 31)
+                    if (dispFrequenciesList[0].Count > ConstMembers.rowMaxFrequency + 1)
                     {
                         MessageBoxEx.Show("データが不正なため、読み込めませんでした。", MessageBoxButton.OK, MessageBoxImage.Error, MessageBoxResult.OK);
-                        int lineCount = dispFrequenciesList.Count;
+                        int columnCount = dispFrequenciesList.Count;
                         dispFrequenciesList = new List<List<string>>();
 
                         List<string> dispDataLines = new List<string>();
@@ -621,9 +621,9 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                         dispFrequenciesList.Add(dispDataLines);
 
                         FrequenciesName = new List<string>();
-                        // lineCount includes the class column, so lineCount - 1 frequency columns
-                        // are rebuilt.
-                        for (int i = 0; i < lineCount - 1; i++)
+                        // columnCount includes the class column, so columnCount - 1 frequency
+                        // columns are rebuilt.
+                        for (int i = 0; i < columnCount - 1; i++)
                         {
                             dispDataLines = new List<string>();
                             dispDataLines.Add("");
@@ -700,44 +700,44 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
         /// </summary>
         protected bool checkInputData(int columnIndex = 0)
         {
-            List<List<int>> uncheckedNumbers = new List<List<int>>();    //この画面では判定に使わない結果
+            List<List<int>> blankList = new List<List<int>>();    //この画面では判定に使わない結果
 
-            List<List<int>> wrongNumbers = new List<List<int>>();    //数値以外の文字を含むもの
+            List<List<int>> notNumericList = new List<List<int>>();    //数値以外の文字を含むもの
 
-            List<List<int>> zeroDigit = new List<List<int>>();
+            List<List<int>> outOfRangeList = new List<List<int>>();
 
-            List<List<int>> tooBig = new List<List<int>>();
+            List<List<int>> tooManyDigitsList = new List<List<int>>();
             
             if (columnIndex == 0)
             {
-                dataGridInput.CheckDataGridForRelative(ref uncheckedNumbers, ref wrongNumbers, ref zeroDigit, ref tooBig, false, 0);
+                dataGridInput.CheckDataGridForRelative(ref blankList, ref notNumericList, ref outOfRangeList, ref tooManyDigitsList, false, 0);
             }
             else
             {
-                dataGridInput.CheckDataGridForRelative(ref uncheckedNumbers, ref wrongNumbers, ref zeroDigit, ref tooBig, true, columnIndex);
+                dataGridInput.CheckDataGridForRelative(ref blankList, ref notNumericList, ref outOfRangeList, ref tooManyDigitsList, true, columnIndex);
             }
 
-            if (wrongNumbers.Count != 0)    //数値以外の文字がないか確認
+            if (notNumericList.Count != 0)    //数値以外の文字がないか確認
             {
                 string names = "列名：";   //列名の文字を一つの文字列 -- 相対度数は列はひとつだけなので列の名前は番号がゼロの列のみ
                 // When columnIndex is 0, the message lists every column that has a bad cell. When
                 // it is not 0, only the row of the first hit is reported. Each inner list is
                 // [column, row], with the row 0-based.
-                string lineNumber = "行番号：" + (wrongNumbers[0][1] + 1).ToString();
-                List<int> writtenFrequenciesName = new List<int>();   //表示する列名の重複を解消
+                string lineNumber = "行番号：" + (notNumericList[0][1] + 1).ToString();
+                List<int> columnIndexes = new List<int>();   //表示する列名の重複を解消
                 int i = 0;
-                writtenFrequenciesName.Add(wrongNumbers[i][0]);
-                for (i = 1; i < wrongNumbers.Count; i++)
+                columnIndexes.Add(notNumericList[i][0]);
+                for (i = 1; i < notNumericList.Count; i++)
                 {
-                    if (!writtenFrequenciesName.Contains(wrongNumbers[i][0]))
+                    if (!columnIndexes.Contains(notNumericList[i][0]))
                     {
-                        writtenFrequenciesName.Add(wrongNumbers[i][0]);
+                        columnIndexes.Add(notNumericList[i][0]);
                     }
                 }
-                for (int j = 0; j < writtenFrequenciesName.Count; j++)
+                for (int j = 0; j < columnIndexes.Count; j++)
                 {
-                    names += dataGridInput.FrequenciesName[writtenFrequenciesName[j]];
-                    if (j != writtenFrequenciesName.Count - 1)
+                    names += dataGridInput.FrequenciesName[columnIndexes[j]];
+                    if (j != columnIndexes.Count - 1)
                     {
                         names += ",";
                     }
@@ -753,25 +753,25 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 return false;
             }
 
-            // zeroDigit holds the values outside the 0 to 1 range.
-            if (zeroDigit.Count != 0)    //相対度数が0以上1以下の範囲にあるか
+            // outOfRangeList holds the values outside the 0 to 1 range.
+            if (outOfRangeList.Count != 0)    //相対度数が0以上1以下の範囲にあるか
             {
                 string names = "列名：";   //列名の文字を一つの文字列 -- 相対度数は列はひとつだけなので列の名前は番号がゼロの列のみ
-                string lineNumber = "行番号：" + (zeroDigit[0][1] + 1).ToString();
-                List<int> writtenFrequenciesName = new List<int>();   //表示する列名の重複を解消
+                string lineNumber = "行番号：" + (outOfRangeList[0][1] + 1).ToString();
+                List<int> columnIndexes = new List<int>();   //表示する列名の重複を解消
                 int i = 0;
-                writtenFrequenciesName.Add(zeroDigit[i][0]);
-                for (i = 1; i < zeroDigit.Count; i++)
+                columnIndexes.Add(outOfRangeList[i][0]);
+                for (i = 1; i < outOfRangeList.Count; i++)
                 {
-                    if (!writtenFrequenciesName.Contains(zeroDigit[i][0]))
+                    if (!columnIndexes.Contains(outOfRangeList[i][0]))
                     {
-                        writtenFrequenciesName.Add(zeroDigit[i][0]);
+                        columnIndexes.Add(outOfRangeList[i][0]);
                     }
                 }
-                for (int j = 0; j < writtenFrequenciesName.Count; j++)
+                for (int j = 0; j < columnIndexes.Count; j++)
                 {
-                    names += dataGridInput.FrequenciesName[writtenFrequenciesName[j]];
-                    if (j != writtenFrequenciesName.Count - 1)
+                    names += dataGridInput.FrequenciesName[columnIndexes[j]];
+                    if (j != columnIndexes.Count - 1)
                     {
                         names += ",";
                     }
@@ -787,25 +787,26 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 return false;
             }
 
-            // tooBig holds entries with more than 1 integer digit or more than 5 decimal digits.
-            if (tooBig.Count != 0)    //入力可能な桁数が整数部１桁/小数部５桁以下であるか
+            // tooManyDigitsList holds entries with more than 1 integer digit or more than 5 decimal
+            // digits.
+            if (tooManyDigitsList.Count != 0)    //入力可能な桁数が整数部１桁/小数部５桁以下であるか
             {
                 string names = "列名：";   //列名の文字を一つの文字列 -- 相対度数は列はひとつだけなので列の名前は番号がゼロの列のみ
-                string lineNumber = "行番号：" + (tooBig[0][1] + 1).ToString();
-                List<int> writtenFrequenciesName = new List<int>();   //表示する列名の重複を解消
+                string lineNumber = "行番号：" + (tooManyDigitsList[0][1] + 1).ToString();
+                List<int> columnIndexes = new List<int>();   //表示する列名の重複を解消
                 int i = 0;
-                writtenFrequenciesName.Add(tooBig[i][0]);
-                for (i = 1; i < tooBig.Count; i++)
+                columnIndexes.Add(tooManyDigitsList[i][0]);
+                for (i = 1; i < tooManyDigitsList.Count; i++)
                 {
-                    if (!writtenFrequenciesName.Contains(tooBig[i][0]))
+                    if (!columnIndexes.Contains(tooManyDigitsList[i][0]))
                     {
-                        writtenFrequenciesName.Add(tooBig[i][0]);
+                        columnIndexes.Add(tooManyDigitsList[i][0]);
                     }
                 }
-                for (int j = 0; j < writtenFrequenciesName.Count; j++)
+                for (int j = 0; j < columnIndexes.Count; j++)
                 {
-                    names += dataGridInput.FrequenciesName[writtenFrequenciesName[j]];
-                    if (j != writtenFrequenciesName.Count - 1)
+                    names += dataGridInput.FrequenciesName[columnIndexes[j]];
+                    if (j != columnIndexes.Count - 1)
                     {
                         names += ",";
                     }
@@ -832,7 +833,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             List<List<string>> dispList = new List<List<string>>();
             List<string> dataList = new List<string>();
             ClassDatas classes = new ClassDatas();
-            List<Frequencies> freqListSub = new List<Frequencies>();
+            List<Frequencies> freqListSub;
 
             try
             {
@@ -1105,7 +1106,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             //空白カラムを除くために「１」からスタートさせています
             for (int i = 1; i < dataGrid.Columns.Count; i++)
             {
-                string validate = "NG"; //検算結果の判定をする変数
+                string validate = ValidationStatus.NG; //検算結果の判定をする変数
                 double total = 0d;  //列の合計値
 
                 for (int j = 0; j < dataGrid.Items.Count; j++)
@@ -1122,13 +1123,13 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                             // 編集してすぐに色付けするのではなく数値が変化した後に色付けする（firstEdittingがtrueの時は編集の発端になったセルなので色付けしない）
                             if (!validationMode && !firstEditting)
                             {
-                                validate = "Validating";
+                                validate = ValidationStatus.Validating;
                             }
                         }
                         else
                         {
                             //数値を記入していない場合OKにならず色もNoneになる
-                            validate = "None";
+                            validate = ValidationStatus.None;
                         }
                     }
                     else if (double.TryParse(((DataRowView)dataGrid.Items[j]).Row.ItemArray[i].ToString(), out value))
@@ -1140,7 +1141,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                     else
                     {
                         //数値以外の文字列を入力した場合と同じくOKが表示されず青もなくなる
-                        validate = "None";
+                        validate = ValidationStatus.None;
                     }
 
                     //データ列名は同じindexの値ならFrequenciesNameが取得できる
@@ -1149,10 +1150,10 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
                 // A column is marked OK only if no cell was non-numeric or mid-edit and its sum
                 // rounds to 1.00 at two decimals; for example 0.333 + 0.333 + 0.334 gives "1.00",
                 // and 0.995 alone also rounds to "1.00".
-                if (validate == "NG" && total.ToString("F2") == "1.00")
+                if (validate == ValidationStatus.NG && total.ToString("F2") == "1.00")
                 {
                     //注：読むだけなのでデータは壊されず色等の指摘は検算のみで参照表示されます
-                    validate = "OK";
+                    validate = ValidationStatus.OK;
                 }
 
                 //totalに合計値、validateに検算結果が入っているので残りは表示・色等に使う値の取得のみ

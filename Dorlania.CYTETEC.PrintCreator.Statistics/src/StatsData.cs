@@ -19,10 +19,8 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
             // The default instance starts with an empty name, empty labels and an empty data list,
             // never nulls.
             this.statsDataName = "";
-            VariateLabels variateLabels = new VariateLabels();
-            this.statsVariateLabels = variateLabels;
-            List<VariateDatas> variateDataslist = new List<VariateDatas>();
-            this.statsVariateDatas = variateDataslist;
+            this.statsVariateLabels = new VariateLabels();
+            this.statsVariateDatas = new List<VariateDatas>();
         }
 
         /// <summary>

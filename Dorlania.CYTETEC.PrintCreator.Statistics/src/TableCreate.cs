@@ -39,7 +39,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 					string firstUnit = ListUnit[0];
 					// A shared unit is used for auto-named columns only when every entry in
 					// ListUnit is the same; otherwise they get an empty unit.
-					if (ListUnit.Count(equal => equal != firstUnit) == 0)//全部の単位が一緒の場合
+					if (ListUnit.Count(unit => unit != firstUnit) == 0)//全部の単位が一緒の場合
 						initializeUnit = firstUnit;
 				}
 			try
@@ -119,26 +119,27 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 					dtc.DefaultValue = null;
 					dt.Columns.Add(dtc);
 				}
-				// The first row is the header, so b skips it and only later rows become data.
-				bool b = false;
+				// The first row is the header, so pastHeader skips it and only later rows become
+				// data.
+				bool pastHeader = false;
 				if (list.Count != 1)
 				{
 					foreach (List<string> row in list)
 					{
-						if (b == true)
+						if (pastHeader == true)
 						{
 							DataRow dtr = dt.NewRow();
-							for (int iRow = 0; iRow < row.Count; iRow++)
+							for (int column = 0; column < row.Count; column++)
 							{
-								if (!string.IsNullOrEmpty(row[iRow]))
-									dtr[iRow] = row[iRow];
+								if (!string.IsNullOrEmpty(row[column]))
+									dtr[column] = row[column];
 								else
-									dtr[iRow] = "";
+									dtr[column] = "";
 							}
 							dt.Rows.Add(dtr);
 						}
 						else
-							b = true;
+							pastHeader = true;
 					}
 				}
 				else
@@ -227,25 +228,25 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 					dtc.DefaultValue = null;
 					dt.Columns.Add(dtc);
 				}
-				bool b = false;
+				bool pastHeader = false;
 				if (list.Count != 1)
 				{
 					foreach (List<string> row in list)
 					{
-						if (b == true)
+						if (pastHeader == true)
 						{
 							DataRow dtr = dt.NewRow();
-							for (int iRow = 0; iRow < row.Count; iRow++)
+							for (int column = 0; column < row.Count; column++)
 							{
-								if (!string.IsNullOrEmpty(row[iRow]))
-									dtr[iRow] = row[iRow];
+								if (!string.IsNullOrEmpty(row[column]))
+									dtr[column] = row[column];
 								else
-									dtr[iRow] = "";
+									dtr[column] = "";
 							}
 							dt.Rows.Add(dtr);
 						}
 						else
-							b = true;
+							pastHeader = true;
 					}
 				}
 				else

@@ -10,8 +10,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 			// without null checks.
 			variateDatasName = "";
 			variateDatasUnit = "";
-			List<VariateData> variateData = new List<VariateData>();
-			this.variateDataList = variateData;
+			this.variateDataList = new List<VariateData>();
 		}
 		public VariateDatas(string name, string unit, List<VariateData> list)
 		{
@@ -45,13 +44,13 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 		public VariateDatas Clone()
 		{
 			VariateDatas datas = (VariateDatas)this.MemberwiseClone();
-			System.Collections.Generic.List<VariateData> undoList = new System.Collections.Generic.List<VariateData>();
+			System.Collections.Generic.List<VariateData> copiedDatas = new System.Collections.Generic.List<VariateData>();
 			foreach (VariateData vData in variateDataList)
 			{
-				undoList.Add(vData.Clone());
+				copiedDatas.Add(vData.Clone());
 			}
 			// An empty list is copied as an empty list. A null source list makes the foreach throw.
-			datas.variateDataList = undoList;
+			datas.variateDataList = copiedDatas;
 			return datas;
 		}
 		private string variateDatasName;

@@ -10,8 +10,7 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 		public VariateLabels()
 		{
 			this.variateLabelsName = "";
-			List<VariateLabel> variateLabel = new List<VariateLabel>();
-			this.variateLabelList = variateLabel;
+			this.variateLabelList = new List<VariateLabel>();
 		}
 		/// <summary>
 		/// The list is stored as passed, without copying, so changes the caller makes to it show up
@@ -38,13 +37,13 @@ namespace Dorlania.CYTETEC.PrintCreator.Statistics
 		public VariateLabels Clone()
 		{
 			VariateLabels labels = (VariateLabels)this.MemberwiseClone();
-			List<VariateLabel> undoList = new List<VariateLabel>();
+			List<VariateLabel> copiedLabels = new List<VariateLabel>();
 			foreach (VariateLabel vLabel in variateLabelList)
 			{
-				undoList.Add(vLabel.Clone());
+				copiedLabels.Add(vLabel.Clone());
 			}
 			// An empty label list is copied as an empty list; a null source list throws in the foreach.
-			labels.variateLabelList = undoList;
+			labels.variateLabelList = copiedLabels;
 			return labels;
 		}
 		private string variateLabelsName;
